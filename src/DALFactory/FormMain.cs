@@ -24,7 +24,7 @@ namespace EVVIZO.DALFactory
         /// 设置DataGridView样式
         /// </summary> 
 
-        public static void SkinDGV(DataGridView[] dgv)
+        public static void SkinDGV(params DataGridView[] dgv)
         {
             for (int i = 0; i < dgv.Length; i++)
             {
@@ -38,7 +38,7 @@ namespace EVVIZO.DALFactory
         /// <summary>
         ///设置控件右键菜单
         /// </summary>
-        public static void skinCmp(ContextMenuStrip[] cmp)
+        public static void skinCmp(params ContextMenuStrip[] cmp)
         {
             for (int i = 0; i < cmp.Length; i++)
             {
@@ -58,7 +58,7 @@ namespace EVVIZO.DALFactory
         /// <summary>
         /// 设置DateTimePicker
         /// </summary>
-        public static void skinDtp(DateTimePicker[] dtp)
+        public static void skinDtp(params DateTimePicker[] dtp)
         {
             for (int i = 0; i < dtp.Length; i++)
             {
@@ -105,7 +105,7 @@ namespace EVVIZO.DALFactory
             else
             {
                 //获取当前节点及所有子节点的ID
-                if (WinForm.FormIXLETOR.blRdb)
+                if (WinForm.FormJXT.blRdb)
                 {
                     // In this mode only the given group ID is used, without its child groups.
                     levelID = groupName;

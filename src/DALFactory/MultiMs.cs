@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Collections;
 using ICSharpCode.SharpZipLib.Zip;
-using ICSharpCode.SharpZipLib.Checksums;
+using ICSharpCode.SharpZipLib.Checksum;
 
 
 using EVVIZO.Business;

@@ -6,8 +6,6 @@ using System.IO.Compression;
 using System.Threading;
 using System.Windows.Forms;
 
-using SystemMenu;
-using CaptureImageTool;
 using ICSharpCode.SharpZipLib.Zip;
 
 namespace EVVIZO.WinForm
@@ -2340,6 +2338,7 @@ namespace EVVIZO.WinForm
             this.Controls.Add(this.panelMenu);
             this.Controls.Add(this.pnlMain);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.Menu = this.mainMenuJXT;
             this.MinimumSize = new System.Drawing.Size(1125, 699);
             this.Name = "FormJXT";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;

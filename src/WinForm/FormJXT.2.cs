@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Collections;
 using EVVIZO.DALFactory;
 using EVVIZO.Business;
-using Starksoft.Net.Proxy;
 
 namespace EVVIZO.WinForm
 {
@@ -458,7 +457,7 @@ namespace EVVIZO.WinForm
                     {
                         // delNode returns the message text shown to the user. The tree is reloaded
                         // afterward so it matches the store.
-                        PopupTip.tipOK(fMNote.delNode(this.parentID));
+                        PopupTip.tipOK(fMNote.delNode(parentID));
                         //重新导入
                         fMNote.Load(treeViewNote);
                     }

@@ -8,7 +8,6 @@ using System.Text;
 
 using System.Xml.XPath;
 
-using Starksoft.Net.Proxy;
 
 using EVVIZO.Business;
 using EVVIZO.DALFactory;

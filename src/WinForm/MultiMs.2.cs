@@ -2,15 +2,8 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Media;
-using Starksoft.Net.Proxy;
 
-using EVVIZO.BLL;
-using EVVIZO.DAL;
-using EVVIZO.Model;
 using EVVIZO.DALFactory;
-using JLib.Net;
-using JLib;
-using JLib.XML; 
 namespace EVVIZO.WinForm
 {
     public partial class MultiMs : Form

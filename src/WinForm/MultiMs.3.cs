@@ -310,7 +310,7 @@ namespace EVVIZO.WinForm
         /// </summary>
         private void MultiMs_FormClosing(object sender, FormClosingEventArgs e)
         {
-            FormIXLETOR.MsgOrPre = 0;
+            FormJXT.MsgOrPre = 0;
             // The folder is only deleted when a message was uploaded. If the first delete reports
             // failure, it is tried once more.
             if (upFile)
@@ -339,7 +339,7 @@ namespace EVVIZO.WinForm
             // frames and no sound.
             frameCount = 0;
             myclass.Stop();
-            FormIXLETOR.blSendAgion = false;
+            FormJXT.blSendAgion = false;
 
         }
 

@@ -5,15 +5,11 @@ using System.Text;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.IO;
-using Starksoft.Net.Proxy;
 using System.Runtime.InteropServices;       //为了能用到直接操作文件的windows API
 
 using EVVIZO.DALFactory;           //有关多媒体消息操作的类引用
-using EVVIZO.Common;
 using ICSharpCode.SharpZipLib.Zip;         //sharpzip压缩的引用
-using CaptureImageTool;        //为了得到桌面的图象
 using System.Media;            //有关音乐播放的引用
-using EVVIZO.BLL;
 
 using System.Xml;         //xml操作的引用
 

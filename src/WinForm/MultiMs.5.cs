@@ -4,15 +4,10 @@ using System.Drawing.Printing;
 using System.IO;
 using System.Runtime.InteropServices;
 using EVVIZO.DALFactory;
-using EVVIZO.Model;
-using EVVIZO.DataSource;
 using System.Drawing;
-using CaptureImageTool;
 using System.Data.SqlClient;
 using System.Security.Cryptography;
 using System.Timers;
-using easyPlayerComponent;
-using System.Runtime.Serialization.Json;
 
 namespace EVVIZO.WinForm
 {
@@ -1069,7 +1064,7 @@ namespace EVVIZO.WinForm
             try
             {
                 smilPath = Application.StartupPath + "\\" + "MMS" + "\\" + this.FL + "_" + txbMTitle.Text.Trim() + "\\" 
-                    + this.fName +".smil";
+                    + fName +".smil";
                 resourcePath = Application.StartupPath + "\\" + "MMS" + "\\" + this.FL + "_" + txbMTitle.Text.Trim() + "\\";
                 // Nothing is saved and the form stays open unless prepareSendMs returns true. Any
                 // exception is only logged, so a failed save also leaves the window open.

@@ -521,10 +521,10 @@ namespace EVVIZO.WinForm
             EVVIZO.DALFactory.ExcelImport.loadField(cmbField, dataGridView1);
             // Preselects the group passed in from the calling form; the text is cleared first so
             // setting it again takes effect.
-            if (FormIXLETOR.GName != "")
+            if (FormJXT.GName != "")
             {
                 cmbGroup.Text = "";
-                cmbGroup.Text = FormIXLETOR.GName;
+                cmbGroup.Text = FormJXT.GName;
             }
 
         }

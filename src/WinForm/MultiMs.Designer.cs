@@ -6,17 +6,8 @@ using System.Net.Sockets;
 using System.Security.Cryptography;
 using System.Threading;
 using System.Timers;
-using System.Web;
 using System.Windows.Forms;
-using CaptureImageTool;
 using ICSharpCode.SharpZipLib.Zip;
-using JXTDM.BasicData;
-using IXLETORExceptionHandling;
-using EVVIZO.BasicData;
-using EVVIZO.JXTDB;
-using EVVIZO.Speech;
-using SystemMenu.App;
-using SystemMenu.File;
 
 namespace EVVIZO.WinForm
 {
@@ -38,6 +29,11 @@ namespace EVVIZO.WinForm
                 components.Dispose();
             }
             base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            throw new System.NotImplementedException("[composer]");
         }
 
         private System.Windows.Forms.Panel panelTop;

@@ -12,7 +12,6 @@ namespace EVVIZO.WinForm
 {
     public partial class MultiMs : System.Windows.Forms.Form
     {
-        private System.ComponentModel.IContainer components = null;
         private bool upFile = false;
         private EVVIZO.Business.MyMedia myclass = new EVVIZO.Business.MyMedia();
 
@@ -284,7 +283,7 @@ namespace EVVIZO.WinForm
             }
 
             // Resets the shared resend flag so the next time the form opens, it starts empty.
-            FormIXLETOR.blSendAgion = false;
+            FormJXT.blSendAgion = false;
             this.Close();
         }
 
@@ -909,9 +908,6 @@ namespace EVVIZO.WinForm
             td.Start();
         }
         //以下为判断是否需要退出主窗体运用的方法
-        private delegate void CloseLdFrm();
-
-        private delegate void CloseMainfm();
 
         //发送彩信
         public void smSend()
@@ -936,7 +932,6 @@ namespace EVVIZO.WinForm
 
 
 
-        delegate void RunLdFrm();
         /// 显示Loading窗体的线程函数
         private void runLdFrm()
         {

@@ -12,6 +12,11 @@ namespace EVVIZO.WinForm
     /// </summary>
     public class MultimsPreview : Form
     {
+        // MultiMs.4.cs reads the frame lists through this name; they live on DALFactory.MultimsPreview.
+        public static System.Collections.ArrayList alt => DALFactory.MultimsPreview.alt;
+        public static System.Collections.ArrayList alimge => DALFactory.MultimsPreview.alimge;
+        public static System.Collections.ArrayList altxt => DALFactory.MultimsPreview.altxt;
+        public static System.Collections.ArrayList alsound => DALFactory.MultimsPreview.alsound;
         #region 属性
         private PictureBox picPhone;
         private IContainer components = null;
@@ -159,7 +164,7 @@ namespace EVVIZO.WinForm
             #region 往常彩信加载
             // MsgOrPre picks the file source; 1 reads the phone-management paths and is reset to 0
             // when this form closes.
-            if (FormIXLETOR.MsgOrPre == 1)//关键判断该彩信从何而来1:手机管理
+            if (FormJXT.MsgOrPre == 1)//关键判断该彩信从何而来1:手机管理
             {
                 smilPath = MultiMs.strSmilPath;   //可以直接取值                             
                 resourceFile = MultiMs.strFilePath; //换自定义时存储位置                       
@@ -180,7 +185,7 @@ namespace EVVIZO.WinForm
             // with it.
             frameCount = mp.getSMInfo(smilPath);//20-10-29读取Smil文件帧数
             pos = mp.doPlay(timer1, resourceFile, picImg, smilPath, richTextBox1);//20-10-29doplay
-            if (FormIXLETOR.MsgOrPre == 1)
+            if (FormJXT.MsgOrPre == 1)
             {
                 this.Text = "彩信内容";
             }
@@ -311,9 +316,9 @@ namespace EVVIZO.WinForm
         /// <param name="e"></param>
         private void MultimsPreview_FormClosed(object sender, FormClosedEventArgs e)
         {
-            int msgOrPre = FormIXLETOR.MsgOrPre;
+            int msgOrPre = FormJXT.MsgOrPre;
             //20-10-29关闭界面收回借用变量（从手机管理过来为1）
-            FormIXLETOR.MsgOrPre = 0;
+            FormJXT.MsgOrPre = 0;
             #region 20-11-10彩信预览关闭缓存临时文件清空
             // Only the phone-management path unpacks into these folders, so only then are they
             // deleted; failures are logged, not shown.

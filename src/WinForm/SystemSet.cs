@@ -1,0 +1,13 @@
+using System;
+using System.Windows.Forms;
+
+namespace EVVIZO.WinForm
+{
+    public partial class SystemSet : Form
+    {
+        public SystemSet()
+        {
+            throw new NotImplementedException("[settings]");
+        }
+    }
+}
