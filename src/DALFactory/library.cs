@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace EVVIZO.DALFactory
 {
     /// <summary>
-    /// Static helpers for message groups (JXT_SmsGroup) and messages (JXT_SmsLibrary). Results go
+    /// Static helpers for message groups (IXLETOR_SmsGroup) and messages (IXLETOR_SmsLibrary). Results go
     /// back as display text or are shown through PopupTip.
     /// </summary>
     class library
@@ -21,7 +21,7 @@ namespace EVVIZO.DALFactory
         {
             // Set before Load runs, so the flag already reads -1 even if Load throws.
             intLoad = -1;
-            commonOperate.Load("select * from JXT_SmsGroup order by PID asc  ", tv);
+            commonOperate.Load("select * from IXLETOR_SmsGroup order by PID asc  ", tv);
         }
 
         /// <summary>
@@ -32,7 +32,7 @@ namespace EVVIZO.DALFactory
         public static void loadDgv(DataGridView dgv, string tid)
         {
             // The alias on SmsContent becomes the grid's column header.
-            string sql = "SELECT LID,SmsContent as 短信内容 from JXT_SmsLibrary where ParentId=" + tid + " ";
+            string sql = "SELECT LID,SmsContent as 短信内容 from IXLETOR_SmsLibrary where ParentId=" + tid + " ";
             dgv.DataSource = DbConnect.gettable(sql);
             // Column 0 is LID. It is hidden but kept, because edit and delete read the row id from
             // Cells[0].
@@ -85,7 +85,7 @@ namespace EVVIZO.DALFactory
                     DataTable dataTbl2 = Note.getExcelSheetData(filePath, "yes", dataTbl.Rows[i]["TABLE_NAME"].ToString());
                     for (int j = 0; j < dataTbl2.Rows.Count; j++)
                     {
-                        exceltotxt = "insert into JXT_SmsLibrary (SmsContent,ParentID) values('" + EscapeSql(dataTbl2.Rows[j][0].ToString()) + "'," + pid + ")";
+                        exceltotxt = "insert into IXLETOR_SmsLibrary (SmsContent,ParentID) values('" + EscapeSql(dataTbl2.Rows[j][0].ToString()) + "'," + pid + ")";
 
                         command.CommandText = exceltotxt;
                         command.ExecuteNonQuery();
@@ -128,7 +128,7 @@ namespace EVVIZO.DALFactory
                 DataTable dataTbl = DbConnect.getTxtData(filePath);
                 for (int i = 0; i < dataTbl.Rows.Count; i++)
                 {
-                    exceltotxt = "insert into JXT_SmsLibrary (SmsContent,ParentID) values('" + EscapeSql(dataTbl.Rows[i][0].ToString()) + "'," + pid + ")";
+                    exceltotxt = "insert into IXLETOR_SmsLibrary (SmsContent,ParentID) values('" + EscapeSql(dataTbl.Rows[i][0].ToString()) + "'," + pid + ")";
                     command.CommandText = exceltotxt;
                     command.ExecuteNonQuery();
                 }
@@ -173,7 +173,7 @@ namespace EVVIZO.DALFactory
                     while (objReader.Peek() > -1)
                     {
                         sLine = objReader.ReadLine();
-                        exceltotxt = "insert into JXT_SmsLibrary (SmsContent,ParentID) values('" + EscapeSql(sLine) + "'," + pid + ")";
+                        exceltotxt = "insert into IXLETOR_SmsLibrary (SmsContent,ParentID) values('" + EscapeSql(sLine) + "'," + pid + ")";
                         command.CommandText = exceltotxt;
                         command.ExecuteNonQuery();
                     }
@@ -203,7 +203,7 @@ namespace EVVIZO.DALFactory
         {
             string result = ""; //保存返回值
             //检查是否存在重名的分组名称
-            string check = "select * from JXT_SmsGroup where GroupName='" + EscapeSql(gName) + "' ";
+            string check = "select * from IXLETOR_SmsGroup where GroupName='" + EscapeSql(gName) + "' ";
             // Names must be unique across all groups, not only under the same parent.
             if (DbConnect.checkExist(check))
             {
@@ -215,7 +215,7 @@ namespace EVVIZO.DALFactory
                 {
                     pid = "0";
                 }
-                string sqlStr = "insert into JXT_SmsGroup(GroupName,ParentID) " + "values('" + EscapeSql(gName) + "','" + EscapeSql(pid) + "') ";
+                string sqlStr = "insert into IXLETOR_SmsGroup(GroupName,ParentID) " + "values('" + EscapeSql(gName) + "','" + EscapeSql(pid) + "') ";
                 try
                 {
                     DbConnect.insertRow(sqlStr);
@@ -238,8 +238,8 @@ namespace EVVIZO.DALFactory
         public static string DelGroup(string pid)
         {
             string result = "";  //保存返回值
-            string sqlStr = "delete from JXT_SmsGroup where PID=" + pid + " ";
-            string sqlStr2 = "delete from JXT_SmsLibrary where ParentID=" + pid + " ";
+            string sqlStr = "delete from IXLETOR_SmsGroup where PID=" + pid + " ";
+            string sqlStr2 = "delete from IXLETOR_SmsLibrary where ParentID=" + pid + " ";
             try
             {
                 // The group row is deleted first. If the message delete then fails, the group is
@@ -263,7 +263,7 @@ namespace EVVIZO.DALFactory
         /// <param name="ms">DataGridView所选的短信</param>
         public static void Modifyms(string pid, string ms)
         {
-            string sqlstr = "update JXT_SmsLibrary set SmsContent='" + EscapeSql(ms) + "' where LID=" + pid + " ";
+            string sqlstr = "update IXLETOR_SmsLibrary set SmsContent='" + EscapeSql(ms) + "' where LID=" + pid + " ";
             try
             {
                 string res = DbConnect.updatedata(sqlstr);
@@ -289,7 +289,7 @@ namespace EVVIZO.DALFactory
         public static string AddData(string content, string pid)
         {
             string result = "";   //保存返回值
-            string sqlstr = "insert into JXT_SmsLibrary (SmsContent,ParentID) values('" + EscapeSql(content) + "'," + pid + ")";
+            string sqlstr = "insert into IXLETOR_SmsLibrary (SmsContent,ParentID) values('" + EscapeSql(content) + "'," + pid + ")";
             int affectedRows;
             try
             {
@@ -333,7 +333,7 @@ namespace EVVIZO.DALFactory
                             sqlLIDS += "," + collection[i].Cells[0].Value.ToString();
                         }
                     }
-                    string sqlstr = "delete from  JXT_SmsLibrary where LID in (" + sqlLIDS + ") ";
+                    string sqlstr = "delete from  IXLETOR_SmsLibrary where LID in (" + sqlLIDS + ") ";
                     // delData returns the deleted count as text. If parsing it fails, the catch
                     // shows an error even though the delete has already run.
                     intNum = int.Parse(DbConnect.delData(sqlstr));

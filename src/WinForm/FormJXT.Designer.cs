@@ -123,19 +123,19 @@ namespace EVVIZO.WinForm
                         string strInboxName = dataGridViewMessage2.Rows[dataGridViewMessage2.CurrentCell.RowIndex].Cells["信箱"].Value.ToString();
                         if (strInboxName != "" && strInboxName.Trim() == "失败箱")
                         {
-                            boxName = "JXT_MmFailedBox";
+                            boxName = "IXLETOR_MmFailedBox";
                         }
                         else if (strInboxName != "" && strInboxName.Trim() == "草稿箱")
                         {
-                            boxName = "JXT_MMDraftBox";
+                            boxName = "IXLETOR_MMDraftBox";
                         }
                         else if (strInboxName != "" && strInboxName.Trim() == "已发送")
                         {
-                            boxName = "JXT_MmSentBox";
+                            boxName = "IXLETOR_MmSentBox";
                         }
                         else if (strInboxName != "" && strInboxName.Trim() == "发信箱")
                         {
-                            boxName = "JXT_MmOutBox";
+                            boxName = "IXLETOR_MmOutBox";
                         }
                     }
 
@@ -301,7 +301,7 @@ namespace EVVIZO.WinForm
             int num = 0;
             int num2 = 0;
             string cid2 = "";
-            string sql9 = "select * from JXT_GroupInfo ";
+            string sql9 = "select * from IXLETOR_GroupInfo ";
             System.Data.DataTable dt = DALFactory.DbConnect.gettable(sql9);
             for (int i = 0; i < dt.Rows.Count; i++)
             {
@@ -325,11 +325,11 @@ namespace EVVIZO.WinForm
             string sql10 = "";
             if (num == 1)
             {
-                sql10 = "select * from JXT_ClientInfo where CID=" + datagridviewCid;
+                sql10 = "select * from IXLETOR_ClientInfo where CID=" + datagridviewCid;
             }
             else if (num > 1)
             {
-                sql10 = "select * from JXT_ClientInfo where CID in (" + cid2 + ")";
+                sql10 = "select * from IXLETOR_ClientInfo where CID in (" + cid2 + ")";
             }
             System.Data.DataTable dt2 = DALFactory.DbConnect.gettable(sql10);
             for (int i = 0; i < dt2.Rows.Count; i++)
@@ -400,7 +400,7 @@ namespace EVVIZO.WinForm
                 System.Collections.ArrayList sq1 = DALFactory.Custom.getField(list);
                 int count = sq1.Count;
 
-                string sql11 = "insert into JXT_ClientInfo (" + sq1[0].ToString();
+                string sql11 = "insert into IXLETOR_ClientInfo (" + sq1[0].ToString();
 
                 for (int index = 1; index < count; index++)
                 {
@@ -486,11 +486,11 @@ namespace EVVIZO.WinForm
                 strUpdate = "";
                 if (Convert.ToInt32(TnTarget.Tag) == -1)
                 {
-                    strUpdate = "insert into JXT_GroupInfo (GroupName,ParentID)values('" + newNode.Text.Replace("'", "''") + "','" + 0 + "')";
+                    strUpdate = "insert into IXLETOR_GroupInfo (GroupName,ParentID)values('" + newNode.Text.Replace("'", "''") + "','" + 0 + "')";
                 }
                 else
                 {
-                    strUpdate = "insert into JXT_GroupInfo (GroupName,ParentID)values('" + newNode.Text.Replace("'", "''") + "','" + TnTarget.Tag + "')";
+                    strUpdate = "insert into IXLETOR_GroupInfo (GroupName,ParentID)values('" + newNode.Text.Replace("'", "''") + "','" + TnTarget.Tag + "')";
                 }
                 try
                 {
@@ -505,11 +505,11 @@ namespace EVVIZO.WinForm
                 TnTarget.Expand();//插入成功
                 TnSender.Remove();
                 DALFactory.fMNote.delNode2(Convert.ToInt32(TnSender.Tag));
-                strSelect = "select GID from JXT_GroupInfo where GroupName= '" + newNode.Text.Replace("'", "''") + "' and ParentID= " + TnTarget.Tag + "";
+                strSelect = "select GID from IXLETOR_GroupInfo where GroupName= '" + newNode.Text.Replace("'", "''") + "' and ParentID= " + TnTarget.Tag + "";
                 gid = DALFactory.fMNote.SelectGID(strSelect);
-                strUpateClient = "Update JXT_ClientInfo set GroupID = " + gid + " where GroupID=" + TnSender.Tag + "";
+                strUpateClient = "Update IXLETOR_ClientInfo set GroupID = " + gid + " where GroupID=" + TnSender.Tag + "";
                 DALFactory.DbConnect.updatedata(strUpateClient);
-                DALFactory.commonOperate.Load("select * from JXT_GroupInfo order by GID asc ", treeViewNote);
+                DALFactory.commonOperate.Load("select * from IXLETOR_GroupInfo order by GID asc ", treeViewNote);
             }
         }
 
