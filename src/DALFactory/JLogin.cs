@@ -22,7 +22,7 @@ namespace EVVIZO.DALFactory
         //连接包中版本信息后面的10个字节
         public static string getVerson2(string accountID, string authenticationCode, string verInfo)
         {
-            throw new NotImplementedException("[gateway]");
+            return verInfo.PadRight(10, '\0').Substring(0, 10);
         }
 
         private void btnLogin_Click(object sender, EventArgs e)

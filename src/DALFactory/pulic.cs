@@ -4,6 +4,7 @@ using System.Data;
 using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
+using EVVIZO.Business;
 
 namespace EVVIZO.DALFactory
 {
@@ -24,32 +25,64 @@ namespace EVVIZO.DALFactory
         }
         public static string getBalance()
         {
-            throw new NotImplementedException("[gateway]");
+            return MultiMs.cxgetBalance();
         }
         public static string getBalance(Label lb)
         {
-            throw new NotImplementedException("[gateway]");
+            string balance = getBalance();
+            lb.Text = "当前账户：" + JLogin.accountName + (balance == "" ? "" : "  彩信余额：" + (int.Parse(balance) / 50) + "条");
+            return balance;
         }
         public static string getAgentInfo()
         {
-            throw new NotImplementedException("[gateway]");
+            return replyText(IXLETORMessageByte.getAgentInfo(JLogin.accountName, JLogin.accountPwd));
         }
         public static string getNoticeMMS()
         {
-            throw new NotImplementedException("[gateway]");
+            return replyText(IXLETORMessageByte.getNoticeMMS());
         }
         public static void getLgSmInfo()
         {
-            throw new NotImplementedException("[gateway]");
+            replyText(IXLETORMessageByte.getLongSmInfo(JLogin.accountName, JLogin.accountPwd));
         }
         public static void getSmCostInfo()
         {
-            throw new NotImplementedException("[gateway]");
+            replyText(IXLETORMessageByte.getSmCostInfo(JLogin.accountName, JLogin.accountPwd));
         }
         public static void receiveSm()
         {
-            throw new NotImplementedException("[gateway]");
+            byte[] resp = IXLETORSocket.getJXTsocket(IXLETORMessageByte.receiveSM(JLogin.accountName, JLogin.accountPwd), 0);
+            if (resp == null || IXLETORServerResponse.status(resp) != 0)
+            {
+                return;
+            }
+            //条数，然后每条：号码21字节、时间14字节、内容长度、内容
+            byte[] bt = new byte[4];
+            Array.Copy(resp, 12, bt, 0, 4);
+            long count = IXLETORMessageByte.ByteToUnsignedInt4(bt);
+            int pos = 16;
+            for (long i = 0; i < count; i++)
+            {
+                string mobile = IXLETORServerResponse.text(resp, pos, 21);
+                string time = IXLETORServerResponse.text(resp, pos + 21, 14);
+                Array.Copy(resp, pos + 35, bt, 0, 4);
+                int len = (int)IXLETORMessageByte.ByteToUnsignedInt4(bt);
+                string content = IXLETORServerResponse.text(resp, pos + 39, len);
+                NoteBox.AddSendedInBox(content, mobile, Constant.SMIn, time, "");
+                pos += 39 + len;
+            }
         }
+        //发送请求，返回应答包头之后的文字；无应答或失败时为""
+        private static string replyText(byte[] packet)
+        {
+            byte[] resp = IXLETORSocket.getJXTsocket(packet, 0);
+            if (resp == null || IXLETORServerResponse.status(resp) != 0)
+            {
+                return "";
+            }
+            return IXLETORServerResponse.text(resp, 12, resp.Length - 12);
+        }
+
         public static Hashtable notifyTip()
         {
             throw new NotImplementedException("[start]");
