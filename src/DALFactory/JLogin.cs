@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using EVVIZO.Business;
 
 namespace EVVIZO.DALFactory
 {
@@ -25,9 +26,41 @@ namespace EVVIZO.DALFactory
             return verInfo.PadRight(10, '\0').Substring(0, 10);
         }
 
+        //登录：脱机使用，或到网关验证账号和密码
         private void btnLogin_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException("[start]");
+            if (chbOffline.Checked)
+            {
+                intChb = -1;
+                EVVIZO.WinForm.MultiMs.intChb = -1;
+                this.DialogResult = DialogResult.OK;
+                return;
+            }
+            string name = txtAccount.Text.Trim();
+            string pwd = txtPwd.Text;
+            if (name == "" || pwd == "")
+            {
+                PopupTip.tipError("请输入账号和密码！");
+                return;
+            }
+            byte[] resp = IXLETORSocket.getJXTsocket(IXLETORMessageByte.connect(name, pwd), 0);
+            if (resp == null)
+            {
+                PopupTip.tipError("无法连接服务器，请检查网络或选择脱机使用！");
+                return;
+            }
+            if (IXLETORServerResponse.status(resp) != 0)
+            {
+                PopupTip.tipError("账号或密码错误，登录失败！");
+                return;
+            }
+            intChb = 0;
+            accountName = Constant.accountName = EVVIZO.WinForm.MultiMs.accountName = name;
+            accountPwd = Constant.accountPwd = EVVIZO.WinForm.MultiMs.accountPwd = pwd;
+            EVVIZO.WinForm.MultiMs.intChb = 0;
+            intISIMAGETEXT = resp.Length > 12 ? resp[12] : 1;
+            intISSOUND = resp.Length > 13 ? resp[13] : 1;
+            this.DialogResult = DialogResult.OK;
         }
 
         private void btnCancel_Click(object sender, EventArgs e)

@@ -28,6 +28,7 @@ namespace EVVIZO.DALFactory
             tv.Nodes.Add(root);
             addNodes(dt, root, "0");
             root.Expand();
+            tv.SelectedNode = root;
         }
 
         private static void addNodes(DataTable dt, TreeNode parent, string pid)

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Data;
 using System.Security.Cryptography;
 using System.Text;
+using System.IO;
 using System.Windows.Forms;
 using EVVIZO.Business;
 
@@ -83,21 +84,77 @@ namespace EVVIZO.DALFactory
             return IXLETORServerResponse.text(resp, 12, resp.Length - 12);
         }
 
+        //系统设置（键=值），没有保存过时用默认值
+        public static string setFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SystemSet.ini");
+        private static readonly Hashtable defaults = new Hashtable { { "BirthTip", "1" }, { "BirthAdvance", "1" }, { "Festival", "1" }, { "Balance", "1" }, { "Custom", "1" }, { "BalanceNum", "10" }, { "Receipt", "0" } };
+        private static readonly Hashtable settings = new Hashtable();
+
+        public static string getSet(string key)
+        {
+            return (string)(settings[key] ?? defaults[key]);
+        }
+
+        private static void addTip(Hashtable tips, string key, string title, Func<string> text)
+        {
+            if (getSet(key) == "1")
+            {
+                string tip = text();
+                if (tip != "")
+                {
+                    tips[title] = tip;
+                }
+            }
+        }
+
         public static Hashtable notifyTip()
         {
-            throw new NotImplementedException("[start]");
+            Hashtable tips = new Hashtable();
+            int stay = Constant.nTimeToStay;
+            addTip(tips, "BirthTip", Constant.BIRTHTIP, () => Notify.birthTip(stay));
+            addTip(tips, "BirthAdvance", Constant.BIRTHTADVANCE, () => Notify.birthTipAdvance(stay));
+            addTip(tips, "Festival", Constant.FESTIVAL, () => Notify.festivalTip(stay));
+            if (JLogin.intChb != -1)
+            {
+                addTip(tips, "Balance", Constant.BALANCESHORT, () => Notify.balanceTip(getSet("BalanceNum"), stay));
+            }
+            if (getSet("Custom") == "1")
+            {
+                //自定义提醒的键以序号结尾，对应Notify.cds中的表
+                string[] custom = Notify.customdtTip().Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+                for (int i = 0; i < custom.Length && i < 9; i++)
+                {
+                    tips["自定义提醒" + (i + 1)] = custom[i];
+                }
+            }
+            return tips;
         }
         public static void getSystemSet()
         {
-            throw new NotImplementedException("[start]");
+            settings.Clear();
+            if (File.Exists(setFile))
+            {
+                foreach (string line in File.ReadAllLines(setFile, Encoding.UTF8))
+                {
+                    int i = line.IndexOf('=');
+                    if (i > 0)
+                    {
+                        settings[line.Substring(0, i)] = line.Substring(i + 1);
+                    }
+                }
+            }
         }
         public static void jxt_statues(StatusBar sb)
         {
-            throw new NotImplementedException("[start]");
+            sb.Panels.Clear();
+            sb.Panels.Add(new StatusBarPanel());
+            sb.Panels.Add(new StatusBarPanel());
+            sb.Panels[0].AutoSize = StatusBarPanelAutoSize.Spring;
+            sb.Panels[1].AutoSize = StatusBarPanelAutoSize.Contents;
+            sb.Panels[0].Text = JLogin.intChb == -1 ? "脱机使用" : "当前用户：" + JLogin.accountName;
         }
         public static void dt_statues(StatusBar sb)
         {
-            throw new NotImplementedException("[start]");
+            sb.Panels[1].Text = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
         }
         public static void AlltoHalf(KeyPressEventArgs e)
         {

@@ -1,5 +1,6 @@
 // Stand-in for the native skin engine that the program wraps (not available here).
-// It holds no valid licence key, so SkinStart never licenses the engine and nothing is re-skinned.
+// It holds no valid licence key, so SkinStart never licenses the engine: windows, grids, menus and
+// date pickers keep the plain Windows Forms look, which is what an unlicensed engine leaves.
 using System;
 using System.IO;
 using System.Windows.Forms;
@@ -8,14 +9,25 @@ namespace EVVIZO.Business
 {
     public static class skinContainer
     {
+        //没有授权，不换肤
+        private static bool licensed = false;
+
+        //提示框的背景图片（随程序发布的空白图片）
         public static FileInfo getTipPic() { throw new NotImplementedException("[start]"); }
-        public static void skinDgv(DataGridView dgv) { throw new NotImplementedException("[start]"); }
-        public static void skincontextMenuStrip(ContextMenuStrip cms) { throw new NotImplementedException("[start]"); }
-        public static void skinDTP(DateTimePicker dtp) { throw new NotImplementedException("[start]"); }
-        public static void skinAllControl(Control ctl) { throw new NotImplementedException("[start]"); }
-        public static int SkinWindowSet(IntPtr hWnd, int type) { throw new NotImplementedException("[start]"); }
-        public static int SkinStart(string skinPath, int winType, string key, int type, int hInstance, int language) { throw new NotImplementedException("[start]"); }
-        public static void SkinThread() { throw new NotImplementedException("[start]"); }
-        public static void SkinRemove() { throw new NotImplementedException("[start]"); }
+
+        public static void skinDgv(DataGridView dgv) { }
+        public static void skincontextMenuStrip(ContextMenuStrip cms) { }
+        public static void skinDTP(DateTimePicker dtp) { }
+        public static void skinAllControl(Control ctl) { }
+        public static int SkinWindowSet(IntPtr hWnd, int type) { return licensed ? 1 : 0; }
+
+        //返回0表示皮肤未加载（授权码无效）
+        public static int SkinStart(string skinPath, int winType, string key, int type, int hInstance, int language)
+        {
+            return licensed ? 1 : 0;
+        }
+
+        public static void SkinThread() { }
+        public static void SkinRemove() { }
     }
 }
