@@ -52,7 +52,7 @@ namespace EVVIZO.Business
         {
             TaskbarNotifier tipNotify = new TaskbarNotifier();
 
-            string fileName = Application.StartupPath + "../";
+            string fileName = Application.StartupPath + "/";
             // Changes the working directory for the whole process. The close bitmap path below is
             // resolved against this directory.
             Directory.SetCurrentDirectory(fileName);
@@ -105,7 +105,7 @@ namespace EVVIZO.Business
         {
             TaskbarNotifier tipNotify = new TaskbarNotifier();
 
-            string fileName = Application.StartupPath + "../";
+            string fileName = Application.StartupPath + "/";
             Directory.SetCurrentDirectory(fileName);
 
             //通过现有绑定皮肤为背景图片
@@ -170,7 +170,7 @@ namespace EVVIZO.Business
         {
             TaskbarNotifier tipNotify = new TaskbarNotifier();
 
-            string fileName = Application.StartupPath + "../";
+            string fileName = Application.StartupPath + "/";
             Directory.SetCurrentDirectory(fileName);
 
             //通过现有绑定皮肤为背景图片
@@ -221,7 +221,7 @@ namespace EVVIZO.Business
         {
             TaskbarNotifier tipNotify = new TaskbarNotifier();
 
-            string fileName = Application.StartupPath + "../";
+            string fileName = Application.StartupPath + "/";
             Directory.SetCurrentDirectory(fileName);
 
             //通过现有绑定皮肤为背景图片
@@ -275,7 +275,7 @@ namespace EVVIZO.Business
             tempTipNum = int.Parse(sNumTemp)-1;
 
 
-            string fileName = Application.StartupPath + "../";
+            string fileName = Application.StartupPath + "/";
             Directory.SetCurrentDirectory(fileName);
 
             //通过现有绑定皮肤为背景图片

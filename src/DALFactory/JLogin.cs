@@ -29,38 +29,49 @@ namespace EVVIZO.DALFactory
         //登录：脱机使用，或到网关验证账号和密码
         private void btnLogin_Click(object sender, EventArgs e)
         {
-            if (chbOffline.Checked)
+            string err = Login(txtAccount.Text.Trim(), txtPwd.Text, chbOffline.Checked);
+            if (err != null)
             {
-                intChb = -1;
-                EVVIZO.WinForm.MultiMs.intChb = -1;
-                this.DialogResult = DialogResult.OK;
+                PopupTip.tipError(err);
                 return;
             }
-            string name = txtAccount.Text.Trim();
-            string pwd = txtPwd.Text;
+            this.DialogResult = DialogResult.OK;
+        }
+
+        //脱机使用，或到网关验证账号和密码，成功时保存账户信息并返回null，否则返回告诉用户的话
+        internal static string Login(string name, string pwd, bool offline)
+        {
+            if (offline)
+            {
+                intChb = EVVIZO.WinForm.MultiMs.intChb = -1;
+                return null;
+            }
             if (name == "" || pwd == "")
             {
-                PopupTip.tipError("请输入账号和密码！");
-                return;
+                return "请输入账号和密码！";
             }
             byte[] resp = IXLETORSocket.getJXTsocket(IXLETORMessageByte.connect(name, pwd), 0);
             if (resp == null)
             {
-                PopupTip.tipError("无法连接服务器，请检查网络或选择脱机使用！");
-                return;
+                return "无法连接服务器，请检查网络或选择脱机使用！";
             }
             if (IXLETORServerResponse.status(resp) != 0)
             {
-                PopupTip.tipError("账号或密码错误，登录失败！");
-                return;
+                return "账号或密码错误，登录失败！";
             }
             intChb = 0;
             accountName = Constant.accountName = EVVIZO.WinForm.MultiMs.accountName = name;
-            accountPwd = Constant.accountPwd = EVVIZO.WinForm.MultiMs.accountPwd = pwd;
+            setPwd(pwd);
             EVVIZO.WinForm.MultiMs.intChb = 0;
             intISIMAGETEXT = resp.Length > 12 ? resp[12] : 1;
             intISSOUND = resp.Length > 13 ? resp[13] : 1;
-            this.DialogResult = DialogResult.OK;
+            return null;
+        }
+
+        //程序中各处保存的密码
+        internal static void setPwd(string pwd)
+        {
+            accountPwd = Constant.accountPwd = EVVIZO.WinForm.MultiMs.accountPwd = pwd;
         }
 
         private void btnCancel_Click(object sender, EventArgs e)

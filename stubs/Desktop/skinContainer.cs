@@ -13,7 +13,7 @@ namespace EVVIZO.Business
         private static bool licensed = false;
 
         //提示框的背景图片（随程序发布的空白图片）
-        public static FileInfo getTipPic() { throw new NotImplementedException("[start]"); }
+        public static FileInfo getTipPic() { return new FileInfo(Path.Combine(Application.StartupPath, "Images", "tip.bmp")); }
 
         public static void skinDgv(DataGridView dgv) { }
         public static void skincontextMenuStrip(ContextMenuStrip cms) { }

@@ -7,7 +7,7 @@ using EVVIZO.Business;
 
 namespace EVVIZO.Tests
 {
-    // Starts the gateway stand-in on a free loopback port with a copy of its data folder.
+    // Starts the gateway stand-in on a free loopback port with a copy of its source data folder.
     public sealed class GatewayFixture : IDisposable
     {
         private readonly Process server;
@@ -19,7 +19,7 @@ namespace EVVIZO.Tests
             string bin = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/GatewayServer/bin",
                 new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory).Parent.Name, "net48"));
             Directory.CreateDirectory(DataDir);
-            foreach (string f in Directory.GetFiles(Path.Combine(bin, "data")))
+            foreach (string f in Directory.GetFiles(Path.Combine(bin, "../../../data")))
             {
                 File.Copy(f, Path.Combine(DataDir, Path.GetFileName(f)));
             }
