@@ -54,15 +54,26 @@ namespace EVVIZO.DALFactory
             }
         }
 
+        //语句的参数 @p0、@p1… 依次取 values
+        private static OleDbCommand command(string sql, OleDbConnection conn, object[] values)
+        {
+            OleDbCommand cmd = new OleDbCommand(sql, conn);
+            for (int i = 0; i < values.Length; i++)
+            {
+                cmd.Parameters.Add("@p" + i, values[i] is DateTime ? OleDbType.Date : OleDbType.VarChar).Value = values[i];
+            }
+            return cmd;
+        }
+
         //查询，出错时返回null
-        public static DataTable gettable(string sql)
+        public static DataTable gettable(string sql, params object[] values)
         {
             OleDbConnection conn = getConnection();
             try
             {
                 conn.Open();
                 DataTable dt = new DataTable();
-                new OleDbDataAdapter(sql, conn).Fill(dt);
+                new OleDbDataAdapter(command(sql, conn, values)).Fill(dt);
                 return dt;
             }
             catch (Exception ex)
@@ -90,13 +101,13 @@ namespace EVVIZO.DALFactory
         }
 
         //执行语句，返回影响的行数
-        private static int execute(string sql)
+        public static int execute(string sql, params object[] values)
         {
             OleDbConnection conn = getConnection();
             try
             {
                 conn.Open();
-                return new OleDbCommand(sql, conn).ExecuteNonQuery();
+                return command(sql, conn, values).ExecuteNonQuery();
             }
             finally
             {

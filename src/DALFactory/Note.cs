@@ -28,11 +28,14 @@ namespace EVVIZO.DALFactory
         }
         public static void dgvNoSelect(DataGridView dgv)
         {
-            throw new NotImplementedException("[contacts]");
+            dgv.ClearSelection();
         }
         public static void dgvInvertSelect(DataGridView dgv)
         {
-            throw new NotImplementedException("[contacts]");
+            foreach (DataGridViewRow r in dgv.Rows)
+            {
+                r.Selected = !r.Selected;
+            }
         }
     }
 }

@@ -156,13 +156,32 @@ namespace EVVIZO.DALFactory
         {
             sb.Panels[1].Text = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
         }
+        //输入的全角字符转为半角
         public static void AlltoHalf(KeyPressEventArgs e)
         {
-            throw new NotImplementedException("[contacts]");
+            e.KeyChar = ToDBC(e.KeyChar.ToString())[0];
         }
+        //全角转半角：全角空格为空格，其余全角字符减去0xFEE0
         public static string ToDBC(string s)
         {
-            throw new NotImplementedException("[contacts]");
+            char[] c = s.ToCharArray();
+            for (int i = 0; i < c.Length; i++)
+            {
+                if (c[i] == '\u3000')
+                {
+                    c[i] = ' ';
+                }
+                else if (c[i] > '\uFF00' && c[i] < '\uFF5F')
+                {
+                    c[i] = (char)(c[i] - 0xFEE0);
+                }
+            }
+            return new string(c);
+        }
+        //手机号码：1开头的11位数字
+        public static bool isMobile(string s)
+        {
+            return System.Text.RegularExpressions.Regex.IsMatch(s, @"^(1[0-9])\d{9}$");
         }
         public static DataTable removeIllegaleRepeat3(DataTable dt)
         {

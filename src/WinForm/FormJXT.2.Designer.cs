@@ -1365,6 +1365,7 @@ namespace EVVIZO.WinForm
             this.dataGridViewNote.Location = new System.Drawing.Point(0, 83);
             this.dataGridViewNote.Name = "dataGridViewNote";
             this.dataGridViewNote.ReadOnly = true;
+            this.dataGridViewNote.AllowUserToAddRows = false;
             this.dataGridViewNote.RowHeadersVisible = false;
             this.dataGridViewNote.RowTemplate.Height = 23;
             this.dataGridViewNote.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;

@@ -843,6 +843,7 @@ namespace EVVIZO.WinForm
         {
             // Both radio buttons reload the grid for the selected node's group. Only
             // rdbOnlyGroup.Checked is passed on, and it decides whether child groups are included.
+            blRdb = rdbOnlyGroup.Checked;
             string currentGroup = this.treeViewNote.SelectedNode.Tag.ToString();
             fMNote.fillDataGridView(this.cmbcustomlist.SelectedValue.ToString(), currentGroup, this.dataGridViewNote, this.lblcustomnum, rdbOnlyGroup.Checked);
 

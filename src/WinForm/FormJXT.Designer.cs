@@ -329,7 +329,7 @@ namespace EVVIZO.WinForm
             }
             else if (num > 1)
             {
-                sql10 = "select * from IXLETOR_ClientInfo where CID in (" + cid2 + ")";
+                sql10 = "select * from IXLETOR_ClientInfo where CID in (" + cid2.TrimEnd(',') + ")";
             }
             System.Data.DataTable dt2 = DALFactory.DbConnect.gettable(sql10);
             for (int i = 0; i < dt2.Rows.Count; i++)

@@ -1,13 +1,21 @@
 using System;
-using System.Windows.Forms;
+using EVVIZO.DALFactory;
 
 namespace EVVIZO.WinForm
 {
-    public partial class GroupReName : Form
+    /// <summary>
+    /// 重命名分组：右键选中的分组（FormJXT.parentID）
+    /// </summary>
+    public partial class GroupReName : AddGroup
     {
         public GroupReName()
         {
-            throw new NotImplementedException("[contacts]");
+            this.Text = "重命名分组";
+        }
+
+        protected override string save(string name)
+        {
+            return fMNote.reNameGroup(name, FormJXT.parentID);
         }
     }
 }

@@ -268,6 +268,11 @@ namespace System.Data.OleDb
             cmd = new OleDbCommand(sql, conn);
         }
 
+        public OleDbDataAdapter(OleDbCommand selectCommand)
+        {
+            cmd = selectCommand;
+        }
+
         // Columns typed as Jet reports them: dates as DateTime (text that is no date reads as null),
         // Yes/No as Boolean, whole numbers as Int32, binary as byte[].
         public int Fill(DataTable dt)

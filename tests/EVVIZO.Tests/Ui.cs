@@ -1,0 +1,58 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace EVVIZO.Tests
+{
+    // Drives the program's own handlers: message boxes they show are answered (OK or Yes) and
+    // their texts kept; private controls and handlers are reached by name.
+    static class Ui
+    {
+        public static List<string> Answer(Action step, DialogResult answer = DialogResult.Yes)
+        {
+            List<string> texts = new List<string>();
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in new List<Form>(EnumerateForms()))
+                {
+                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    if (text != null && f.Visible)
+                    {
+                        texts.Add((string)text.GetValue(f));
+                        f.DialogResult = answer;
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                step();
+            }
+            finally
+            {
+                timer.Stop();
+            }
+            return texts;
+        }
+
+        private static IEnumerable<Form> EnumerateForms()
+        {
+            foreach (Form f in Application.OpenForms)
+            {
+                yield return f;
+            }
+        }
+
+        public static T Get<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
+        }
+
+        public static void Call(object owner, string handler)
+        {
+            owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { null, EventArgs.Empty });
+        }
+    }
+}
