@@ -94,9 +94,9 @@ namespace EVVIZO.DALFactory
             return dt == null ? -1 : dt.Rows.Count;
         }
 
-        public static bool checkExist(string sql)
+        public static bool checkExist(string sql, params object[] values)
         {
-            DataTable dt = gettable(sql);
+            DataTable dt = gettable(sql, values);
             return dt != null && dt.Rows.Count > 0;
         }
 
