@@ -6,13 +6,17 @@ namespace EVVIZO.DALFactory
 {
     public static class sendMs
     {
+        //工作表名填入组合框，值为表名
         public static void FillExcelSheet(string path, string hdr, ComboBox cmb)
         {
-            throw new NotImplementedException("[excel]");
+            cmb.DisplayMember = "TABLE_NAME";
+            cmb.ValueMember = "TABLE_NAME";
+            cmb.DataSource = Note.getExcelSheet(path, hdr);
         }
+        //工作表的列填入对应表格，返回工作表数据
         public static DataTable getExcelCol(string path, string hdr, string sheet, DataGridView dgv)
         {
-            throw new NotImplementedException("[excel]");
+            return ExcelColSelect.getDistinctExcelCol(path, hdr, sheet, dgv);
         }
         public static void strNote3(string strTel, CheckedListBox clb)
         {
