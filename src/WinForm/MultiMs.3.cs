@@ -558,8 +558,10 @@ namespace EVVIZO.WinForm
                     // After the move, the parsed number still matches the tab's place.
                     tpl.Text = tpr.Text;
                     tpr.Text = temp;
-                    tabControl1.TabPages[index - 1] = tpl;
-                    tabControl1.TabPages[index] = tpr;
+                    // tpl goes to index-1 and tpr to index by moving tpr: Mono's TabPages
+                    // indexer setter drops a page instead of replacing it.
+                    tabControl1.TabPages.Remove(tpr);
+                    tabControl1.TabPages.Insert(index, tpr);
                     // The moved page stays selected and is redisplayed at its new place.
                     tabControl1.SelectTab(tpl);
                     viewFrame(tpl);
@@ -604,8 +606,10 @@ namespace EVVIZO.WinForm
                     tpl = tabControl1.TabPages[index];
                     tpr.Text = tpl.Text;
                     tpl.Text = temp;
-                    tabControl1.TabPages[index - 1] = tpl;
-                    tabControl1.TabPages[index] = tpr;
+                    // tpl goes to index-1 and tpr to index by moving tpr: Mono's TabPages
+                    // indexer setter drops a page instead of replacing it.
+                    tabControl1.TabPages.Remove(tpr);
+                    tabControl1.TabPages.Insert(index, tpr);
                     tabControl1.SelectTab(tpr);
                     viewFrame(tpr);
                     UpdateMMS();

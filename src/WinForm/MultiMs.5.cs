@@ -948,8 +948,8 @@ namespace EVVIZO.WinForm
             UpdateMMS();
         }
         /// <summary>
-        /// This shows an image in the preview without touching the message. LoadAsync loads the
-        /// file off the UI thread, so picImg.Image may still be empty right after this returns.
+        /// This shows an image in the preview without touching the message. The local file is
+        /// loaded at once: Mono's LoadAsync refuses a second load while one is still running.
         /// </summary>
         private void PicZoom(string strPicPath)
         {
@@ -959,8 +959,7 @@ namespace EVVIZO.WinForm
 
             System.Drawing.Bitmap img = new Bitmap(strPicPath);
             Point p = new Point(img.Size);
-            // The display mode is picked from the full image size before loading starts, so the
-            // mode is already right when the asynchronous load finishes.
+            // The display mode is picked from the full image size before loading starts.
             if (p.X > picImg.Size.Width || p.Y > picImg.Size.Height)
             {
                 picImg.SizeMode = PictureBoxSizeMode.Zoom;
@@ -969,7 +968,7 @@ namespace EVVIZO.WinForm
             {
                 picImg.SizeMode = PictureBoxSizeMode.CenterImage;
             }
-            picImg.LoadAsync(strPicPath);            
+            picImg.Load(strPicPath);
         }
         /// <summary>
         /// The button's caption is its play/stop state. Any other caption is ignored, so changing
