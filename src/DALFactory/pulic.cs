@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Data;
 using System.Security.Cryptography;
 using System.Text;
@@ -183,9 +184,21 @@ namespace EVVIZO.DALFactory
         {
             return System.Text.RegularExpressions.Regex.IsMatch(s, @"^(1[0-9])\d{9}$");
         }
+        //去掉号码不正确和重复的行（号码为第一列的前11个字符）
         public static DataTable removeIllegaleRepeat3(DataTable dt)
         {
-            throw new NotImplementedException("[recipients]");
+            DataTable result = dt.Clone();
+            HashSet<string> seen = new HashSet<string>();
+            foreach (DataRow dr in dt.Rows)
+            {
+                string raw = dr[0].ToString();
+                string tel = (raw.Length > 11 ? raw.Substring(0, 11) : raw).Trim();
+                if (isMobile(tel) && seen.Add(tel))
+                {
+                    result.ImportRow(dr);
+                }
+            }
+            return result;
         }
     }
 }

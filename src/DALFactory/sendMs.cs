@@ -1,5 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.IO;
+using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace EVVIZO.DALFactory
@@ -18,53 +22,183 @@ namespace EVVIZO.DALFactory
         {
             return ExcelColSelect.getDistinctExcelCol(path, hdr, sheet, dgv);
         }
+        //号码列表：全部号码（“号码   姓名”）和勾选状态；列表框只显示其中一页
+        private class PhoneList
+        {
+            public List<string> items = new List<string>();
+            public List<bool> checks = new List<bool>();
+            public int page = 0;
+        }
+        //每页号码数
+        internal const int PAGESIZE = 1000;
+        private static readonly Dictionary<CheckedListBox, PhoneList> lists = new Dictionary<CheckedListBox, PhoneList>();
+
+        //取列表（没有时从列表框中现有的项建立），并记下当前页的勾选
+        private static PhoneList list(CheckedListBox clb)
+        {
+            PhoneList pl;
+            if (!lists.TryGetValue(clb, out pl))
+            {
+                pl = new PhoneList();
+                for (int i = 0; i < clb.Items.Count; i++)
+                {
+                    pl.items.Add(clb.Items[i].ToString());
+                    pl.checks.Add(clb.GetItemChecked(i));
+                }
+                lists[clb] = pl;
+                clb.Disposed += delegate { lists.Remove(clb); };
+            }
+            for (int i = 0; i < clb.Items.Count && pl.page * PAGESIZE + i < pl.checks.Count; i++)
+            {
+                pl.checks[pl.page * PAGESIZE + i] = clb.GetItemChecked(i);
+            }
+            return pl;
+        }
+
+        //项的号码：前11个字符
+        private static string number(string item)
+        {
+            return (item.Length > 11 ? item.Substring(0, 11) : item).Trim();
+        }
+
+        //加入一项（勾选）；号码不正确或已经有了时返回false
+        private static bool add(PhoneList pl, string raw)
+        {
+            string tel = number(raw);
+            string name = raw.Length > 11 ? raw.Substring(11).Trim() : "";
+            if (!pulic.isMobile(tel) || pl.items.Exists(it => number(it) == tel))
+            {
+                return false;
+            }
+            pl.items.Add(tel + (name == "" ? "" : "   " + name));
+            pl.checks.Add(true);
+            return true;
+        }
+
+        private static void addAll(IEnumerable<string> raws, CheckedListBox clb)
+        {
+            PhoneList pl = list(clb);
+            foreach (string raw in raws)
+            {
+                add(pl, raw);
+            }
+            show(pl, clb, pl.page);
+        }
+
+        //查找窗口选中的号码（每行一项）
         public static void strNote3(string strTel, CheckedListBox clb)
         {
-            throw new NotImplementedException("[recipients]");
+            addAll(strTel.Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries), clb);
         }
+        //通讯录中选中的号码
         public static void strNote4(string[] telTrue, CheckedListBox clb)
         {
-            throw new NotImplementedException("[recipients]");
+            addAll(telTrue, clb);
         }
+        //从文本或csv文件导入号码（每行一个或几个，以逗号、分号或空白分开），号码多于一页时显示分页
         public static void ImportMMTxtTel(string path, CheckedListBox clb, Panel pnlPage, NumericUpDown nudPage, bool b)
         {
-            throw new NotImplementedException("[recipients]");
+            List<string> tels = new List<string>();
+            foreach (string line in File.ReadAllLines(path, Encoding.Default))
+            {
+                tels.AddRange(Regex.Split(pulic.ToDBC(line), @"[,;\s]+"));
+            }
+            addAll(tels, clb);
+            int pages = (list(clb).items.Count + PAGESIZE - 1) / PAGESIZE;
+            pnlPage.Visible = pages > 1;
+            nudPage.Minimum = 1;
+            nudPage.Maximum = Math.Max(1, pages);
+            show(list(clb), clb, 0);
         }
+        //号码总数和勾选数（全部页）
         public static void TotalTel(CheckedListBox clb, Label lb, int n)
         {
-            throw new NotImplementedException("[recipients]");
+            PhoneList pl = list(clb);
+            lb.Text = "手机号码共" + pl.items.Count + "个\r\n选择共" + pl.checks.FindAll(c => c).Count + "个";
         }
+        //号码存为文本文件，每行一个
         public static void SaveTel(string path, CheckedListBox clb)
         {
-            throw new NotImplementedException("[recipients]");
+            File.WriteAllLines(path, list(clb).items.ConvertAll(number).ToArray(), Encoding.Default);
         }
+        //提醒或分组打开发送窗口时带来的号码
         public static void birthTip(DataTable dt, CheckedListBox clb)
         {
-            throw new NotImplementedException("[recipients]");
+            List<string> raws = new List<string>();
+            foreach (DataRow dr in dt.Rows)
+            {
+                raws.Add(dr[0].ToString());
+            }
+            addAll(raws, clb);
         }
+        //手工输入的号码
         public static void AddTelNum(string tel, CheckedListBox clb)
         {
-            throw new NotImplementedException("[recipients]");
+            PhoneList pl = list(clb);
+            if (!pulic.isMobile(tel))
+            {
+                PopupTip.tipOK("手机号码格式不正确！");
+            }
+            else if (!add(pl, tel))
+            {
+                PopupTip.tipOK("该号码已经添加过了！");
+            }
+            show(pl, clb, pl.page);
         }
         public static void AllOrNoSelect(CheckedListBox clb, bool all)
         {
-            throw new NotImplementedException("[recipients]");
+            PhoneList pl = list(clb);
+            for (int i = 0; i < pl.checks.Count; i++)
+            {
+                pl.checks[i] = all;
+            }
+            show(pl, clb, pl.page);
         }
         public static void InvertSelect(CheckedListBox clb)
         {
-            throw new NotImplementedException("[recipients]");
+            PhoneList pl = list(clb);
+            for (int i = 0; i < pl.checks.Count; i++)
+            {
+                pl.checks[i] = !pl.checks[i];
+            }
+            show(pl, clb, pl.page);
         }
         public static void allClear(CheckedListBox clb)
         {
-            throw new NotImplementedException("[recipients]");
+            PhoneList pl = list(clb);
+            pl.items.Clear();
+            pl.checks.Clear();
+            show(pl, clb, 0);
         }
+        //显示第page页（从0开始）
         public static void FillClb(CheckedListBox clb, int page)
         {
-            throw new NotImplementedException("[recipients]");
+            show(list(clb), clb, page);
         }
+        private static void show(PhoneList pl, CheckedListBox clb, int page)
+        {
+            pl.page = Math.Max(0, Math.Min(page, (pl.items.Count - 1) / PAGESIZE));
+            clb.BeginUpdate();
+            clb.Items.Clear();
+            for (int i = pl.page * PAGESIZE; i < pl.items.Count && i < (pl.page + 1) * PAGESIZE; i++)
+            {
+                clb.Items.Add(pl.items[i], pl.checks[i]);
+            }
+            clb.EndUpdate();
+        }
+        //勾选的号码（全部页）
         public static string[] getTelNum(CheckedListBox clb)
         {
-            throw new NotImplementedException("[send]");
+            PhoneList pl = list(clb);
+            List<string> tels = new List<string>();
+            for (int i = 0; i < pl.items.Count; i++)
+            {
+                if (pl.checks[i])
+                {
+                    tels.Add(number(pl.items[i]));
+                }
+            }
+            return tels.ToArray();
         }
         public static void sendMuMessage(string title, string[] tels, byte[] zip, string msTime, EVVIZO.WinForm.MultiMs form, string previewTime)
         {

@@ -19,7 +19,7 @@ namespace EVVIZO.WinForm
             this.Shown += delegate { StrTel = null; };
         }
 
-        private void btnFind_Click(object sender, EventArgs e)
+        protected void btnFind_Click(object sender, EventArgs e)
         {
             clbResult.Items.Clear();
             foreach (string item in find(txtKey.Text.Trim()))
