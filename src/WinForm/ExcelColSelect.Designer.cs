@@ -121,6 +121,7 @@ namespace EVVIZO.WinForm
             this.Name = "ExcelColSelect";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "从Excel导入号码";
+            this.TopMost = true;
             this.Load += new System.EventHandler(this.ExcelColSelect_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dgvCol)).EndInit();
             this.ResumeLayout(false);
