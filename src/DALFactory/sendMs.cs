@@ -5,6 +5,7 @@ using System.IO;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using EVVIZO.Business;
 
 namespace EVVIZO.DALFactory
 {
@@ -200,17 +201,59 @@ namespace EVVIZO.DALFactory
             }
             return tels.ToArray();
         }
+        //每次提交的号码数
+        internal const int BATCH = 100;
+
+        //分批提交彩信包（msTime为空时立即发送，否则为定时时间yyyyMMddHHmmss），每批的结果存入已发送、发件或失败箱
         public static void sendMuMessage(string title, string[] tels, byte[] zip, string msTime, EVVIZO.WinForm.MultiMs form, string previewTime)
         {
-            throw new NotImplementedException("[send]");
+            int ok = 0, fail = 0, outbox = 0;
+            string reason = "";
+            for (int i = 0; i < tels.Length && !EVVIZO.WinForm.Loading.isCancel; i += BATCH)
+            {
+                string batch = string.Join(",", tels, i, Math.Min(BATCH, tels.Length - i));
+                byte[] packet = msTime == ""
+                    ? IXLETORMessageByte.subMSMitsms(JLogin.accountName, JLogin.accountPwd, title, zip, 1L, batch)
+                    : IXLETORMessageByte.subMSMitschsms(JLogin.accountName, JLogin.accountPwd, title, zip, msTime, 1L, batch);
+                byte[] serverMess = IXLETORSocket.getJXTsocket(packet, Constant.SMRESP);
+                for (int sendNum = 1; serverMess == null && Constant.CONNECTNUM - sendNum > 0; sendNum++)
+                {
+                    System.Threading.Thread.Sleep(10000);
+                    serverMess = IXLETORSocket.getJXTsocket(packet, Constant.SMRESP);
+                }
+                string response = IXLETORServerResponse.subMitsms_resp(serverMess);
+                int n = Math.Min(BATCH, tels.Length - i);
+                if (response == Constant.successOk)
+                {
+                    NoteBox.addMSsend(title, zip, batch, Constant.MMSent, "", previewTime);
+                    ok += n;
+                }
+                else if (response == Constant.networkException)
+                {
+                    NoteBox.addMSsend(title, zip, batch, Constant.MMOUT, "", previewTime);
+                    outbox += n;
+                }
+                else
+                {
+                    NoteBox.addMSsend(title, zip, batch, Constant.MMFAIL, "", previewTime);
+                    fail += n;
+                    reason = response;
+                }
+            }
+            Constant.isClose = fail == 0 && outbox == 0;
+            PopupTip.tipOK(Constant.isClose ? "彩信" + (msTime == "" ? "发送" : "定时发送") + "成功！共" + ok + "个号码。"
+                : "成功" + ok + "个号码；网络异常存入发件箱" + outbox + "个；发送失败" + fail + "个" + (reason == "" ? "" : "（" + reason + "）") + "。");
         }
+        //存草稿：彩信包存入草稿箱
         public static string SaveMuMessage(string title, string[] tels, byte[] zip, string msTime, EVVIZO.WinForm.MultiMs form, string previewTime)
         {
-            throw new NotImplementedException("[send]");
+            Guid sign;
+            return Guid.TryParse(NoteBox.addMSsend(title, zip, string.Join(",", tels), Constant.MMDRAFT, "", previewTime), out sign) ? "已存入草稿箱！" : "存入草稿箱失败！";
         }
+        //彩信箱中多个号码的彩信再次发送，与单个号码的相同
         public static bool sendManyMM(string title, string tels, byte[] content, string atTime, string fromBox, string vts)
         {
-            throw new NotImplementedException("[send]");
+            return FormMain.sendPerMM(title, tels, content, atTime, fromBox, vts);
         }
     }
 }

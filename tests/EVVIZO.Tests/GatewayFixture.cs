@@ -11,6 +11,8 @@ namespace EVVIZO.Tests
     public sealed class GatewayFixture : IDisposable
     {
         private readonly Process server;
+        // what the stand-in printed after its start line
+        public readonly System.Collections.Generic.List<string> Lines = new System.Collections.Generic.List<string>();
         public readonly string DataDir = Path.Combine(Path.GetTempPath(), "evvizo-gw-" + Guid.NewGuid().ToString("N"));
 
         public GatewayFixture()
@@ -33,6 +35,14 @@ namespace EVVIZO.Tests
                 RedirectStandardOutput = true,
             });
             server.StandardOutput.ReadLine();
+            new System.Threading.Thread(() =>
+            {
+                string line;
+                while ((line = server.StandardOutput.ReadLine()) != null)
+                {
+                    lock (Lines) Lines.Add(line);
+                }
+            }) { IsBackground = true }.Start();
             IXLETORSocket.serverIP = IPAddress.Loopback.ToString();
             IXLETORSocket.serverPort = port;
         }
