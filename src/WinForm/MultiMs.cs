@@ -73,7 +73,16 @@ namespace EVVIZO.WinForm
         }
         private void closeMain()
         {
+            // Mono ignores the close while the busy window is still open over this form, so it is
+            // tried again after that window has gone.
+            if (this.ldFrm.Visible)
+            {
+                this.BeginInvoke(new MethodInvoker(this.closeMain));
+                return;
+            }
             this.Close();
+            // Mono's modal loop sees the close only when another message arrives.
+            this.BeginInvoke(new MethodInvoker(delegate { }));
         }
         ///加载函数
         private void MultiMs_Load(object sender, EventArgs e)
