@@ -605,7 +605,7 @@ namespace EVVIZO.WinForm
                 string strTitle;
                 try
                 {
-                    blSendAgion = true;
+                    MultiMs.blSendAgion = true;
                     strTitle = this.dataGridViewMessage2.Rows[this.dataGridViewMessage2.CurrentCell.RowIndex].Cells["彩信标题"].Value.ToString().TrimEnd();
                     string iTableName = this.dataGridViewMessage2.Rows[this.dataGridViewMessage2.CurrentCell.RowIndex].Cells["ViceTableSign"].Value.ToString();
                     string strBName = BoxName;

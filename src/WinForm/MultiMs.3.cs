@@ -339,7 +339,7 @@ namespace EVVIZO.WinForm
             // frames and no sound.
             frameCount = 0;
             myclass.Stop();
-            FormJXT.blSendAgion = false;
+            blSendAgion = false;
 
         }
 

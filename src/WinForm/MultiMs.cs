@@ -292,7 +292,7 @@ namespace EVVIZO.WinForm
             }
 
             // Resets the shared resend flag so the next time the form opens, it starts empty.
-            FormJXT.blSendAgion = false;
+            blSendAgion = false;
             this.Close();
         }
 
