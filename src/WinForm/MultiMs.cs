@@ -137,7 +137,8 @@ namespace EVVIZO.WinForm
                 foreach (var fn in entries)
                 {
 
-                    if (fn == strPicPath)
+                    // Compared with one separator: Mono lists entries with "/" while the path is built with "\\".
+                    if (fn.Replace('\\', '/') == strPicPath.Replace('\\', '/'))
                     {
                         fileName = true;
                     }
