@@ -95,6 +95,18 @@ namespace EVVIZO.DALFactory
             return (string)(settings[key] ?? defaults[key]);
         }
 
+        //保存一项设置（和已有的设置一起写入设置文件）
+        public static void saveSet(string key, string value)
+        {
+            settings[key] = value;
+            List<string> lines = new List<string>();
+            foreach (DictionaryEntry de in settings)
+            {
+                lines.Add(de.Key + "=" + de.Value);
+            }
+            File.WriteAllLines(setFile, lines.ToArray(), Encoding.UTF8);
+        }
+
         private static void addTip(Hashtable tips, string key, string title, Func<string> text)
         {
             if (getSet(key) == "1")

@@ -116,6 +116,11 @@ namespace EVVIZO.WinForm
             MyThread p = new MyThread(this.Handle);
             //获取以短信回执模式
             pulic.getSystemSet();
+            //上次选择的皮肤打勾
+            foreach (MenuItem mi in mItemOffice.Parent.MenuItems)
+            {
+                mi.Checked = mi.Text.StartsWith(pulic.getSet("Skin") + "(");
+            }
             // The thread gets this.Handle. Reading Handle inside Load guarantees the window handle
             // already exists, so the thread has a valid target for its messages.
             p.Start();

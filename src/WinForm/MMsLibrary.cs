@@ -1,13 +1,9 @@
-using System;
-using System.Windows.Forms;
-
 namespace EVVIZO.WinForm
 {
-    public partial class MMsLibrary : Form
+    /// <summary>
+    /// 彩信库：按分组查看保存的彩信（彩信库选择窗口）
+    /// </summary>
+    public partial class MMsLibrary : MMsSelect
     {
-        public MMsLibrary()
-        {
-            throw new NotImplementedException("[settings]");
-        }
     }
 }

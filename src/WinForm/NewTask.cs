@@ -1,13 +1,9 @@
-using System;
-using System.Windows.Forms;
-
 namespace EVVIZO.WinForm
 {
-    public partial class NewTask : Form
+    /// <summary>
+    /// 新建任务：新的彩信发送窗口
+    /// </summary>
+    public partial class NewTask : MultiMs
     {
-        public NewTask()
-        {
-            throw new NotImplementedException("[settings]");
-        }
     }
 }
