@@ -11,6 +11,11 @@
 #include <mono/metadata/threads.h>
 #include <mono/metadata/appdomain.h>
 
+/* The caller comes from a P/Invoke, so the thread is in Mono's GC-safe (blocking) state: it must
+ * enter the GC-unsafe state before it calls into the runtime. */
+void *mono_threads_enter_gc_unsafe_region(void **stackdata);
+void mono_threads_exit_gc_unsafe_region(void *cookie, void **stackdata);
+
 static MonoMethod *fromHandle, *invoke;
 static MonoClass *msgClass;
 static MonoObject *wndProc;
@@ -49,6 +54,8 @@ static void init(MonoDomain *domain)
 
 int SendMessage(void *hwnd, int msg, int wparam, void *lparam)
 {
+    void *stackdata;
+    void *cookie = mono_threads_enter_gc_unsafe_region(&stackdata);
     MonoDomain *domain = mono_get_root_domain();
     mono_thread_attach(domain);
     if (!wndProc)
@@ -63,5 +70,7 @@ int SendMessage(void *hwnd, int msg, int wparam, void *lparam)
     mono_array_setref(values, 3, mono_value_box(domain, mono_get_intptr_class(), &lparam));
     void *args[2] = { wndProc, values };
     MonoObject *ret = mono_runtime_invoke(invoke, control, args, NULL);
-    return ret ? (int)*(intptr_t *)mono_object_unbox(ret) : 0;
+    int result = ret ? (int)*(intptr_t *)mono_object_unbox(ret) : 0;
+    mono_threads_exit_gc_unsafe_region(cookie, &stackdata);
+    return result;
 }
