@@ -20,21 +20,11 @@ namespace EVVIZO.Tests
         private readonly Label lb = new Label();
         private readonly NumericUpDown nud = new NumericUpDown();
 
-        private static byte[] zip()
-        {
-            MemoryStream ms = new MemoryStream();
-            using (ZipArchive z = new ZipArchive(ms, ZipArchiveMode.Create, true))
-            using (StreamWriter w = new StreamWriter(z.CreateEntry("1.txt").Open()))
-            {
-                w.Write("你好");
-            }
-            return ms.ToArray();
-        }
 
         // a message in the sent box; its send time moved back by daysAgo
         private static string record(string title, string tels, int daysAgo = 0)
         {
-            string vts = NoteBox.addMSsend(title, zip(), tels, Constant.MMSent, "", "");
+            string vts = NoteBox.addMSsend(title, Ui.Zip(), tels, Constant.MMSent, "", "");
             DbConnect.execute("update " + Constant.MMSent + " set SendTime=@p0 where ViceTableSign=@p1", DateTime.Now.AddDays(-daysAgo), vts);
             return vts;
         }

@@ -27,20 +27,10 @@ namespace EVVIZO.Tests
             EVVIZO.WinForm.Loading.isCancel = false;
         }
 
-        private static byte[] zip()
-        {
-            MemoryStream ms = new MemoryStream();
-            using (ZipArchive z = new ZipArchive(ms, ZipArchiveMode.Create, true))
-            using (StreamWriter w = new StreamWriter(z.CreateEntry("1.txt").Open()))
-            {
-                w.Write("你好");
-            }
-            return ms.ToArray();
-        }
 
         private static string send(string msTime)
         {
-            return Ui.Answer(() => sendMs.sendMuMessage("问候", three, zip(), msTime, null, msTime == "" ? "" : "2030-01-02 09:05:00")).Single();
+            return Ui.Answer(() => sendMs.sendMuMessage("问候", three, Ui.Zip(), msTime, null, msTime == "" ? "" : "2030-01-02 09:05:00")).Single();
         }
 
         private static string[] box(string table)
@@ -99,7 +89,7 @@ namespace EVVIZO.Tests
         [Fact]
         public void DraftReadsBackAndLowBalanceStopsTheSend()
         {
-            byte[] content = zip();
+            byte[] content = Ui.Zip();
             Assert.Equal("已存入草稿箱！", sendMs.SaveMuMessage("草稿", three, content, "", null, ""));
             DataTable draft = DbConnect.gettable("select MsTitle,ViceTableSign from " + Constant.MMDRAFT);
             Assert.Equal("草稿", draft.Rows[0][0]);

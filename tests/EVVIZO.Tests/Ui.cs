@@ -45,6 +45,18 @@ namespace EVVIZO.Tests
             }
         }
 
+        // a package with one text file, as the composer zips them
+        public static byte[] Zip()
+        {
+            System.IO.MemoryStream ms = new System.IO.MemoryStream();
+            using (System.IO.Compression.ZipArchive z = new System.IO.Compression.ZipArchive(ms, System.IO.Compression.ZipArchiveMode.Create, true))
+            using (System.IO.StreamWriter w = new System.IO.StreamWriter(z.CreateEntry("1.txt").Open()))
+            {
+                w.Write("你好");
+            }
+            return ms.ToArray();
+        }
+
         public static T Get<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
