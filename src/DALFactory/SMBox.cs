@@ -42,17 +42,22 @@ namespace EVVIZO.DALFactory
             cmbRegion.DataSource = region;
         }
 
-        //信箱的记录：彩信标题、手机号码、条数、发送时间、定时时间（查找时再加信箱），ViceTableSign
+        //信箱的记录：彩信标题、手机号码（由fillNumbers填）、条数、发送时间、定时时间（查找时再加信箱），ViceTableSign
         private static DataTable rows(string box, string where, params object[] values)
         {
             DataTable dt = DbConnect.gettable("select MsTitle as 彩信标题,ArticleCount as 条数,SendTime as 发送时间,AtTime as 定时时间,ViceTableSign from " + box + where + " order by SendTime desc", values);
             dt.Columns.Add("手机号码").SetOrdinal(1);
+            return dt;
+        }
+
+        //填入各记录的接收号码
+        private static void fillNumbers(DataTable dt)
+        {
             foreach (DataRow dr in dt.Rows)
             {
                 string tels = string.Join(",", numbers(dr["ViceTableSign"].ToString()));
                 dr["手机号码"] = tels == "" ? "未添加号码" : tels;
             }
-            return dt;
         }
 
         private static List<string> numbers(string vts)
@@ -88,6 +93,7 @@ namespace EVVIZO.DALFactory
             {
                 dt.ImportRow(all.Rows[i]);
             }
+            fillNumbers(dt);
             show(dgv, dt);
             nud.Minimum = 1;
             nud.Maximum = pages;
@@ -134,6 +140,7 @@ namespace EVVIZO.DALFactory
                     continue;
                 }
                 DataTable dt = rows(boxes[i, 1], " where SendTime between @p0 and @p1", DateTime.Parse(begin), DateTime.Parse(end));
+                fillNumbers(dt);
                 dt.Columns.Add("信箱").SetOrdinal(5);
                 if (result == null)
                 {

@@ -204,8 +204,7 @@ namespace EVVIZO.DALFactory
             HashSet<string> seen = new HashSet<string>();
             foreach (DataRow dr in dt.Rows)
             {
-                string raw = dr[0].ToString();
-                string tel = (raw.Length > 11 ? raw.Substring(0, 11) : raw).Trim();
+                string tel = sendMs.number(dr[0].ToString());
                 if (isMobile(tel) && seen.Add(tel))
                 {
                     result.ImportRow(dr);

@@ -57,7 +57,7 @@ namespace EVVIZO.DALFactory
         }
 
         //项的号码：前11个字符
-        private static string number(string item)
+        internal static string number(string item)
         {
             return (item.Length > 11 ? item.Substring(0, 11) : item).Trim();
         }
