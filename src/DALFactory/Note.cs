@@ -87,10 +87,10 @@ namespace EVVIZO.DALFactory
             }
             return head;
         }
-        //只要姓名列和号码列（为""的不要）
+        //全部列：ImportNote读姓名列、号码列和其他对应好的列
         public static DataTable getExcelSheetDataNT(string path, string hdr, string sheet, string nameCol, string telCol)
         {
-            return getExcelSheetData(path, hdr, sheet).DefaultView.ToTable(false, Array.FindAll(new[] { nameCol, telCol }, c => c != ""));
+            return getExcelSheetData(path, hdr, sheet);
         }
         public static void dgvNoSelect(DataGridView dgv)
         {

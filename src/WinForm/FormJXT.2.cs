@@ -178,9 +178,10 @@ namespace EVVIZO.WinForm
             }
             else if (e.Button == MouseButtons.Right)
             {
-                // The Tag must parse as an int here, because it is used as the parent id for the
-                // add, delete and rename actions.
+                // The right-clicked node becomes the selected one, and its Tag (an int) the parent
+                // id, for the add, delete, rename, import and export actions.
                 parentID = Convert.ToInt32(e.Node.Tag.ToString());
+                treeViewNote.SelectedNode = e.Node;
             }
 
             this.Cursor = Cursors.Arrow;

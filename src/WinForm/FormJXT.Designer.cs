@@ -505,7 +505,7 @@ namespace EVVIZO.WinForm
                 TnTarget.Expand();//插入成功
                 TnSender.Remove();
                 DALFactory.fMNote.delNode2(Convert.ToInt32(TnSender.Tag));
-                strSelect = "select GID from IXLETOR_GroupInfo where GroupName= '" + newNode.Text.Replace("'", "''") + "' and ParentID= " + TnTarget.Tag + "";
+                strSelect = "select GID from IXLETOR_GroupInfo where GroupName= '" + newNode.Text.Replace("'", "''") + "' and ParentID= " + (Convert.ToInt32(TnTarget.Tag) == -1 ? 0 : TnTarget.Tag) + "";
                 gid = DALFactory.fMNote.SelectGID(strSelect);
                 strUpateClient = "Update IXLETOR_ClientInfo set GroupID = " + gid + " where GroupID=" + TnSender.Tag + "";
                 DALFactory.DbConnect.updatedata(strUpateClient);

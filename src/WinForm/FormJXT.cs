@@ -219,33 +219,30 @@ namespace EVVIZO.WinForm
         //刷新通讯录联系人表
         private void freshCustom(int intRowIndex)
         {
-            // A value of 0 means there is no row to reselect, so the grid is left as it is.
-            if (intRowIndex == 0)
+            try
             {
-
+                // The group is read from the selected tree node's Tag, and the list comes from
+                // cmbcustomlist. Either one being empty raises an error, which the catch below
+                // shows as a tip.
+                TreeNode tNode = treeViewNote.SelectedNode;
+                groupName = tNode.Tag.ToString();
+                fMNote.fillDataGridView(cmbcustomlist.SelectedValue.ToString(), groupName, dataGridViewNote, lblcustomnum,rdbOnlyGroup.Checked);
+                FormMain.setCMS(dataGridViewNote, contextMenuStripdgvNote);
+                // A value of 0 means there is no row to reselect.
+                if (intRowIndex == 0)
+                {
+                    return;
+                }
+                dataGridViewNote.ClearSelection();
+                // intRowIndex is 1-based, so 1 selects the first row. A value past the
+                // refreshed row count throws and is reported by the catch.
+                dataGridViewNote.Rows[intRowIndex - 1].Selected = true;
+                // The grid must have a column named "姓名". Otherwise this line throws.
+                dataGridViewNote.CurrentCell = dataGridViewNote.Rows[intRowIndex - 1].Cells["姓名"];
             }
-            else
+            catch (Exception ex)
             {
-                try
-                {
-                    // The group is read from the selected tree node's Tag, and the list comes from
-                    // cmbcustomlist. Either one being empty raises an error, which the catch below
-                    // shows as a tip.
-                    TreeNode tNode = treeViewNote.SelectedNode;
-                    groupName = tNode.Tag.ToString();
-                    fMNote.fillDataGridView(cmbcustomlist.SelectedValue.ToString(), groupName, dataGridViewNote, lblcustomnum,rdbOnlyGroup.Checked);
-                    FormMain.setCMS(dataGridViewNote, contextMenuStripdgvNote);
-                    dataGridViewNote.ClearSelection();
-                    // intRowIndex is 1-based, so 1 selects the first row. A value past the
-                    // refreshed row count throws and is reported by the catch.
-                    dataGridViewNote.Rows[intRowIndex - 1].Selected = true;
-                    // The grid must have a column named "姓名". Otherwise this line throws.
-                    dataGridViewNote.CurrentCell = dataGridViewNote.Rows[intRowIndex - 1].Cells["姓名"];
-                }
-                catch (Exception ex)
-                {
-                    PopupTip.tipOK(ex.Message);
-                }
+                PopupTip.tipOK(ex.Message);
             }
         }
         //改变窗体大小，控件大小跟随改变

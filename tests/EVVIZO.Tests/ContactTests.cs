@@ -77,11 +77,52 @@ namespace EVVIZO.Tests
             FormJXT form = new FormJXT();
             TreeView tree = Ui.Get<TreeView>(form, "treeViewNote");
             fMNote.Load(tree);
-            tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "同事");
-            Assert.Equal("项目一组", tree.SelectedNode.Nodes[0].Text);
-            FormJXT.parentID = parent;
+            TreeNode colleagues = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "同事");
+            Assert.Equal("项目一组", colleagues.Nodes[0].Text);
+            // the leaf was left-clicked before; the menu acts on the right-clicked group
+            tree.SelectedNode = colleagues.Nodes[0];
+            form.GetType().GetMethod("treeViewNote_NodeMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(form, new object[] { tree, new TreeNodeMouseClickEventArgs(colleagues, MouseButtons.Right, 1, 0, 0) });
             Assert.Equal(new[] { "请先删除子分组！" }, Ui.Answer(() => Ui.Call(form, "toolStripMenuItemDelGroup_Click")));
+            Assert.True(DbConnect.checkExist("select * from IXLETOR_GroupInfo where GID=" + child));
             Assert.True(DbConnect.checkExist("select * from IXLETOR_GroupInfo where GID=" + parent));
+        }
+
+        [Fact]
+        public void GroupDraggedOntoTheRootKeepsItsContacts()
+        {
+            int child = group("项目组", group("同事"));
+            add(child, "甲", "13900000001");
+            FormJXT form = new FormJXT();
+            TreeView tree = Ui.Get<TreeView>(form, "treeViewNote");
+            Form host = new Form();
+            host.Controls.Add(tree);
+            host.Show();
+            fMNote.Load(tree);
+            tree.ExpandAll();
+            TreeNode moved = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "同事").Nodes[0];
+            System.Drawing.Point at = tree.PointToScreen(new System.Drawing.Point(tree.Nodes[0].Bounds.X + 2, tree.Nodes[0].Bounds.Y + 2));
+            DragEventArgs drop = new DragEventArgs(new DataObject(moved), 0, at.X, at.Y, DragDropEffects.Move, DragDropEffects.Move);
+
+            Ui.Answer(() => form.GetType().GetMethod("treeViewNote_DragDrop", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { tree, drop }));
+            host.Close();
+            Assert.Equal(new[] { "甲" }, names(grid((int)DbConnect.gettable("select GID from IXLETOR_GroupInfo where GroupName='项目组' and ParentID=0").Rows[0][0])));
+        }
+
+        [Fact]
+        public void FirstContactOfAnEmptyGroupShows()
+        {
+            int g = group("朋友");
+            FormJXT form = new FormJXT();
+            TreeView tree = Ui.Get<TreeView>(form, "treeViewNote");
+            fMNote.Load(tree);
+            tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "朋友");
+            view.cmbNameBind(form.cmbcustomlist);
+            add(g, "甲", "13900000001");
+
+            // btnAddCustom_Click passes the row count before the add
+            form.GetType().GetMethod("freshCustom", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { 0 });
+            Assert.Equal(new[] { "甲" }, names(Ui.Get<DataGridView>(form, "dataGridViewNote")));
         }
 
         [Fact]

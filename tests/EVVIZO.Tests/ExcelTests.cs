@@ -22,7 +22,7 @@ namespace EVVIZO.Tests
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xls");
             IWorkbook wb = new HSSFWorkbook();
             ISheet s = wb.CreateSheet("人员");
-            string[][] all = new[] { new[] { "姓名", "手机号码", "公司" } }.Concat(rows).ToArray();
+            string[][] all = new[] { new[] { "姓名", "手机号码", "公司名称" } }.Concat(rows).ToArray();
             for (int r = 0; r < all.Length; r++)
             {
                 IRow row = s.CreateRow(r);
@@ -40,7 +40,7 @@ namespace EVVIZO.Tests
         }
 
         [Fact]
-        public void ImportMapsNameAndNumberAndSkipsBadNumbers()
+        public void ImportStoresEveryMappedColumnAndSkipsBadNumbers()
         {
             fMNote.AddNoteGroup("客户", -1);
             string path = workbook(new[] { "甲", "13900000001", "A" }, new[] { "乙", "1390000", "B" }, new[] { "丙", "13900000003", "C" });
@@ -55,7 +55,7 @@ namespace EVVIZO.Tests
 
             Assert.Equal(new[] { "导入完毕！成功导入2条，手机号码不正确跳过1条！" }, Ui.Answer(() => Ui.Call(form, "btnImportNote_Click")));
             DataTable t = DbConnect.gettable("select c.ClientName,c.MobilePhone,c.CompanyName from IXLETOR_ClientInfo c,IXLETOR_GroupInfo g where c.GroupID=g.GID and g.GroupName='客户' order by c.CID");
-            Assert.Equal(new[] { "甲|13900000001|", "丙|13900000003|" }, t.Rows.Cast<DataRow>().Select(r => r[0] + "|" + r[1] + "|" + r[2]).ToArray());
+            Assert.Equal(new[] { "甲|13900000001|A", "丙|13900000003|C" }, t.Rows.Cast<DataRow>().Select(r => r[0] + "|" + r[1] + "|" + r[2]).ToArray());
         }
 
         [Fact]
@@ -65,7 +65,7 @@ namespace EVVIZO.Tests
             Assert.Equal(new[] { "人员$", "Sheet2$" }, Note.getExcelSheet(path, "yes").Rows.Cast<DataRow>().Select(r => r[0]).ToArray());
 
             DataTable head = Note.getExcelSheetData(path, "yes", "人员$");
-            Assert.Equal(new[] { "姓名", "手机号码", "公司" }, head.Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToArray());
+            Assert.Equal(new[] { "姓名", "手机号码", "公司名称" }, head.Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToArray());
             Assert.Single(head.Rows);
 
             DataTable noHead = Note.getExcelSheetData(path, "no", "人员");
