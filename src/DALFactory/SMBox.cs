@@ -43,7 +43,7 @@ namespace EVVIZO.DALFactory
         }
 
         //信箱的记录：彩信标题、手机号码（由fillNumbers填）、条数、发送时间、定时时间（查找时再加信箱），ViceTableSign
-        private static DataTable rows(string box, string where, params object[] values)
+        internal static DataTable rows(string box, string where, params object[] values)
         {
             DataTable dt = DbConnect.gettable("select MsTitle as 彩信标题,ArticleCount as 条数,SendTime as 发送时间,AtTime as 定时时间,ViceTableSign from " + box + where + " order by SendTime desc", values);
             dt.Columns.Add("手机号码").SetOrdinal(1);

@@ -104,12 +104,16 @@ namespace EVVIZO.DALFactory
             {
                 tels.AddRange(Regex.Split(pulic.ToDBC(line), @"[,;\s]+"));
             }
-            addAll(tels, clb);
-            int pages = (list(clb).items.Count + PAGESIZE - 1) / PAGESIZE;
-            pnlPage.Visible = pages > 1;
-            nudPage.Minimum = 1;
-            nudPage.Maximum = Math.Max(1, pages);
-            show(list(clb), clb, 0);
+            //读文件可在后台线程，列表和分页栏在界面线程上更新
+            clb.Invoke((MethodInvoker)delegate
+            {
+                addAll(tels, clb);
+                int pages = (list(clb).items.Count + PAGESIZE - 1) / PAGESIZE;
+                pnlPage.Visible = pages > 1;
+                nudPage.Minimum = 1;
+                nudPage.Maximum = Math.Max(1, pages);
+                show(list(clb), clb, 0);
+            });
         }
         //号码总数和勾选数（全部页）
         public static void TotalTel(CheckedListBox clb, Label lb, int n)
@@ -204,11 +208,12 @@ namespace EVVIZO.DALFactory
         //每次提交的号码数
         internal const int BATCH = 100;
 
-        //分批提交彩信包（msTime为空时立即发送，否则为定时时间yyyyMMddHHmmss），每批的结果存入已发送、发件或失败箱
-        public static void sendMuMessage(string title, string[] tels, byte[] zip, string msTime, EVVIZO.WinForm.MultiMs form, string previewTime)
+        //分批提交彩信包（msTime为空时立即发送，否则为定时时间yyyyMMddHHmmss），每批的结果存入已发送、发件或失败箱；返回给用户看的结果
+        public static string sendMuMessage(string title, string[] tels, byte[] zip, string msTime, EVVIZO.WinForm.MultiMs form, string previewTime)
         {
             int ok = 0, fail = 0, outbox = 0;
             string reason = "";
+            EVVIZO.WinForm.Loading.isCancel = false;
             for (int i = 0; i < tels.Length && !EVVIZO.WinForm.Loading.isCancel; i += BATCH)
             {
                 string batch = string.Join(",", tels, i, Math.Min(BATCH, tels.Length - i));
@@ -241,8 +246,8 @@ namespace EVVIZO.DALFactory
                 }
             }
             Constant.isClose = fail == 0 && outbox == 0;
-            PopupTip.tipOK(Constant.isClose ? "彩信" + (msTime == "" ? "发送" : "定时发送") + "成功！共" + ok + "个号码。"
-                : "成功" + ok + "个号码；网络异常存入发件箱" + outbox + "个；发送失败" + fail + "个" + (reason == "" ? "" : "（" + reason + "）") + "。");
+            return Constant.isClose ? "彩信" + (msTime == "" ? "发送" : "定时发送") + "成功！共" + ok + "个号码。"
+                : "成功" + ok + "个号码；网络异常存入发件箱" + outbox + "个；发送失败" + fail + "个" + (reason == "" ? "" : "（" + reason + "）") + "。";
         }
         //存草稿：彩信包存入草稿箱
         public static string SaveMuMessage(string title, string[] tels, byte[] zip, string msTime, EVVIZO.WinForm.MultiMs form, string previewTime)

@@ -559,14 +559,15 @@ namespace EVVIZO.WinForm
                 string filenames = "";
                 ArrayList ViceTableSi = new ArrayList();
                 ArrayList filespath = new ArrayList();
-                // Each row gets its own numbered folders: Zip文件\ZipN for the packed message and
-                // 彩信详细文件\文件N for the unpacked files.
-                for (int m = 0; m < this.dataGridViewMessage2.Rows.Count; m++)
+                // Each record of the box, not only the page shown, gets its own numbered folders:
+                // Zip文件\ZipN for the packed message and 彩信详细文件\文件N for the unpacked files.
+                System.Data.DataTable all = SMBox.rows(BoxName, "");
+                for (int m = 0; m < all.Rows.Count; m++)
                 {
                     //创建暂存路径
                     Directory.CreateDirectory(saveFileDialogSMBox.FileName);
-                    string strTitle = this.dataGridViewMessage2.Rows[m].Cells["彩信标题"].Value.ToString().TrimEnd();
-                    string iTableName = this.dataGridViewMessage2.Rows[m].Cells["ViceTableSign"].Value.ToString();
+                    string strTitle = all.Rows[m]["彩信标题"].ToString().TrimEnd();
+                    string iTableName = all.Rows[m]["ViceTableSign"].ToString();
                     string strBName = BoxName;
                     string strZipPath = saveFileDialogSMBox.FileName + "\\" + "Zip文件";
                     string unZipPath = saveFileDialogSMBox.FileName + "\\" + "彩信详细文件";
@@ -588,7 +589,7 @@ namespace EVVIZO.WinForm
                     }
                     // ViceTableSi and filespath are filled in the same order, so entry m in one
                     // matches entry m in the other.
-                    ViceTableSi.Add(this.dataGridViewMessage2.Rows[m].Cells["ViceTableSign"].Value.ToString());
+                    ViceTableSi.Add(iTableName);
                     filespath.Add(filenames);
                 }
                 NoteBox.ImportPerMMmany(ViceTableSi, saveFileDialogSMBox.FileName, BoxName, filespath);
@@ -615,7 +616,8 @@ namespace EVVIZO.WinForm
                     // The folder names are built from year, month, day, minute and second only.
                     // The hour is left out, and these fields are not zero-padded.
                     string filePath = Application.StartupPath + "\\" + "Zip文件\\" + System.DateTime.Now.Year + "-" + System.DateTime.Now.Month + "-" + System.DateTime.Now.Day + "-" + System.DateTime.Now.Minute + "-" + System.DateTime.Now.Second;
-                    string filenames = Application.StartupPath + "\\" + "UnZip文件\\" + System.DateTime.Now.Year + "-" + System.DateTime.Now.Month + "-" + System.DateTime.Now.Day + "-" + System.DateTime.Now.Minute + "-" + System.DateTime.Now.Second;
+                    // Built with the system's separator: the composer opens the pictures through GDI+.
+                    string filenames = Path.Combine(Application.StartupPath, "UnZip文件", System.DateTime.Now.Year + "-" + System.DateTime.Now.Month + "-" + System.DateTime.Now.Day + "-" + System.DateTime.Now.Minute + "-" + System.DateTime.Now.Second);
                     DirectoryInfo di1 = new DirectoryInfo(strZipPath);
                     if (!di1.Exists) di1.Create();
                     DirectoryInfo di2 = new DirectoryInfo(unZipPath);
@@ -627,7 +629,7 @@ namespace EVVIZO.WinForm
                     // set before the dialog is created, because the dialog reads them.
                     MultiMs.strTitle = strTitle;
                     MultiMs.strSmilPath = filePathS;
-                    MultiMs.strFilePath = filenames + "\\";
+                    MultiMs.strFilePath = filenames + Path.DirectorySeparatorChar;
                     MultiMs mult = new MultiMs();
                     mult.ShowDialog();
                     // Once the forward dialog closes, the message tree, date pickers and grid menu

@@ -636,7 +636,7 @@ namespace EVVIZO.WinForm
                     MMStitle = dataGridViewMessage2.Rows[index].Cells["彩信标题"].Value.ToString();
                     tranTel = dataGridViewMessage2.Rows[index].Cells["手机号码"].Value.ToString();
                     if (DALFactory.commonOperate.IsValueDate(dataGridViewMessage2.Rows[index].Cells["定时时间"].Value.ToString()))
-                        tranAtTime = dataGridViewMessage2.Rows[index].Cells["定时时间"].Value.ToString();
+                        tranAtTime = Convert.ToDateTime(dataGridViewMessage2.Rows[index].Cells["定时时间"].Value).ToString("yyyyMMddHHmmss");
                     string strSql = " SELECT SmsContent from " + strBoxName + " where ViceTableSign='" + vtsMMS.Replace("'", "''") + "'";
                     byte[] myByte = DALFactory.MMSIndetail.getByte(strSql);
                     if (Convert.ToInt32(dataGridViewMessage2.Rows[index].Cells["条数"].Value.ToString()) > 1)

@@ -8,7 +8,7 @@ namespace EVVIZO.WinForm
     /// </summary>
     public partial class Loading : Form
     {
-        //按了取消：发送在下一批之前停止
+        //按了取消：发送在下一批之前停止（每次发送开始时清除）
         public static bool isCancel = false;
 
         //关闭请求先于显示到达时（导入很快完成），显示后立即关闭
@@ -24,7 +24,6 @@ namespace EVVIZO.WinForm
             base.OnVisibleChanged(e);
             if (this.Visible)
             {
-                isCancel = false;
                 if (closeAsked)
                 {
                     closeAsked = false;
@@ -33,10 +32,10 @@ namespace EVVIZO.WinForm
             }
         }
 
-        //关闭后再发一个消息，模态循环醒来才看得到关闭
+        //以DialogResult结束模态（别的模态窗口为活动窗口时Mono不理会Close），再发一个消息，模态循环醒来才看得到关闭
         private void closeNow()
         {
-            base.Close();
+            this.DialogResult = DialogResult.Cancel;
             this.BeginInvoke((MethodInvoker)delegate { });
         }
 

@@ -8,11 +8,12 @@ using EVVIZO.DALFactory;
 namespace EVVIZO.WinForm
 {
     /// <summary>
-    /// 彩信库：按分组列出保存的彩信，选中的解压到程序的“彩信库”文件夹，mmsFilePath为该文件夹（没有选择时为""）
+    /// 彩信库：按分组列出保存的彩信，选中的解压到程序的“彩信库”文件夹，mmsFilePath为该文件夹（没有选择时为""），mmsTitle为它的标题
     /// </summary>
     public partial class MMsSelect : Form
     {
         public static string mmsFilePath = "";
+        public static string mmsTitle = "";
 
         public MMsSelect()
         {
@@ -39,6 +40,7 @@ namespace EVVIZO.WinForm
                 MMSIndetail.loadTel(vts, Constant.MMDRAFT, dir + ".zip", dir);
                 File.Delete(dir + ".zip");
                 mmsFilePath = dir;
+                mmsTitle = lstMms.Text;
             }
             this.Close();
         }

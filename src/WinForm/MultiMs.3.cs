@@ -659,6 +659,14 @@ namespace EVVIZO.WinForm
             msSelect.ShowDialog();
             if (MMsSelect.mmsFilePath != "")
             {
+                // The chosen MMS replaces the composer's frames through the same reload as a
+                // forwarded one.
+                btnNew_Click(sender, e);
+                strTitle = MMsSelect.mmsTitle;
+                strSmilPath = Directory.GetFiles(MMsSelect.mmsFilePath, "*.smil")[0];
+                strFilePath = MMsSelect.mmsFilePath + Path.DirectorySeparatorChar;
+                blSendAgion = true;
+                MultiMs_Load(sender, e);
             }
         }
 

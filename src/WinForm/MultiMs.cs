@@ -73,13 +73,6 @@ namespace EVVIZO.WinForm
         }
         private void closeMain()
         {
-            // Mono ignores the close while the busy window is still open over this form, so it is
-            // tried again after that window has gone.
-            if (this.ldFrm.Visible)
-            {
-                this.BeginInvoke(new MethodInvoker(this.closeMain));
-                return;
-            }
             this.Close();
             // Mono's modal loop sees the close only when another message arrives.
             this.BeginInvoke(new MethodInvoker(delegate { }));
@@ -925,12 +918,20 @@ namespace EVVIZO.WinForm
 
             skinContainer.SkinThread();
             Loading ldFrm = new Loading();//载入Loading窗体
-            EVVIZO.DALFactory.sendMs.sendMuMessage(strHead, msTelnum, btContent, msTime, this, previewTime);
+            string result = EVVIZO.DALFactory.sendMs.sendMuMessage(strHead, msTelnum, btContent, msTime, this, previewTime);
 
             // The Loading form is closed from another thread through Invoke, so the call does not
             // block this send thread.
             Thread tdLd = new Thread(new ThreadStart(this.closeLd));
             tdLd.Start();
+            // The result is shown once the busy window has gone, so it does not open under it.
+            // Mono also ignores this form's close while that window is open.
+            tdLd.Join();
+            while (this.ldFrm.Visible)
+            {
+                Thread.Sleep(50);
+            }
+            PopupTip.tipOK(result);
             // Constant.isClose is read after the send finishes, and when it is set the form is
             // closed on the UI thread.
             if (Constant.isClose)

@@ -24,13 +24,14 @@ namespace EVVIZO.Tests
         {
             this.gw = gw;
             JLogin.Login("demo", "123456", false);
-            EVVIZO.WinForm.Loading.isCancel = false;
+            // a cancel left over from an earlier send does not stop the next one
+            EVVIZO.WinForm.Loading.isCancel = true;
         }
 
 
         private static string send(string msTime)
         {
-            return Ui.Answer(() => sendMs.sendMuMessage("问候", three, Ui.Zip(), msTime, null, msTime == "" ? "" : "2030-01-02 09:05:00")).Single();
+            return sendMs.sendMuMessage("问候", three, Ui.Zip(), msTime, null, msTime == "" ? "" : "2030-01-02 09:05:00");
         }
 
         private static string[] box(string table)
@@ -59,6 +60,20 @@ namespace EVVIZO.Tests
                 Assert.Contains(gw.Lines, l => l.Contains("at=20300102090500") && l.Contains("numbers=13900000001,13900000002,13900000003"));
             }
             Assert.Equal(new DateTime(2030, 1, 2, 9, 5, 0), DbConnect.gettable("select AtTime from " + Constant.MMSent).Rows[0][0]);
+
+            // sent again from the box's menu, with the same time
+            EVVIZO.WinForm.FormJXT main = new EVVIZO.WinForm.FormJXT();
+            EVVIZO.WinForm.FormJXT.strBoxName = EVVIZO.WinForm.FormJXT.BoxName = Constant.MMSent;
+            DataGridView dgv = Ui.Get<DataGridView>(main, "dataGridViewMessage2");
+            dgv.BindingContext = new BindingContext();
+            SMBox.loadMMData(Constant.MMSent, dgv, new Label(), new NumericUpDown());
+            dgv.CurrentCell = dgv.Rows[0].Cells["彩信标题"];
+            Assert.Equal(new[] { "是否再次发送该条彩信，请确认？", "发送成功！" }, Ui.Answer(() => Ui.Call(main, "发送信息ToolStripMenuItem2_Click")));
+            Thread.Sleep(200);
+            lock (gw.Lines)
+            {
+                Assert.Equal(2, gw.Lines.Count(l => l.Contains("at=20300102090500")));
+            }
         }
 
         [Fact]
