@@ -87,7 +87,7 @@ namespace EVVIZO.DALFactory
 
         //系统设置（键=值），没有保存过时用默认值
         public static string setFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SystemSet.ini");
-        private static readonly Hashtable defaults = new Hashtable { { "BirthTip", "1" }, { "BirthAdvance", "1" }, { "Festival", "1" }, { "Balance", "1" }, { "Custom", "1" }, { "BalanceNum", "10" }, { "Receipt", "0" } };
+        private static readonly Hashtable defaults = new Hashtable { { "BirthTip", "1" }, { "BirthAdvance", "1" }, { "Festival", "1" }, { "Balance", "1" }, { "Custom", "1" }, { "BalanceNum", "10" } };
         private static readonly Hashtable settings = new Hashtable();
 
         public static string getSet(string key)

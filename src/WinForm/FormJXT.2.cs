@@ -71,7 +71,11 @@ namespace EVVIZO.WinForm
         private void menuItemlogin_Click(object sender, EventArgs e)
         {
             JLogin loginfm = new JLogin();
-            loginfm.ShowDialog();
+            // Only a successful login changes the account the window shows.
+            if (loginfm.ShowDialog() == DialogResult.OK)
+            {
+                showAccount();
+            }
         }
         private void mItemaddNo_Click(object sender, EventArgs e)
         {

@@ -77,8 +77,8 @@ namespace EVVIZO.WinForm
             FormMain.SkinDGV(dataGridViewNote, dataGridViewMessage2);
             //把右键菜单换肤
             FormMain.skinCmp(contextMenuStripMessage, contextMenuStripNote, contextMenuStripNotifyIcon, contextMenuStripSendM);
-            //当登陆的时候初始化余额
-            accountBalance = DALFactory.pulic.getBalance(lblbalance);
+            //当登陆的时候初始化余额、服务商信息和状态栏
+            showAccount();
 
             //公告板块
             strNotice = DALFactory.pulic.getNoticeMMS();
@@ -87,26 +87,11 @@ namespace EVVIZO.WinForm
             labelRoll.Text = strNotice.Replace("\r", "");
             //去掉换行符
             labelRoll.Text = labelRoll.Text.Replace("\n","").ToString().TrimEnd();
-            
-            // An intChb of -1 marks offline use. In that case no agent info is fetched and a fixed
-            // offline text is shown instead.
-            if (!(JLogin.intChb == -1))
-            {
-                FormMain.setAgentInfo(LblAgentinfo);
-            }
-            else
-            {
-                LblAgentinfo.Text = "服务商：未获取到------您正在脱机使用本软件!";
-            }
             //加载分组列表
             fMNote.Load(treeViewNote);
          
             view.cmbNameBind(cmbcustomlist);
    
-            //初始化状态栏
-            pulic.jxt_statues(statusBarJXT);
-            pulic.dt_statues(statusBarJXT);
-          
             //设置右键菜单       
             FormMain.setCMS(dataGridViewNote,contextMenuStripdgvNote);
             // Setting this before any refresh means freshCustom passes true for the "only this
@@ -125,6 +110,24 @@ namespace EVVIZO.WinForm
             // already exists, so the thread has a valid target for its messages.
             p.Start();
 
+        }
+        //登录的账户：余额、服务商信息、状态栏
+        private void showAccount()
+        {
+            accountBalance = DALFactory.pulic.getBalance(lblbalance);
+            // An intChb of -1 marks offline use. In that case no agent info is fetched and a fixed
+            // offline text is shown instead.
+            if (!(JLogin.intChb == -1))
+            {
+                FormMain.setAgentInfo(LblAgentinfo);
+            }
+            else
+            {
+                LblAgentinfo.Text = "服务商：未获取到------您正在脱机使用本软件!";
+            }
+            //初始化状态栏
+            pulic.jxt_statues(statusBarJXT);
+            pulic.dt_statues(statusBarJXT);
         }
         //计时器
         public void theout(object source, System.Timers.ElapsedEventArgs e)

@@ -20,7 +20,6 @@ namespace EVVIZO.WinForm
             this.chbFestival = new System.Windows.Forms.CheckBox();
             this.chbBalance = new System.Windows.Forms.CheckBox();
             this.chbCustom = new System.Windows.Forms.CheckBox();
-            this.chbReceipt = new System.Windows.Forms.CheckBox();
             this.label1 = new System.Windows.Forms.Label();
             this.nudBalanceNum = new System.Windows.Forms.NumericUpDown();
             this.label2 = new System.Windows.Forms.Label();
@@ -85,13 +84,6 @@ namespace EVVIZO.WinForm
             this.label2.Name = "label2";
             this.label2.Text = "条时提醒";
             // 
-            // chbReceipt
-            // 
-            this.chbReceipt.AutoSize = true;
-            this.chbReceipt.Location = new System.Drawing.Point(20, 187);
-            this.chbReceipt.Name = "chbReceipt";
-            this.chbReceipt.Text = "需要短信回执";
-            // 
             // btnOK
             // 
             this.btnOK.Location = new System.Drawing.Point(95, 227);
@@ -116,7 +108,6 @@ namespace EVVIZO.WinForm
             this.Controls.Add(this.chbFestival);
             this.Controls.Add(this.chbBalance);
             this.Controls.Add(this.chbCustom);
-            this.Controls.Add(this.chbReceipt);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.nudBalanceNum);
             this.Controls.Add(this.label2);
@@ -138,7 +129,6 @@ namespace EVVIZO.WinForm
         private System.Windows.Forms.CheckBox chbFestival;
         private System.Windows.Forms.CheckBox chbBalance;
         private System.Windows.Forms.CheckBox chbCustom;
-        private System.Windows.Forms.CheckBox chbReceipt;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.NumericUpDown nudBalanceNum;
         private System.Windows.Forms.Label label2;

@@ -5,7 +5,7 @@ using EVVIZO.DALFactory;
 namespace EVVIZO.WinForm
 {
     /// <summary>
-    /// 系统设置：哪些提醒打开、余额不足提醒的条数、短信回执模式；存入系统设置文件，下次启动再读
+    /// 系统设置：哪些提醒打开、余额不足提醒的条数；存入系统设置文件，下次启动再读
     /// </summary>
     public partial class SystemSet : Form
     {
@@ -18,7 +18,6 @@ namespace EVVIZO.WinForm
             chbBalance.Checked = pulic.getSet("Balance") == "1";
             chbCustom.Checked = pulic.getSet("Custom") == "1";
             nudBalanceNum.Value = decimal.Parse(pulic.getSet("BalanceNum"));
-            chbReceipt.Checked = pulic.getSet("Receipt") == "1";
         }
 
         private static string flag(CheckBox chb)
@@ -34,7 +33,6 @@ namespace EVVIZO.WinForm
             pulic.saveSet("Balance", flag(chbBalance));
             pulic.saveSet("Custom", flag(chbCustom));
             pulic.saveSet("BalanceNum", nudBalanceNum.Value.ToString());
-            pulic.saveSet("Receipt", flag(chbReceipt));
             PopupTip.tipOK("设置已保存！");
             this.Close();
         }

@@ -42,6 +42,45 @@ namespace EVVIZO.Tests
             Assert.Null(Modifypsw.changePwd("abc", "123456", "123456"));
         }
 
+        // 切换用户 on the main window, the login dialog answered by the given step
+        private static void switchUser(FormJXT main, Action<JLogin> step)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms)
+                {
+                    if (f is JLogin && f.Visible)
+                    {
+                        timer.Stop();
+                        step((JLogin)f);
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            Ui.Call(main, "menuItemlogin_Click");
+        }
+
+        [Fact]
+        public void SwitchedUserShowsOnTheMainWindowAndACancelChangesNothing()
+        {
+            Assert.Null(JLogin.Login("demo", "123456", false));
+            FormJXT main = new FormJXT();
+            switchUser(main, f =>
+            {
+                Ui.Get<System.Windows.Forms.TextBox>(f, "txtAccount").Text = "test2";
+                Ui.Get<System.Windows.Forms.TextBox>(f, "txtPwd").Text = "888888";
+                Ui.Call(f, "btnLogin_Click");
+            });
+            Assert.Equal("当前账户：test2  彩信余额：40条", main.lblbalance.Text);
+            Assert.Equal("当前用户：test2", Ui.Get<System.Windows.Forms.StatusBar>(main, "statusBarJXT").Panels[0].Text);
+
+            main.lblbalance.Text = "";
+            switchUser(main, f => Ui.Call(f, "btnCancel_Click"));
+            Assert.Equal("", main.lblbalance.Text);
+        }
+
         [Fact]
         public void BirthdayTodayAndLowBalanceAreDue()
         {
