@@ -81,8 +81,7 @@ namespace EVVIZO.Tests
             Assert.Equal("项目一组", colleagues.Nodes[0].Text);
             // the leaf was left-clicked before; the menu acts on the right-clicked group
             tree.SelectedNode = colleagues.Nodes[0];
-            form.GetType().GetMethod("treeViewNote_NodeMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(form, new object[] { tree, new TreeNodeMouseClickEventArgs(colleagues, MouseButtons.Right, 1, 0, 0) });
+            Ui.Call(form, "treeViewNote_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(colleagues, MouseButtons.Right, 1, 0, 0));
             Assert.Equal(new[] { "请先删除子分组！" }, Ui.Answer(() => Ui.Call(form, "toolStripMenuItemDelGroup_Click")));
             Assert.True(DbConnect.checkExist("select * from IXLETOR_GroupInfo where GID=" + child));
             Assert.True(DbConnect.checkExist("select * from IXLETOR_GroupInfo where GID=" + parent));
@@ -104,7 +103,7 @@ namespace EVVIZO.Tests
             System.Drawing.Point at = tree.PointToScreen(new System.Drawing.Point(tree.Nodes[0].Bounds.X + 2, tree.Nodes[0].Bounds.Y + 2));
             DragEventArgs drop = new DragEventArgs(new DataObject(moved), 0, at.X, at.Y, DragDropEffects.Move, DragDropEffects.Move);
 
-            Ui.Answer(() => form.GetType().GetMethod("treeViewNote_DragDrop", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { tree, drop }));
+            Ui.Answer(() => Ui.Call(form, "treeViewNote_DragDrop", tree, drop));
             host.Close();
             Assert.Equal(new[] { "甲" }, names(grid((int)DbConnect.gettable("select GID from IXLETOR_GroupInfo where GroupName='项目组' and ParentID=0").Rows[0][0])));
         }
@@ -121,7 +120,7 @@ namespace EVVIZO.Tests
             add(g, "甲", "13900000001");
 
             // btnAddCustom_Click passes the row count before the add
-            form.GetType().GetMethod("freshCustom", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { 0 });
+            Ui.Call(form, "freshCustom", 0);
             Assert.Equal(new[] { "甲" }, names(Ui.Get<DataGridView>(form, "dataGridViewNote")));
         }
 

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using EVVIZO.DALFactory;
 using EVVIZO.WinForm;
@@ -42,7 +41,7 @@ namespace EVVIZO.Tests
         {
             MultiMs.filePathNew = Path.Combine(dir, "tels.txt");
             File.WriteAllLines(MultiMs.filePathNew, lines);
-            typeof(MultiMs).GetMethod("backgroundWorker2_DoWork", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, new DoWorkEventArgs(null) });
+            Ui.Call(form, "backgroundWorker2_DoWork", null, new DoWorkEventArgs(null));
         }
 
         [Fact]
@@ -67,17 +66,17 @@ namespace EVVIZO.Tests
             Assert.Equal(3, Ui.Get<NumericUpDown>(form, "numericUpDownPage").Maximum);
             Assert.Equal(sendMs.PAGESIZE, form.checkedListBoxPhone.Items.Count);
 
-            typeof(MultiMs).GetMethod("lklbLast_LinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null });
+            Ui.Call(form, "lklbLast_LinkClicked", null, null);
             Assert.Equal(500, form.checkedListBoxPhone.Items.Count);
             Assert.Equal("13900002000", form.checkedListBoxPhone.Items[0]);
 
             form.checkedListBoxPhone.SetItemChecked(0, false);
             sendMs.TotalTel(form.checkedListBoxPhone, form.lbltelStatus, 0);
             Assert.Equal("手机号码共2500个\r\n选择共2499个", status());
-            typeof(MultiMs).GetMethod("linkLabelInvert_LinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null });
+            Ui.Call(form, "linkLabelInvert_LinkClicked", null, null);
             Assert.Equal("手机号码共2500个\r\n选择共1个", status());
             Assert.Equal(new[] { "13900002000" }, sendMs.getTelNum(form.checkedListBoxPhone));
-            typeof(MultiMs).GetMethod("linkLabel1_LinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null });
+            Ui.Call(form, "linkLabel1_LinkClicked", null, null);
             Assert.Equal("手机号码共0个\r\n选择共0个", status());
         }
 

@@ -62,9 +62,10 @@ namespace EVVIZO.Tests
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
         }
 
-        public static void Call(object owner, string handler)
+        // a private method; with no arguments, an event handler called as (null, EventArgs.Empty)
+        public static void Call(object owner, string handler, params object[] args)
         {
-            owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { null, EventArgs.Empty });
+            owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args.Length == 0 ? new object[] { null, EventArgs.Empty } : args);
         }
     }
 }
