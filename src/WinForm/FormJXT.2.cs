@@ -538,6 +538,8 @@ namespace EVVIZO.WinForm
                 try
                 {
                     isAll = 0;
+                    // The right-clicked box becomes the selected one, so the menu acts on it.
+                    if (e.Button == MouseButtons.Right) this.treeViewMessage2.SelectedNode = e.Node;
                 }
                 catch { }
         }

@@ -964,6 +964,7 @@ namespace EVVIZO.WinForm
             else
             {
                 ldFrm.Text = "信息发送";
+                ldFrm.btnCancle.Visible = true;
                 ldFrm.lbInfo.Text = "正在发送信息...";
                 ldFrm.ShowDialog(this);
 

@@ -79,9 +79,21 @@ namespace EVVIZO.Tests
             SMBox.loadMMData(Constant.MMSent, dgv, lb, nud);
             Assert.Equal(new[] { "乙" }, titles());
             Assert.Equal(0, DbConnect.GetBlackTable("select * from IXLETOR_ViceTableRecord where ViceTableSign='" + a + "'"));
-            NoteBox.ClearSMBox(Constant.MMSent);
-            SMBox.loadMMData(Constant.MMSent, dgv, lb, nud);
-            Assert.Empty(titles());
+
+            // 清空 from the menu of the right-clicked box, with the draft box left-clicked before
+            NoteBox.addMSsend("草稿", Ui.Zip(), "13900000005", Constant.MMDRAFT, "", "");
+            FormJXT form = new FormJXT();
+            TreeView tree = Ui.Get<TreeView>(form, "treeViewMessage2");
+            Form host = new Form();
+            host.Controls.Add(tree);
+            host.Show();
+            SMBox.loadMmTree(tree, new ImageList(), new ComboBox());
+            tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => n.Tag.ToString() == Constant.MMDRAFT);
+            Ui.Call(form, "treeViewMessage_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(tree.Nodes.Cast<TreeNode>().Single(n => n.Tag.ToString() == Constant.MMSent), MouseButtons.Right, 1, 0, 0));
+            Ui.Answer(() => Ui.Call(form, "ToolStripMenuItemClear_Click"));
+            host.Close();
+            Assert.Equal(0, DbConnect.GetBlackTable("select * from " + Constant.MMSent));
+            Assert.Equal(1, DbConnect.GetBlackTable("select * from " + Constant.MMDRAFT));
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -99,6 +100,31 @@ namespace EVVIZO.Tests
             Ui.Call(form, "btnDelFrame_Click");
             Assert.Equal(new[] { "第1帧", "第2帧" }, form.tabControl1.TabPages.Cast<TabPage>().Select(t => t.Text).ToArray());
             Assert.Equal(2, pars().Length);
+        }
+
+        [Fact]
+        public void SendBusyWindowOffersCancelAfterAnImport()
+        {
+            Loading ld = Ui.Get<Loading>(form, "ldFrm");
+            List<bool> cancelShown = new List<bool>();
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                if (ld.Visible)
+                {
+                    cancelShown.Add(ld.btnCancle.Visible);
+                    ld.btnCancle.PerformClick();
+                    ld.DialogResult = DialogResult.Cancel;
+                }
+            };
+            timer.Start();
+            Loading.isCancel = false;
+            MultiMs.IsLeading = true;
+            Ui.Call(form, "runLdFrm");
+            Ui.Call(form, "runLdFrm");
+            timer.Stop();
+            Assert.Equal(new[] { false, true }, cancelShown);
+            Assert.True(Loading.isCancel);
         }
 
         [Fact]

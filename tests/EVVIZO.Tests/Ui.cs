@@ -65,7 +65,8 @@ namespace EVVIZO.Tests
         // a private method; with no arguments, an event handler called as (null, EventArgs.Empty)
         public static void Call(object owner, string handler, params object[] args)
         {
-            owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args.Length == 0 ? new object[] { null, EventArgs.Empty } : args);
+            MethodInfo m = owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance);
+            m.Invoke(owner, args.Length == 0 && m.GetParameters().Length == 2 ? new object[] { null, EventArgs.Empty } : args);
         }
     }
 }
