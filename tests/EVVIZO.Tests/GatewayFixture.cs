@@ -25,10 +25,7 @@ namespace EVVIZO.Tests
             {
                 File.Copy(f, Path.Combine(DataDir, Path.GetFileName(f)));
             }
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            int port = FreePort();
             server = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(bin, "GatewayServer.exe") + "\" " + port + " \"" + DataDir + "\"")
             {
                 UseShellExecute = false,
@@ -45,6 +42,16 @@ namespace EVVIZO.Tests
             }) { IsBackground = true }.Start();
             IXLETORSocket.serverIP = IPAddress.Loopback.ToString();
             IXLETORSocket.serverPort = port;
+        }
+
+        // a loopback port nothing listens on
+        public static int FreePort()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
         }
 
         public void Dispose()

@@ -3,8 +3,6 @@ using System.Data;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 using EVVIZO.Business;
@@ -86,10 +84,7 @@ namespace EVVIZO.Tests
 
             JLogin.accountPwd = "123456";
             int port = IXLETORSocket.serverPort;
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            IXLETORSocket.serverPort = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            IXLETORSocket.serverPort = GatewayFixture.FreePort();
             try
             {
                 Assert.Equal("成功0个号码；网络异常存入发件箱3个；发送失败0个。", send(""));

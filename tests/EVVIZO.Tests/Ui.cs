@@ -62,7 +62,8 @@ namespace EVVIZO.Tests
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
         }
 
-        // a private method; with no arguments, an event handler called as (null, EventArgs.Empty)
+        // a private method; with no arguments, an event handler is called as (null, EventArgs.Empty)
+        // and a method without parameters with none
         public static void Call(object owner, string handler, params object[] args)
         {
             MethodInfo m = owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance);
