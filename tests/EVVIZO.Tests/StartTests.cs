@@ -81,6 +81,39 @@ namespace EVVIZO.Tests
             Assert.Equal("", main.lblbalance.Text);
         }
 
+        // 帮助文档 and 升级明细 hand their file, relative to the program folder, to the help viewer
+        [Fact]
+        public void HelpItemsOpenTheFilesShippedWithTheProgram()
+        {
+            string got = Path.Combine(Path.GetTempPath(), "evvizo-help-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(got);
+            string viewer = Path.Combine(got, "viewer.sh");
+            File.WriteAllText(viewer, "#!/bin/sh\ncp \"$1\" \"" + got + "\"\n");
+            System.Diagnostics.Process.Start("chmod", "+x \"" + viewer + "\"").WaitForExit();
+            string savedDir = Environment.CurrentDirectory;
+            Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", viewer);
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            try
+            {
+                FormJXT main = new FormJXT();
+                Ui.Call(main, "mItemHelpDoc_Click");
+                Ui.Call(main, "menuItem16_Click");
+                string chm = Path.Combine(got, "微宏捷信通（彩信版）帮助文档.chm"), txt = Path.Combine(got, "ModifyList.txt");
+                for (int i = 0; i < 100 && !(File.Exists(chm) && File.Exists(txt)); i++)
+                {
+                    System.Threading.Thread.Sleep(50);
+                }
+                Assert.Equal("ITSF", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(chm), 0, 4));
+                Assert.Contains("升级明细", File.ReadAllText(txt));
+            }
+            finally
+            {
+                Environment.CurrentDirectory = savedDir;
+                Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", null);
+                Directory.Delete(got, true);
+            }
+        }
+
         [Fact]
         public void BirthdayTodayAndLowBalanceAreDue()
         {
