@@ -574,7 +574,6 @@ namespace EVVIZO.WinForm
             this.menuItem12,
             this.menuItem16,
             this.mItemAbout});
-            this.mItemHelp.Shortcut = System.Windows.Forms.Shortcut.F1;
             this.mItemHelp.Text = "   帮助(&F1)";
             // 
             // mItemHelpDoc

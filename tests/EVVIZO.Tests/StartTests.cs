@@ -81,7 +81,7 @@ namespace EVVIZO.Tests
             Assert.Equal("", main.lblbalance.Text);
         }
 
-        // 帮助文档 and 升级明细 hand their file, relative to the program folder, to the help viewer
+        // F1 (帮助文档) and 升级明细 hand their file, relative to the program folder, to the help viewer
         [Fact]
         public void HelpItemsOpenTheFilesShippedWithTheProgram()
         {
@@ -96,7 +96,8 @@ namespace EVVIZO.Tests
             try
             {
                 FormJXT main = new FormJXT();
-                Ui.Call(main, "mItemHelpDoc_Click");
+                System.Windows.Forms.Message key = new System.Windows.Forms.Message();
+                Assert.True((bool)Ui.Call(main, "ProcessCmdKey", key, System.Windows.Forms.Keys.F1));
                 Ui.Call(main, "menuItem16_Click");
                 string chm = Path.Combine(got, "微宏捷信通（彩信版）帮助文档.chm"), txt = Path.Combine(got, "ModifyList.txt");
                 for (int i = 0; i < 100 && !(File.Exists(chm) && File.Exists(txt)); i++)

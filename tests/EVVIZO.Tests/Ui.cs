@@ -63,11 +63,11 @@ namespace EVVIZO.Tests
         }
 
         // a private method; with no arguments, an event handler is called as (null, EventArgs.Empty)
-        // and a method without parameters with none
-        public static void Call(object owner, string handler, params object[] args)
+        // and a method without parameters with none; gives back what it returns
+        public static object Call(object owner, string handler, params object[] args)
         {
             MethodInfo m = owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance);
-            m.Invoke(owner, args.Length == 0 && m.GetParameters().Length == 2 ? new object[] { null, EventArgs.Empty } : args);
+            return m.Invoke(owner, args.Length == 0 && m.GetParameters().Length == 2 ? new object[] { null, EventArgs.Empty } : args);
         }
     }
 }
