@@ -920,13 +920,10 @@ namespace EVVIZO.WinForm
             Loading ldFrm = new Loading();//载入Loading窗体
             string result = EVVIZO.DALFactory.sendMs.sendMuMessage(strHead, msTelnum, btContent, msTime, this, previewTime);
 
-            // The Loading form is closed from another thread through Invoke, so the call does not
-            // block this send thread.
-            Thread tdLd = new Thread(new ThreadStart(this.closeLd));
-            tdLd.Start();
-            // The result is shown once the busy window has gone, so it does not open under it.
-            // Mono also ignores this form's close while that window is open.
-            tdLd.Join();
+            // The Loading form is closed on the UI thread through Invoke, and the result is shown
+            // once it has gone, so it does not open under it. Mono also ignores this form's close
+            // while that window is open.
+            this.closeLd();
             while (this.ldFrm.Visible)
             {
                 Thread.Sleep(50);
