@@ -16,11 +16,14 @@ namespace EVVIZO.Business
     class Notify
     {
         /// <summary>
-        /// Filled by birthTip and by birthTipAdvance, whichever ran last, and read by ContentClick
-        /// only when a pop-up is clicked. The recipients therefore come from the most recent query,
-        /// not from the pop-up that was clicked.
+        /// Today's birthday list, filled by birthTip; a click on today's pop-up sends to it.
         /// </summary>
         public static DataTable dt;
+
+        /// <summary>
+        /// Tomorrow's birthday list, filled by birthTipAdvance; a click on tomorrow's pop-up sends to it.
+        /// </summary>
+        public static DataTable dtAdvance;
 
         public static FileInfo tipSkin = null;          //提示框背景
 
@@ -28,19 +31,19 @@ namespace EVVIZO.Business
 
         /// <summary>
         /// Holds one table per custom field that matched today, in the same order as the contents
-        /// joined by customdtTip. Table k belongs to the (k+1)th pop-up.
+        /// joined by customdtTip. Table k belongs to the (k+1)th pop-up, and its ViewForm extended
+        /// property says whether a click on that pop-up opens the composer.
         /// </summary>
         public static DataSet cds = new DataSet();
         /// <summary>
-        /// Holds the ViewForm flag of the last custom field row processed by customdtTip, not one
-        /// flag per field.
+        /// The ViewForm flag of the custom field row that customdtTip is processing.
         /// </summary>
         public static bool conClick = false;
 
 
         /// <summary>
-        /// Zero-based index into cds, taken from the title of the last custom pop-up shown. Every
-        /// custom pop-up's click uses the value left here.
+        /// Zero-based index into cds, taken from the title of the last custom pop-up shown. Each
+        /// pop-up's click keeps the table of its own index.
         /// </summary>
         public static int tempTipNum = 0;
         /// <summary>
@@ -191,15 +194,14 @@ namespace EVVIZO.Business
             tipNotify.ContentRectangle = new Rectangle(8, 41, 133, 68);
 
             //绑定事件
-            tipNotify.ContentClick += new EventHandler(ContentClick);
+            tipNotify.ContentClick += (s, e) => ContentClick(dt);
 
             //绑定类型    
             tipNotify.CloseClickable = true;
 
             tipNotify.TitleClickable = false;
 
-            // ContentClick reads the shared dt, so it shows whichever birthday list was queried
-            // most recently.
+            // The click sends to today's birthday list.
             tipNotify.ContentClickable = true;
 
             tipNotify.EnableSelectionRectangle = true;
@@ -242,7 +244,7 @@ namespace EVVIZO.Business
             tipNotify.ContentRectangle = new Rectangle(8, 41, 133, 68);
 
             //绑定事件
-            tipNotify.ContentClick += new EventHandler(ContentClick);
+            tipNotify.ContentClick += (s, e) => ContentClick(dtAdvance);
 
             //绑定类型    
             tipNotify.CloseClickable = true;
@@ -297,8 +299,11 @@ namespace EVVIZO.Business
             tipNotify.ContentRectangle = new Rectangle(8, 41, 133, 68);
 
             //绑定事件
-            if(conClick)
-            tipNotify.ContentClick += new EventHandler(CustomContentClick);
+            if (tempTipNum < cds.Tables.Count && (bool)cds.Tables[tempTipNum].ExtendedProperties["ViewForm"])
+            {
+                DataTable table = cds.Tables[tempTipNum];
+                tipNotify.ContentClick += (s, e) => CustomContentClick(table);
+            }
 
 
 
@@ -334,9 +339,8 @@ namespace EVVIZO.Business
         /// 生日提示点击事件
         /// 发送生日祝福短信的窗口
         /// </summary>
-        /// <param name="obj"></param>
-        /// <param name="ea"></param>
-        private static void ContentClick(object obj, EventArgs ea)
+        /// <param name="dt">the birthday list of the clicked pop-up</param>
+        private static void ContentClick(DataTable dt)
         {
             try
             {
@@ -374,8 +378,7 @@ namespace EVVIZO.Business
                     }
                     else if (mobile.Length > 11)
                     {
-                        // Longer strings are treated as a comma-separated list. Only 2 or 3
-                        // numbers are handled; any other count adds no row for that contact.
+                        // Longer strings are treated as a comma-separated list, one row per number.
                         string[] sArray = mobile.ToString().Split(new Char[] { ',' });
 
                         if (sArray.Length == 2)
@@ -489,6 +492,15 @@ namespace EVVIZO.Business
 
                             smsCL.Rows.Add(smsDr2);
                         }
+                        else
+                        {
+                            foreach (string m in sArray)
+                            {
+                                DataRow row = smsCL.NewRow();
+                                row[0] = m.PadRight(11) + name;
+                                smsCL.Rows.Add(row);
+                            }
+                        }
                     }
                 }
 
@@ -524,17 +536,14 @@ namespace EVVIZO.Business
         /// 自定义字段提醒点击事件
         /// 发送短信的窗口
         /// </summary>
-        /// <param name="obj"></param>
-        /// <param name="ea"></param>
-        private static void CustomContentClick(object obj, EventArgs ea)
+        /// <param name="table">the contacts of the clicked pop-up</param>
+        private static void CustomContentClick(DataTable table)
         {
-            // Throws if tempTipNum is outside the range of cds.Tables, for example after
-            // customdtTip has rebuilt cds with fewer tables.
-            if (cds.Tables[tempTipNum].Rows.Count > 0)
+            if (table.Rows.Count > 0)
             {
                 WinForm.MultiMs mms = new WinForm.MultiMs();
 
-                WinForm.MultiMs.BirthDt = cds.Tables[tempTipNum];
+                WinForm.MultiMs.BirthDt = table;
 
                 WinForm.MultiMs.notify = true;
 
@@ -558,7 +567,7 @@ namespace EVVIZO.Business
             // birthday.
             string sqlStr = "select MobilePhone,ClientName from IXLETOR_ClientInfo where ((Month(Birthday) ='" + dbMonth + "') and (Day(Birthday) = '" + dbDay + "'))  ";
 
-            // Replaces the shared list that ContentClick will use.
+            // Replaces today's list that a click on today's pop-up will use.
             dt = null;
 
             dt = DbConnect.gettable(sqlStr);
@@ -607,9 +616,9 @@ namespace EVVIZO.Business
 
             string sqlStr = "select MobilePhone,ClientName from IXLETOR_ClientInfo where ((Month(Birthday) ='" + dbMonth + "') and (Day(Birthday) = '" + dbDay.ToString() + "'))  ";
 
-            dt = null;
+            DataTable dt = DbConnect.gettable(sqlStr);
 
-            dt = DbConnect.gettable(sqlStr);
+            dtAdvance = dt;
 
             if (dt.Rows.Count > 0)
             {
@@ -756,6 +765,7 @@ namespace EVVIZO.Business
               {
                 Mobile =Mobile+ Content + ",";//获得提示语!
 
+                queryStrMy.ExtendedProperties["ViewForm"] = conClick;
                 cds.Tables.Add(queryStrMy);
               }
 

@@ -28,6 +28,8 @@ namespace EVVIZO.Business
             sProxyServer.Send(byteSend, 3, SocketFlags.None);
 
             int i = sProxyServer.Receive(byterecv, byterecv.Length, 0);
+            // The method reply has version 5; the username/password reply below has version 1.
+            int version = 5;
 
             // The proxy chose username/password but none was configured.
             if (byterecv[1] == 2 && RequireAuthorize == false)
@@ -50,6 +52,7 @@ namespace EVVIZO.Business
                 sProxyServer.Send(byteSend, j, SocketFlags.None);
                 byterecv = new byte[100];
                 i = sProxyServer.Receive(byterecv, byterecv.Length, SocketFlags.None);
+                version = 1;
             }
 
             // Fewer than two bytes means no usable method or auth reply.
@@ -59,7 +62,7 @@ namespace EVVIZO.Business
                 throw new Exception("不能获得代理服务器正确响应。");
             }
 
-            if (byterecv[0] != 5 || (byterecv[1] != 0 && byterecv[1] != 2))
+            if (byterecv[0] != version || (byterecv[1] != 0 && byterecv[1] != 2))
             {
                 sProxyServer.Close();
                 throw new Exception("代理服务其返回的响应错误。");
@@ -70,6 +73,7 @@ namespace EVVIZO.Business
             // and 144.
             if (byterecv[1] == 0)
             {
+                byteSend = new byte[10];
                 byteSend[0] = (byte)5;
                 byteSend[1] = (byte)1;
                 byteSend[2] = (byte)0;
@@ -111,17 +115,19 @@ namespace EVVIZO.Business
         /// </summary>
         public Socket GetSocket(string strIpAdd, int iPort)
         {
+            Socket s = null;
             try
             {
                 IPAddress remoteIp = IPAddress.Parse(strIpAdd);
                 IPEndPoint remoteEP = new IPEndPoint(remoteIp, iPort);
-                Socket s = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+                s = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                 s.Connect(remoteEP);
 
                 return s;
             }
             catch (Exception e)
             {
+                if (s != null) s.Close();
                 throw e;
             }
         }

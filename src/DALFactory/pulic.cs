@@ -123,7 +123,6 @@ namespace EVVIZO.DALFactory
         {
             Hashtable tips = new Hashtable();
             int stay = Constant.nTimeToStay;
-            //Notify.dt留给最后查询的一个：今天生日的在后，点击生日提醒时是今天过生日的人
             addTip(tips, "BirthAdvance", Constant.BIRTHTADVANCE, () => Notify.birthTipAdvance(stay));
             addTip(tips, "BirthTip", Constant.BIRTHTIP, () => Notify.birthTip(stay));
             addTip(tips, "Festival", Constant.FESTIVAL, () => Notify.festivalTip(stay));

@@ -66,6 +66,19 @@ namespace EVVIZO.Tests
             Hashtable tips = pulic.notifyTip();
             Assert.Equal("今天是纪念日", tips["自定义提醒1"]);
 
+            // a second reminder's pop-up shown after the first: each click opens its own contacts
+            自定义字段管理.addField("入职日", true);
+            DbConnect.execute("insert into IXLETOR_ClientInfo (ClientName,MobilePhone,GroupID,AField2) values ('丙','13900000003'," + gid + ",@p0)", DateTime.Today);
+            Assert.Null(自定义字段提醒.saveNotify(0, fieldId("入职日"), false, false, "今天入职", true));
+            Assert.Equal("今天是纪念日,今天入职", Notify.customdtTip());
+            Assert.Equal(new[] { "13900000001" }, Ui.PopupClick(() =>
+            {
+                Notify.custompopWindows("自定义提醒1", "今天是纪念日", 5000);
+                Notify.custompopWindows("自定义提醒2", "今天入职", 5000);
+                Application.OpenForms.OfType<TaskbarNotifier>().Last().Hide();
+            }));
+            DbConnect.execute("delete from IXLETOR_ClientInfo where ClientName='丙'");
+
             DbConnect.execute("update IXLETOR_ClientInfo set AField1=@p0 where ClientName='甲'", DateTime.Today.AddYears(-3).AddDays(1));
             Assert.Equal("", Notify.customdtTip());
         }

@@ -121,6 +121,7 @@ namespace EVVIZO.Tests
             Assert.Null(JLogin.Login("demo", "123456", false));
             string gid = DbConnect.gettable("SELECT GID FROM IXLETOR_GroupInfo").Rows[0][0].ToString();
             DbConnect.insertRow("INSERT INTO IXLETOR_ClientInfo (ClientName,MobilePhone,GroupID,Birthday) VALUES ('张三','13812345678'," + gid + ",#" + DateTime.Today.AddYears(-30).ToString("yyyy-MM-dd") + "#)");
+            DbConnect.insertRow("INSERT INTO IXLETOR_ClientInfo (ClientName,MobilePhone,GroupID,Birthday) VALUES ('李四','13987654321'," + gid + ",#" + DateTime.Today.AddYears(-30).AddDays(1).ToString("yyyy-MM-dd") + "#)");
 
             string saved = pulic.setFile;
             pulic.setFile = Path.GetTempFileName();
@@ -132,6 +133,10 @@ namespace EVVIZO.Tests
                 Assert.Contains("张三", (string)tips[Constant.BIRTHTIP]);
                 Assert.Equal("您当前彩信剩余条数为：100条，请及时联系客服预存，以免影响您的使用！", tips[Constant.BALANCESHORT]);
                 Assert.False(tips.ContainsKey(Constant.FESTIVAL));
+
+                // each pop-up's click fills the composer with its own day's contacts
+                Assert.Equal(new[] { "13812345678" }, Ui.PopupClick(() => Notify.poupWindows(Constant.BIRTHTIP, (string)tips[Constant.BIRTHTIP], 5000)));
+                Assert.Equal(new[] { "13987654321" }, Ui.PopupClick(() => Notify.AdvanceWindows(Constant.BIRTHTADVANCE, (string)tips[Constant.BIRTHTADVANCE], 5000)));
             }
             finally
             {

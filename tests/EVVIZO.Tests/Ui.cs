@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -55,6 +56,45 @@ namespace EVVIZO.Tests
                 w.Write("你好");
             }
             return ms.ToArray();
+        }
+
+        // the pop-ups that show makes (their art put beside the test host for it), then a click on
+        // the newest shown one: the numbers it puts into the composer, which is closed at once
+        public static string[] PopupClick(Action show)
+        {
+            string images = System.IO.Path.Combine(Application.StartupPath, "Images"), cwd = Environment.CurrentDirectory;
+            bool made = !System.IO.Directory.Exists(images);
+            if (made)
+            {
+                System.IO.Directory.CreateDirectory(images);
+                foreach (string f in System.IO.Directory.GetFiles(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Images")))
+                    System.IO.File.Copy(f, System.IO.Path.Combine(images, System.IO.Path.GetFileName(f)));
+            }
+            try
+            {
+                show();
+            }
+            finally
+            {
+                Environment.CurrentDirectory = cwd;
+                if (made) System.IO.Directory.Delete(images, true);
+            }
+            EVVIZO.Business.TaskbarNotifier tip = EnumerateForms().OfType<EVVIZO.Business.TaskbarNotifier>().Last(f => f.Visible);
+            string[] got = null;
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (EVVIZO.WinForm.MultiMs f in EnumerateForms().OfType<EVVIZO.WinForm.MultiMs>().Where(f => f.Visible).ToList())
+                {
+                    got = f.checkedListBoxPhone.Items.Cast<object>().Select(o => o.ToString().Substring(0, 11)).ToArray();
+                    f.Close();
+                }
+            };
+            timer.Start();
+            Call(tip, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, tip.ContentRectangle.X + 1, tip.ContentRectangle.Y + 1, 0));
+            timer.Stop();
+            EnumerateForms().OfType<EVVIZO.Business.TaskbarNotifier>().ToList().ForEach(f => f.Close());
+            return got;
         }
 
         public static T Get<T>(object owner, string name)
