@@ -90,9 +90,7 @@ namespace EVVIZO.DALFactory
                     // load starts unmapped.
                     dgv[1, i].Value = "";
                 }
-                // With exactly two columns, Columns[2] is out of range. The exception lands in the
-                // catch and is shown as an error.
-                if (dgv.Columns.Count >= 2)
+                if (dgv.Columns.Count > 2)
                 {
                     dgv.Columns[2].ReadOnly = true;
                     dgv.Columns[1].ReadOnly = true;

@@ -598,7 +598,9 @@ namespace EVVIZO.DALFactory
             catch
             {
                 // Any read failure, including no matching customer, reports an invalid number and
-                // returns null. The connection is left open on this path.
+                // returns null.
+                dr.Close();
+                myConn.Close();
                 PopupTip.tipError("手机号码不合法！无法发送短信！");
 
                 return null;
@@ -642,6 +644,8 @@ namespace EVVIZO.DALFactory
                 }
                 catch
                 {
+                    dr.Close();
+                    myConn.Close();
                     PopupTip.tipError("手机号码不合法！无法发送短信！");
 
                     return null;

@@ -148,10 +148,14 @@ namespace EVVIZO.DALFactory
                 {
                     fi.CopyTo(aimFile + "\\" + fi.Name);
                 }
+                // Subfolders are moved the same way before the source is deleted.
+                foreach (DirectoryInfo di in info.GetDirectories())
+                {
+                    if (!copyFile(di.FullName, aimFile + "\\" + di.Name)) return false;
+                }
 
                 if (info.Exists)
                 {
-                    // The recursive delete also removes subfolders, which were not copied.
                     Directory.Delete(sourceFile, true);
                 }
 
@@ -503,8 +507,12 @@ namespace EVVIZO.DALFactory
         public static bool balanceOK(CheckedListBox clb)
         {
             bool flg =true;
+            if (JLogin.intChb == -1)
+            {
+                PopupTip.tipOK("脱机状态下不能发送彩信！");
+                return false;
+            }
             // The balance string is converted and integer-divided by 50. For example, 149 gives 2.
-            // An empty string from cxgetBalance makes Convert.ToInt32 throw.
             int balance=Convert.ToInt32(cxgetBalance()) / 50;//得到余额
             int c_phone=clb.CheckedItems.Count;//得到发送对象的个数
             // Sending is allowed only when the floored quotient covers every checked recipient.
@@ -522,6 +530,11 @@ namespace EVVIZO.DALFactory
         public static bool balanceOK(int intClbcount)
         {
             bool flg = true;
+            if (JLogin.intChb == -1)
+            {
+                PopupTip.tipOK("脱机状态下不能发送彩信！");
+                return false;
+            }
             int balance = Convert.ToInt32(cxgetBalance()) / 50;//得到余额
             int c_phone = intClbcount;//得到发送对象的个数
             if (balance < c_phone)

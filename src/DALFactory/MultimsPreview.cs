@@ -45,7 +45,14 @@ namespace EVVIZO.DALFactory
             XmlDocument XmlDOC = new XmlDocument();
             XmlDOC.XmlResolver = null;
             StreamReader SR = new StreamReader(smilPath, System.Text.Encoding.GetEncoding(936));
-            XmlDOC.Load(SR);
+            try
+            {
+                XmlDOC.Load(SR);
+            }
+            finally
+            {
+                SR.Close();
+            }
 
             //两个节点集子
             XmlNodeList nodeList = XmlDOC.SelectSingleNode("smil//body").ChildNodes;
@@ -76,7 +83,6 @@ namespace EVVIZO.DALFactory
 
                 }
             }
-            SR.Close();
             return alimge.Count > altxt.Count ? alimge.Count : altxt.Count;
         }
 
@@ -124,7 +130,7 @@ namespace EVVIZO.DALFactory
             {
                 tb.Visible = false;
             }
-            else if (i > alimge.Count)
+            else if (!(pos < altxt.Count))
             {
                 tb.Visible = false;
             }
@@ -366,7 +372,9 @@ namespace EVVIZO.DALFactory
             fs.Read(by, 0, length);
             fs.Close(); fs.Dispose();
             Image img = Image.FromStream(new MemoryStream(by));
+            Image old = pic.Image;
             pic.Image = img;
+            if (old != null) old.Dispose();
         }
 
         //拼接彩信内容文件路径，并确认其位于彩信所在文件夹内

@@ -25,11 +25,11 @@ namespace  EVVIZO.DALFactory
         public static string InsertviceTable(string[] telNum, string unicode)
         {
             string ok = "";
+            OleDbConnection mydbcon = DbConnect.getConnection();
             try
             {
                 //短彩信发送
                 string strSql = "insert into  IXLETOR_ViceTableRecord (ViceTableSign,MobilePhone) values(@ViceTableSign,@MobilePhone)";
-                OleDbConnection mydbcon = DbConnect.getConnection();
                 OleDbCommand myCommand = new OleDbCommand();
                 myCommand.Connection = mydbcon;
                 mydbcon.Open();
@@ -50,6 +50,10 @@ namespace  EVVIZO.DALFactory
             catch (Exception)
             {
                 ok = "系统异常！";
+            }
+            finally
+            {
+                mydbcon.Dispose();
             }
             return ok;
         }
@@ -95,7 +99,7 @@ namespace  EVVIZO.DALFactory
                 if (!(standardTime == null || standardTime == ""))
                 {
                     strSql = "insert into " + boxName + "(ArticleCount,SmsContent,SendTime,ViceTableSign,AtTime)" +
-                    "values(@ArticleCount,@ArticleCount,@SendTime,@ViceTableSign,@AtTime) ";
+                    "values(@ArticleCount,@SmsContent,@SendTime,@ViceTableSign,@AtTime) ";
                 }
                 else
                 {
@@ -142,7 +146,7 @@ namespace  EVVIZO.DALFactory
             {
                 // Undoes any row already inserted in this call, so the box never keeps a message
                 // without its recipient.
-                myCommand.Transaction.Rollback();
+                if (myCommand.Transaction != null) myCommand.Transaction.Rollback();
                 ok = "系统异常！";
             }
             finally
@@ -226,7 +230,7 @@ namespace  EVVIZO.DALFactory
             }
             catch (Exception)
             {
-                myCommand.Transaction.Rollback();
+                if (myCommand.Transaction != null) myCommand.Transaction.Rollback();
                 ok = "系统异常！";
             }
             finally
@@ -308,7 +312,7 @@ namespace  EVVIZO.DALFactory
             }
             catch (Exception ex)
             {
-                myCommand.Transaction.Rollback();
+                if (myCommand.Transaction != null) myCommand.Transaction.Rollback();
                 ok = ex.Message;
                 PopupTip.tipError("短信保存到信箱失败，短信发送记录以保存到日志文件！");
             }
@@ -380,9 +384,14 @@ namespace  EVVIZO.DALFactory
             }
             catch (Exception ex)
             {
-                myCommand.Transaction.Rollback();
+                if (myCommand.Transaction != null) myCommand.Transaction.Rollback();
                 ok = ex.Message;
                 PopupTip.tipError("短信保存到信箱失败，短信发送记录以保存到日志文件！");
+            }
+            finally
+            {
+                mydbcon.Dispose();
+                mydbcon = null;
             }
             return ok;
 
@@ -454,11 +463,15 @@ namespace  EVVIZO.DALFactory
             }
             catch (Exception ex)
             {
-                myCommand.Transaction.Rollback();
+                if (myCommand.Transaction != null) myCommand.Transaction.Rollback();
                 ok = ex.Message;
                 PopupTip.tipError("彩信保存到信箱失败，彩信发送记录以保存到日志文件！");
             }
-     
+            finally
+            {
+                mydbcon.Dispose();
+                mydbcon = null;
+            }
             return ok;
         }
 
@@ -488,9 +501,8 @@ namespace  EVVIZO.DALFactory
 
                 myCommand.CommandText = strSql;
                 OleDbParameter aCount = new OleDbParameter("@aCount", OleDbType.Integer);
-                // The count is the character length of the mobilePhone string as passed in,
-                // converted to text. The provider converts it to Integer.
-                aCount.Value = mobilePhone.Length.ToString();
+                // The count is the number of comma-separated numbers in mobilePhone.
+                aCount.Value = mobilePhone.Split(',').Length;
                 myCommand.Parameters.Add(aCount);
                 OleDbParameter tempcon1 = new OleDbParameter("@tempcon", OleDbType.Binary);
                 // The text is stored as UTF-16 bytes, two bytes per character for most characters.
@@ -532,10 +544,14 @@ namespace  EVVIZO.DALFactory
             }
             catch (Exception)
             {
-                myCommand.Transaction.Rollback();
+                if (myCommand.Transaction != null) myCommand.Transaction.Rollback();
                 ok = "系统异常！";
             }
-
+            finally
+            {
+                mydbcon.Dispose();
+                mydbcon = null;
+            }
             return ok;
         }
 
@@ -574,7 +590,7 @@ namespace  EVVIZO.DALFactory
                 "values(@aCount,@tempcon,@smcode,@stime,@vsign) ";
                 myCommand.CommandText = strSql;
                 OleDbParameter aCount = new OleDbParameter("@aCount", OleDbType.Integer);
-                aCount.Value = mobilePhone.Length.ToString();
+                aCount.Value = mobilePhone.Split(',').Length;
                 myCommand.Parameters.Add(aCount);
                 OleDbParameter tempcon1 = new OleDbParameter("@tempcon", OleDbType.Binary);
                 tempcon1.Value = tempMsContent;
@@ -604,9 +620,14 @@ namespace  EVVIZO.DALFactory
             }
             catch (Exception ex)
             {
-                myCommand.Transaction.Rollback();
+                if (myCommand.Transaction != null) myCommand.Transaction.Rollback();
                 ok = ex.Message;
                 PopupTip.tipError("短信保存到信箱失败，已写入日志文件！");
+            }
+            finally
+            {
+                mydbcon.Dispose();
+                mydbcon = null;
             }
             return ok;
         }
@@ -832,7 +853,7 @@ namespace  EVVIZO.DALFactory
             }
             catch (Exception)
             {
-                myCommand.Transaction.Rollback();
+                if (myCommand.Transaction != null) myCommand.Transaction.Rollback();
                 ok = "系统异常！";
             }
             finally
@@ -972,9 +993,9 @@ namespace  EVVIZO.DALFactory
         {
             string sqlSM = "SELECT b.MobilePhone as 手机号码, a.MsTitle as 彩信标题,a.ViceTableSign from ";
             sqlSM += boxName + " a INNER JOIN IXLETOR_ViceTableRecord b on a.ViceTableSign=b.ViceTableSign "
-                + "where a.SendTime between #" + dtFrom + "#and #" + dtTo + "#";
+                + "where a.SendTime between @dtFrom and @dtTo";
 
-            System.Data.DataTable dtMS = DbConnect.gettable(sqlSM);
+            System.Data.DataTable dtMS = DbConnect.gettable(sqlSM, dtFrom, dtTo);
             return dtMS;
         }
         public static void ImportSM(DataTable dt, string path)

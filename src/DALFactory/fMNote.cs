@@ -80,7 +80,9 @@ namespace EVVIZO.DALFactory
                 }
                 catch (Exception ex)
                 {
-                    comm.Transaction.Rollback();
+                    if (comm.Transaction != null) comm.Transaction.Rollback();
+                    NoteImport.WriteErrLog("AddMMSField出错！", ex);
+                    PopupTip.tipError("系统异常！\r\n数据库升级失败！");
                 }
                 finally
                 {
@@ -245,9 +247,9 @@ namespace EVVIZO.DALFactory
                         n++;
                         int count;
                         //还有500个或以上，则直接删500个记录
-                        if (n + 500 < dgsrc.Count)
+                        if (n + 499 < dgsrc.Count)
                         {
-                            count = n + 500;
+                            count = n + 499;
                             for (int k = n; k < count; k++)
                             {
                                 strsql = strsql + "," + dgsrc[k].Cells[0].Value.ToString();
@@ -269,7 +271,7 @@ namespace EVVIZO.DALFactory
                             string sql = "delete from IXLETOR_ClientInfo where CID in (" + strsql + ") ";
                             DbConnect.delData(sql);
                         }
-                        n = n + 500;
+                        n = n + 499;
                     }
                     delRows = dgsrc.Count;
                 }
@@ -310,10 +312,10 @@ namespace EVVIZO.DALFactory
         public static string delNode(int nodeIndex)
         {
             string str = "";
+            OleDbConnection TheConn = DbConnect.getConnection();
+            OleDbCommand comm = new OleDbCommand();
             try
             {
-                OleDbConnection TheConn = DbConnect.getConnection();
-                OleDbCommand comm = new OleDbCommand();
                 comm.Connection = TheConn;
                 TheConn.Open();
                 comm.Transaction = TheConn.BeginTransaction();
@@ -331,7 +333,12 @@ namespace EVVIZO.DALFactory
             }
             catch (Exception ex)
             {
+                if (comm.Transaction != null) comm.Transaction.Rollback();
                 str = "系统异常！\r\n删除出错，请重新操作！";
+            }
+            finally
+            {
+                TheConn.Close();
             }
             return str;
         }
@@ -354,10 +361,10 @@ namespace EVVIZO.DALFactory
         public static string delNode2(int nodeIndex)
         {
             string str = "";
+            OleDbConnection TheConn = DbConnect.getConnection();
+            OleDbCommand comm = new OleDbCommand();
             try
             {
-                OleDbConnection TheConn = DbConnect.getConnection();
-                OleDbCommand comm = new OleDbCommand();
                 comm.Connection = TheConn;
                 TheConn.Open();
                 comm.Transaction = TheConn.BeginTransaction();
@@ -371,7 +378,12 @@ namespace EVVIZO.DALFactory
             }
             catch (Exception ex)
             {
+                if (comm.Transaction != null) comm.Transaction.Rollback();
                 str = "系统异常！\r\n删除出错，请重新操作！";
+            }
+            finally
+            {
+                TheConn.Close();
             }
             return str;
         }

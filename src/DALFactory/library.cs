@@ -19,9 +19,10 @@ namespace EVVIZO.DALFactory
         /// <param name="tv">TreeView组件</param>
         public static void loadTree(TreeView tv)
         {
-            // Set before Load runs, so the flag already reads -1 even if Load throws.
-            intLoad = -1;
+            // Set to -1 only after Load has run, so it stays 0 if Load throws.
+            intLoad = 0;
             commonOperate.Load("select * from IXLETOR_SmsGroup order by PID asc  ", tv);
+            intLoad = -1;
         }
 
         /// <summary>

@@ -86,6 +86,38 @@ namespace EVVIZO.Tests
             Assert.StartsWith("您制作的彩信大小为", Ui.Get<Label>(form, "lblMMSContent").Text);
         }
 
+        // frame 1 a picture and a text, frame 2 a picture only: the preview steps through both
+        [Fact]
+        public void PreviewPlaysAFrameWithoutText()
+        {
+            File.Copy(picture(40, false), Path.Combine(dir, "1.jpg"));
+            File.Copy(picture(40, false), Path.Combine(dir, "2.jpg"));
+            File.WriteAllText(Path.Combine(dir, "1.txt"), "一", System.Text.Encoding.Default);
+            string smil = Path.Combine(dir, "a.smil");
+            File.WriteAllText(smil, "<smil><head/><body><par dur=\"1000ms\"><img src=\"1.jpg\"/><text src=\"1.txt\"/></par><par dur=\"1000ms\"><img src=\"2.jpg\"/></par></body></smil>");
+            EVVIZO.DALFactory.MultimsPreview mp = new EVVIZO.DALFactory.MultimsPreview();
+            Assert.Equal(2, mp.getSMInfo(smil));
+            TextBox tb = new TextBox();
+            Timer tm = new Timer();
+            Assert.Empty(Ui.Answer(() =>
+            {
+                Assert.Equal(2, mp.doPlay(tm, dir + Path.DirectorySeparatorChar, new PictureBox(), smil, tb));
+                Assert.Equal("一", tb.Text);
+                Assert.Equal(3, mp.doPlay(tm, dir + Path.DirectorySeparatorChar, new PictureBox(), smil, tb));
+            }));
+        }
+
+        // moving the working folder carries its subfolders
+        [Fact]
+        public void MovedFolderKeepsItsSubfolders()
+        {
+            Directory.CreateDirectory(Path.Combine(dir, "a", "sub"));
+            File.WriteAllText(Path.Combine(dir, "a", "sub", "1.txt"), "x");
+            Assert.True(EVVIZO.DALFactory.MultiMs.copyFile(Path.Combine(dir, "a"), Path.Combine(dir, "b")));
+            Assert.Equal("x", File.ReadAllText(Path.Combine(dir, "b", "sub", "1.txt")));
+            Assert.False(Directory.Exists(Path.Combine(dir, "a")));
+        }
+
         [Fact]
         public void DeletingAndMovingFrames()
         {

@@ -112,6 +112,8 @@ namespace EVVIZO.Tests
             }
             long mms = long.Parse(pulic.getBalance()) / 50;
             Assert.Equal(new[] { "本次实际发送101条，余额为" + mms + "，余额不足，请及时充值！" }, Ui.Answer(() => Assert.False(EVVIZO.DALFactory.MultiMs.balanceOK(clb))));
+            JLogin.intChb = -1;
+            Assert.Equal(new[] { "脱机状态下不能发送彩信！" }, Ui.Answer(() => Assert.False(EVVIZO.DALFactory.MultiMs.balanceOK(clb))));
         }
     }
 }
