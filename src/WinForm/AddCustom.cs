@@ -71,7 +71,7 @@ namespace EVVIZO.WinForm
                 return;
             }
             PopupTip.tipOK("保存成功！");
-            this.Close();
+            this.DialogResult = DialogResult.OK;
         }
 
         private void btnClose_Click(object sender, EventArgs e)

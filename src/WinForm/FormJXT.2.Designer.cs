@@ -311,7 +311,6 @@ namespace EVVIZO.WinForm
             // mItemBalnce
             // 
             this.mItemBalnce.Index = 1;
-            this.mItemBalnce.Shortcut = System.Windows.Forms.Shortcut.CtrlC;
             this.mItemBalnce.ShowShortcut = false;
             this.mItemBalnce.Text = "余额查询(&C)";
             this.mItemBalnce.Click += new System.EventHandler(this.mItemBalnce_Click);
@@ -353,7 +352,6 @@ namespace EVVIZO.WinForm
             this.menuItemCfM,
             this.menuItem5,
             this.mItemSubNote});
-            this.mItemNote.Shortcut = System.Windows.Forms.Shortcut.CtrlN;
             this.mItemNote.Text = "  通讯录(&N)";
             // 
             // mItemImportNote
@@ -598,7 +596,6 @@ namespace EVVIZO.WinForm
             // mItemAbout
             // 
             this.mItemAbout.Index = 3;
-            this.mItemAbout.Shortcut = System.Windows.Forms.Shortcut.CtrlA;
             this.mItemAbout.ShowShortcut = false;
             this.mItemAbout.Text = "关于(&A)";
             this.mItemAbout.Click += new System.EventHandler(this.mItemAbout_Click);

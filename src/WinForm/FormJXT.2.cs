@@ -133,7 +133,7 @@ namespace EVVIZO.WinForm
             f.ShowDialog();
 
             TreeNode tn = treeViewNote.SelectedNode;
-            groupName = tn.Tag.ToString();
+            groupName = tn == null ? "" : tn.Tag.ToString();
 
             // The grid is refilled only when a group is known. The replace dialog's changes are
             // shown only then.
@@ -246,7 +246,7 @@ namespace EVVIZO.WinForm
 
         private void btnDelCustom_Click(object sender, EventArgs e)
         {
-            int selectedIndex = dataGridViewNote.CurrentCell.RowIndex;
+            int selectedIndex = dataGridViewNote.CurrentCell == null ? 0 : dataGridViewNote.CurrentCell.RowIndex;
             customDel(selectedIndex);
         }
         private void customDel(int cIndex)//cIndex,定位用
@@ -271,6 +271,8 @@ namespace EVVIZO.WinForm
                         // mapped to 1 so that the top row (index 0) is selected instead of index
                         // -1.
                         if (cIndex == 0) cIndex = 1;
+                        // After deleting rows near the end, the last remaining row is selected.
+                        if (cIndex > this.dataGridViewNote.Rows.Count) cIndex = this.dataGridViewNote.Rows.Count;
                         this.dataGridViewNote.ClearSelection();
                         // The selection is cleared first so that only this one row stays selected
                         // after the reload.
@@ -735,7 +737,10 @@ namespace EVVIZO.WinForm
                     SMBox.loadMmTree(this.treeViewMessage2, imageListSM, cmbRegion2);
                 }
             }
-            catch { }
+            catch
+            {
+                PopupTip.tipError("系统异常！\r\n删除出错，请重新操作！");
+            }
         }
 
         //重写主消息循环，实现自定义气泡的弹出
@@ -844,7 +849,10 @@ namespace EVVIZO.WinForm
                     fMNote.fillDataGridView(this.cmbcustomlist.SelectedValue.ToString(), currentGroup, this.dataGridViewNote, this.lblcustomnum, rdbOnlyGroup.Checked);
                 }
             }
-            catch { }
+            catch
+            {
+                PopupTip.tipError("系统异常！\r\n删除出错，请重新操作！");
+            }
         }
 
         //自定义，加载
@@ -853,6 +861,7 @@ namespace EVVIZO.WinForm
             // Both radio buttons reload the grid for the selected node's group. Only
             // rdbOnlyGroup.Checked is passed on, and it decides whether child groups are included.
             blRdb = rdbOnlyGroup.Checked;
+            if (this.treeViewNote.SelectedNode == null) return;
             string currentGroup = this.treeViewNote.SelectedNode.Tag.ToString();
             fMNote.fillDataGridView(this.cmbcustomlist.SelectedValue.ToString(), currentGroup, this.dataGridViewNote, this.lblcustomnum, rdbOnlyGroup.Checked);
 
@@ -860,6 +869,7 @@ namespace EVVIZO.WinForm
 
         private void rdbsonGroup_CheckedChanged(object sender, EventArgs e)
         {
+            if (this.treeViewNote.SelectedNode == null) return;
             string currentGroup = this.treeViewNote.SelectedNode.Tag.ToString();
             fMNote.fillDataGridView(this.cmbcustomlist.SelectedValue.ToString(), currentGroup, this.dataGridViewNote, this.lblcustomnum, rdbOnlyGroup.Checked);
         }

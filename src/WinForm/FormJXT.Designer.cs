@@ -499,6 +499,8 @@ namespace EVVIZO.WinForm
                 catch (Exception)
                 {
                     DALFactory.PopupTip.tipOK("系统异常，请重新操作！");
+                    newNode.Remove();
+                    return;
                 }
                 treeViewNote.SelectedNode = newNode;
 
@@ -530,7 +532,7 @@ namespace EVVIZO.WinForm
 
         private void menuItem16_Click(object sender, EventArgs e)
         {
-            Help.ShowHelp(this, "ModifyList.txt");
+            Help.ShowHelp(this, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ModifyList.txt"));
         }
         private void timerRoll_Tick(object sender, EventArgs e)
         {

@@ -142,7 +142,8 @@ namespace EVVIZO.WinForm
             StringFormat sf = new StringFormat();
             sf.LineAlignment = StringAlignment.Center;
             sf.Alignment = StringAlignment.Center;
-            e.Graphics.DrawString(((TabControl)sender).TabPages[e.Index].Text, SystemInformation.MenuFont, new SolidBrush(Color.Black), e.Bounds, sf);
+            e.Graphics.DrawString(((TabControl)sender).TabPages[e.Index].Text, SystemInformation.MenuFont, Brushes.Black, e.Bounds, sf);
+            sf.Dispose();
         }
       
         /// <summary>
@@ -214,9 +215,9 @@ namespace EVVIZO.WinForm
             AddCustom winForm = new AddCustom();
             AddCustom.isModify = false;
             winForm.ShowDialog();
-            // The current row count is passed so the refresh selects the last row. That row is
-            // 1-based, so a count of 5 selects row index 4.
-            freshCustom(dataGridViewNote.Rows.Count);
+            // The refresh selects the last row, which after a save is the new contact (the grid
+            // is ordered by CID). That row is 1-based, so a count of 5 selects row index 4.
+            freshCustom(dataGridViewNote.Rows.Count + (winForm.DialogResult == DialogResult.OK ? 1 : 0));
 
         }
         //刷新通讯录联系人表
@@ -274,6 +275,8 @@ namespace EVVIZO.WinForm
         //窗体关闭 事件触发
         private void FormJXT_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Only the user's close hides the window; a shutdown, logoff or exit call closes it.
+            if (e.CloseReason != CloseReason.UserClosing) return;
             //点击“×”时不关闭，转化为隐藏
             e.Cancel = true;
             this.Hide();
@@ -533,9 +536,8 @@ namespace EVVIZO.WinForm
         //帮助文档
         private void mItemHelpDoc_Click(object sender, EventArgs e)
         {
-            // This relative path is resolved against the current working directory, not the
-            // program folder.
-            Help.ShowHelp(this, @"微宏捷信通（彩信版）帮助文档.chm");
+            // The help file stands in the program folder.
+            Help.ShowHelp(this, System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"微宏捷信通（彩信版）帮助文档.chm"));
         }
 
         private System.ComponentModel.IContainer components = null;

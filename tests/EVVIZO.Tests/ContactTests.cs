@@ -38,6 +38,17 @@ namespace EVVIZO.Tests
             return ((DataTable)dgv.DataSource).Rows.Cast<DataRow>().Select(r => r["姓名"].ToString()).ToArray();
         }
 
+        // the main window with the named group selected in its tree
+        private static FormJXT mainOn(string groupName)
+        {
+            FormJXT form = new FormJXT();
+            TreeView tree = Ui.Get<TreeView>(form, "treeViewNote");
+            fMNote.Load(tree);
+            tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == groupName);
+            view.cmbNameBind(form.cmbcustomlist);
+            return form;
+        }
+
         [Fact]
         public void ContactIsAddedEditedAndDeleted()
         {
@@ -112,16 +123,68 @@ namespace EVVIZO.Tests
         public void FirstContactOfAnEmptyGroupShows()
         {
             int g = group("朋友");
-            FormJXT form = new FormJXT();
-            TreeView tree = Ui.Get<TreeView>(form, "treeViewNote");
-            fMNote.Load(tree);
-            tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "朋友");
-            view.cmbNameBind(form.cmbcustomlist);
+            FormJXT form = mainOn("朋友");
             add(g, "甲", "13900000001");
 
             // btnAddCustom_Click passes the row count before the add
             Ui.Call(form, "freshCustom", 0);
-            Assert.Equal(new[] { "甲" }, names(Ui.Get<DataGridView>(form, "dataGridViewNote")));
+            DataGridView dgv = Ui.Get<DataGridView>(form, "dataGridViewNote");
+            Assert.Equal(new[] { "甲" }, names(dgv));
+
+            // a second contact through the add dialog is the selected row afterwards
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (AddCustom f in Application.OpenForms.OfType<AddCustom>().Where(f => f.Visible).ToList())
+                {
+                    timer.Stop();
+                    Dictionary<string, Control> inputs = Ui.Get<Dictionary<string, Control>>(f, "inputs");
+                    inputs["ClientName"].Text = "乙";
+                    inputs["MobilePhone"].Text = "13900000002";
+                    Ui.Call(f, "btnSave_Click");
+                }
+            };
+            timer.Start();
+            Assert.Equal(new[] { "保存成功！" }, Ui.Answer(() => Ui.Call(form, "btnAddCustom_Click")));
+            Assert.Equal("乙", dgv.CurrentRow.Cells["姓名"].Value);
+        }
+
+        // deleting the last rows selects the row left at the end; with no rows left the button does nothing
+        [Fact]
+        public void DeleteNearTheEndAndOnAnEmptyGrid()
+        {
+            int g = group("朋友");
+            add(g, "甲", "13900000001");
+            add(g, "乙", "13900000002");
+            add(g, "丙", "13900000003");
+            FormJXT form = mainOn("朋友");
+            Ui.Call(form, "freshCustom", 0);
+            DataGridView dgv = Ui.Get<DataGridView>(form, "dataGridViewNote");
+            dgv.CurrentCell = dgv.Rows[2].Cells["姓名"];
+            dgv.Rows[1].Selected = true;
+            dgv.Rows[2].Selected = true;
+            Ui.Answer(() => Ui.Call(form, "btnDelCustom_Click"));
+            Assert.Equal(new[] { "甲" }, names(dgv));
+            Assert.True(dgv.Rows[0].Selected);
+
+            fMNote.delClient(DbConnect.gettable("select CID from IXLETOR_ClientInfo").Rows[0][0].ToString());
+            Ui.Call(form, "freshCustom", 0);
+            Assert.Empty(Ui.Answer(() => Ui.Call(form, "btnDelCustom_Click")));
+        }
+
+        // the replace dialog and the sub-group switches with no group selected leave the grid as it is
+        [Fact]
+        public void NoSelectedGroupLeavesTheGridAlone()
+        {
+            FormJXT form = new FormJXT();
+            Ui.Get<TreeView>(form, "treeViewNote").SelectedNode = null;
+            Ui.Call(form, "rdbOnlyGroup_CheckedChanged");
+            Ui.Call(form, "rdbsonGroup_CheckedChanged");
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) => Application.OpenForms.OfType<customReplace>().ToList().ForEach(f => f.Close());
+            timer.Start();
+            Ui.Call(form, "btnReplaceNote_Click");
+            timer.Stop();
         }
 
         [Fact]

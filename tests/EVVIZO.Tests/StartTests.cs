@@ -81,7 +81,7 @@ namespace EVVIZO.Tests
             Assert.Equal("", main.lblbalance.Text);
         }
 
-        // F1 (帮助文档) and 升级明细 hand their file, relative to the program folder, to the help viewer
+        // F1 (帮助文档) and 升级明细 hand their file in the program folder to the help viewer, from any working folder
         [Fact]
         public void HelpItemsOpenTheFilesShippedWithTheProgram()
         {
@@ -92,7 +92,7 @@ namespace EVVIZO.Tests
             System.Diagnostics.Process.Start("chmod", "+x \"" + viewer + "\"").WaitForExit();
             string savedDir = Environment.CurrentDirectory;
             Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", viewer);
-            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            Environment.CurrentDirectory = got;
             try
             {
                 FormJXT main = new FormJXT();
@@ -113,6 +113,21 @@ namespace EVVIZO.Tests
                 Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", null);
                 Directory.Delete(got, true);
             }
+        }
+
+        // Ctrl+C is left to the text boxes and grids; the user's close hides the window, a shutdown closes it
+        [Fact]
+        public void CopyKeyAndShutdownAreNotTakenByTheMainWindow()
+        {
+            FormJXT main = new FormJXT();
+            System.Windows.Forms.Message key = new System.Windows.Forms.Message();
+            Assert.Empty(Ui.Answer(() => Assert.False((bool)Ui.Call(main, "ProcessCmdKey", key, System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.C))));
+            System.Windows.Forms.FormClosingEventArgs close = new System.Windows.Forms.FormClosingEventArgs(System.Windows.Forms.CloseReason.WindowsShutDown, false);
+            Ui.Call(main, "FormJXT_FormClosing", main, close);
+            Assert.False(close.Cancel);
+            close = new System.Windows.Forms.FormClosingEventArgs(System.Windows.Forms.CloseReason.UserClosing, false);
+            Ui.Call(main, "FormJXT_FormClosing", main, close);
+            Assert.True(close.Cancel);
         }
 
         [Fact]
