@@ -452,7 +452,7 @@ namespace EVVIZO.WinForm
                 {
                     // Each control is tried as a TextBox, then a RichTextBox, then a CheckBox. A
                     // failed cast leaves the variable holding the last match, so the name tests
-                    // below can see a control from an earlier pass.
+                    // below first check that the variable holds this pass's control.
                     try
                     {
                         txb = (TextBox)c;
@@ -468,13 +468,13 @@ namespace EVVIZO.WinForm
                             ckb = (CheckBox)c;
                         }
                     }
-                    if (txb.Name.Contains("Img"))
+                    if (c == txb && txb.Name.Contains("Img"))
                         imgtxb = txb;
-                    else if (rtb.Name.Contains("Rtb"))
+                    else if (c == rtb && rtb.Name.Contains("Rtb"))
                         ctrl1 = rtb;
-                    else if (txb.Name.Contains("Sound"))
+                    else if (c == txb && txb.Name.Contains("Sound"))
                         soundtxb = txb;
-                    else if (ckb.Name.Contains("chb"))
+                    else if (c == ckb && ckb.Name.Contains("chb"))
                         cb = ckb;
                 }
                 catch

@@ -293,6 +293,7 @@ namespace EVVIZO.WinForm
                         // ImgTObyte.
                         System.Drawing.Bitmap img = new Bitmap(txbImg.Text);
                         Point p = new Point(img.Size);
+                        img.Dispose();
                         // Oversized images are shrunk to fit, and smaller ones stay at natural
                         // size in the centre. For example, an 800x600 image in a 320x240 box gets
                         // Zoom, while a 200x100 image gets CenterImage.
@@ -327,6 +328,7 @@ namespace EVVIZO.WinForm
                     {
                         System.Drawing.Bitmap img = new Bitmap(tbImg2.Text);
                         Point p = new Point(img.Size);
+                        img.Dispose();
                         if (p.X > picImg.Size.Width || p.Y > picImg.Size.Height)
                         {
                             picImg.SizeMode = PictureBoxSizeMode.Zoom;
@@ -359,6 +361,7 @@ namespace EVVIZO.WinForm
                     {
                         System.Drawing.Bitmap img = new Bitmap(tbImg3.Text);
                         Point p = new Point(img.Size);
+                        img.Dispose();
                         if (p.X > picImg.Size.Width || p.Y > picImg.Size.Height)
                         {
                             picImg.SizeMode = PictureBoxSizeMode.Zoom;
@@ -387,6 +390,7 @@ namespace EVVIZO.WinForm
                     {
                         System.Drawing.Bitmap img = new Bitmap(tbImg4.Text);
                         Point p = new Point(img.Size);
+                        img.Dispose();
                         if (p.X > picImg.Size.Width || p.Y > picImg.Size.Height)
                         {
                             picImg.SizeMode = PictureBoxSizeMode.Zoom;
@@ -415,6 +419,7 @@ namespace EVVIZO.WinForm
                     {
                         System.Drawing.Bitmap img = new Bitmap(tbImg5.Text);
                         Point p = new Point(img.Size);
+                        img.Dispose();
                         if (p.X > picImg.Size.Width || p.Y > picImg.Size.Height)
                         {
                             picImg.SizeMode = PictureBoxSizeMode.Zoom;
@@ -443,6 +448,7 @@ namespace EVVIZO.WinForm
                     {
                         System.Drawing.Bitmap img = new Bitmap(tbImg6.Text);
                         Point p = new Point(img.Size);
+                        img.Dispose();
                         if (p.X > picImg.Size.Width || p.Y > picImg.Size.Height)
                         {
                             picImg.SizeMode = PictureBoxSizeMode.Zoom;
@@ -471,6 +477,7 @@ namespace EVVIZO.WinForm
                     {
                         System.Drawing.Bitmap img = new Bitmap(tbImg7.Text);
                         Point p = new Point(img.Size);
+                        img.Dispose();
                         if (p.X > picImg.Size.Width || p.Y > picImg.Size.Height)
                         {
                             picImg.SizeMode = PictureBoxSizeMode.Zoom;
@@ -499,6 +506,7 @@ namespace EVVIZO.WinForm
                     {
                         System.Drawing.Bitmap img = new Bitmap(tbImg8.Text);
                         Point p = new Point(img.Size);
+                        img.Dispose();
                         if (p.X > picImg.Size.Width || p.Y > picImg.Size.Height)
                         {
                             picImg.SizeMode = PictureBoxSizeMode.Zoom;
@@ -527,6 +535,7 @@ namespace EVVIZO.WinForm
                     {
                         System.Drawing.Bitmap img = new Bitmap(tbImg9.Text);
                         Point p = new Point(img.Size);
+                        img.Dispose();
                         if (p.X > picImg.Size.Width || p.Y > picImg.Size.Height)
                         {
                             picImg.SizeMode = PictureBoxSizeMode.Zoom;
@@ -555,6 +564,7 @@ namespace EVVIZO.WinForm
                     {
                         System.Drawing.Bitmap img = new Bitmap(tbImg10.Text);
                         Point p = new Point(img.Size);
+                        img.Dispose();
                         if (p.X > picImg.Size.Width || p.Y > picImg.Size.Height)
                         {
                             picImg.SizeMode = PictureBoxSizeMode.Zoom;
@@ -583,6 +593,7 @@ namespace EVVIZO.WinForm
                     {
                         System.Drawing.Bitmap img = new Bitmap(tbImg11.Text);
                         Point p = new Point(img.Size);
+                        img.Dispose();
                         if (p.X > picImg.Size.Width || p.Y > picImg.Size.Height)
                         {
                             picImg.SizeMode = PictureBoxSizeMode.Zoom;
@@ -611,6 +622,7 @@ namespace EVVIZO.WinForm
                     {
                         System.Drawing.Bitmap img = new Bitmap(tbImg12.Text);
                         Point p = new Point(img.Size);
+                        img.Dispose();
                         if (p.X > picImg.Size.Width || p.Y > picImg.Size.Height)
                         {
                             picImg.SizeMode = PictureBoxSizeMode.Zoom;
@@ -639,6 +651,7 @@ namespace EVVIZO.WinForm
                     {
                         System.Drawing.Bitmap img = new Bitmap(tbImg13.Text);
                         Point p = new Point(img.Size);
+                        img.Dispose();
                         if (p.X > picImg.Size.Width || p.Y > picImg.Size.Height)
                         {
                             picImg.SizeMode = PictureBoxSizeMode.Zoom;
@@ -667,6 +680,7 @@ namespace EVVIZO.WinForm
                     {
                         System.Drawing.Bitmap img = new Bitmap(tbImg14.Text);
                         Point p = new Point(img.Size);
+                        img.Dispose();
                         if (p.X > picImg.Size.Width || p.Y > picImg.Size.Height)
                         {
                             picImg.SizeMode = PictureBoxSizeMode.Zoom;
@@ -695,6 +709,7 @@ namespace EVVIZO.WinForm
                     {
                         System.Drawing.Bitmap img = new Bitmap(tbImg15.Text);
                         Point p = new Point(img.Size);
+                        img.Dispose();
                         if (p.X > picImg.Size.Width || p.Y > picImg.Size.Height)
                         {
                             picImg.SizeMode = PictureBoxSizeMode.Zoom;
@@ -723,6 +738,7 @@ namespace EVVIZO.WinForm
                     {
                         System.Drawing.Bitmap img = new Bitmap(tbImg16.Text);
                         Point p = new Point(img.Size);
+                        img.Dispose();
                         if (p.X > picImg.Size.Width || p.Y > picImg.Size.Height)
                         {
                             picImg.SizeMode = PictureBoxSizeMode.Zoom;
@@ -751,6 +767,7 @@ namespace EVVIZO.WinForm
                     {
                         System.Drawing.Bitmap img = new Bitmap(tbImg17.Text);
                         Point p = new Point(img.Size);
+                        img.Dispose();
                         if (p.X > picImg.Size.Width || p.Y > picImg.Size.Height)
                         {
                             picImg.SizeMode = PictureBoxSizeMode.Zoom;
@@ -779,6 +796,7 @@ namespace EVVIZO.WinForm
                     {
                         System.Drawing.Bitmap img = new Bitmap(tbImg18.Text);
                         Point p = new Point(img.Size);
+                        img.Dispose();
                         if (p.X > picImg.Size.Width || p.Y > picImg.Size.Height)
                         {
                             picImg.SizeMode = PictureBoxSizeMode.Zoom;
@@ -807,6 +825,7 @@ namespace EVVIZO.WinForm
                     {
                         System.Drawing.Bitmap img = new Bitmap(tbImg19.Text);
                         Point p = new Point(img.Size);
+                        img.Dispose();
                         if (p.X > picImg.Size.Width || p.Y > picImg.Size.Height)
                         {
                             picImg.SizeMode = PictureBoxSizeMode.Zoom;
@@ -835,6 +854,7 @@ namespace EVVIZO.WinForm
                     {
                         System.Drawing.Bitmap img = new Bitmap(tbImg20.Text);
                         Point p = new Point(img.Size);
+                        img.Dispose();
                         if (p.X > picImg.Size.Width || p.Y > picImg.Size.Height)
                         {
                             picImg.SizeMode = PictureBoxSizeMode.Zoom;
@@ -922,6 +942,7 @@ namespace EVVIZO.WinForm
 
                 System.Drawing.Bitmap img = new Bitmap(strText);
                 Point p = new Point(img.Size);
+                img.Dispose();
                 if (p.X > picImg.Size.Width || p.Y > picImg.Size.Height)
                 {
                     picImg.SizeMode = PictureBoxSizeMode.Zoom;
@@ -959,6 +980,7 @@ namespace EVVIZO.WinForm
 
             System.Drawing.Bitmap img = new Bitmap(strPicPath);
             Point p = new Point(img.Size);
+            img.Dispose();
             // The display mode is picked from the full image size before loading starts.
             if (p.X > picImg.Size.Width || p.Y > picImg.Size.Height)
             {
@@ -1055,18 +1077,22 @@ namespace EVVIZO.WinForm
         {
             string sendSucessful = "";
             // UpdateMMS runs first so the edits on the current page are included in the message
-            // before anything is copied or saved.
-            UpdateMMS();
+            // before anything is copied or saved. A failed rebuild or copy saves nothing.
+            if (!UpdateMMS()) return;
             //复制图片到图片存放文件夹－〉解压缩文件得到的带来的图片目录变化。
             string fileUpdata = Application.StartupPath + "\\" + this.FL;
-            EVVIZO.DALFactory.MultiMs.copyFile(fileUpdata, Application.StartupPath + "\\" + "MMS" + "\\" + this.FL + "_" + txbMTitle.Text.Trim());
+            if (!EVVIZO.DALFactory.MultiMs.copyFile(fileUpdata, Application.StartupPath + "\\" + "MMS" + "\\" + this.FL + "_" + txbMTitle.Text.Trim()))
+            {
+                EVVIZO.DALFactory.PopupTip.tipError("彩信文件保存失败，请检查彩信标题后重新保存！");
+                return;
+            }
             try
             {
                 smilPath = Application.StartupPath + "\\" + "MMS" + "\\" + this.FL + "_" + txbMTitle.Text.Trim() + "\\" 
                     + fName +".smil";
                 resourcePath = Application.StartupPath + "\\" + "MMS" + "\\" + this.FL + "_" + txbMTitle.Text.Trim() + "\\";
-                // Nothing is saved and the form stays open unless prepareSendMs returns true. Any
-                // exception is only logged, so a failed save also leaves the window open.
+                // Nothing is saved and the form stays open unless prepareSendMs returns true. An
+                // exception is logged and shown, and the window stays open.
                 if (prepareSendMs())
                 {
                     string soundTemp = myclass.Name;
@@ -1087,6 +1113,7 @@ namespace EVVIZO.WinForm
             {
                 string LogText = "编辑完成彩信保存至草稿箱 事件！";
                 NoteImport.WriteErrLog(LogText, ex);
+                EVVIZO.DALFactory.PopupTip.tipError("系统异常！\r\n存草稿失败，请重新操作！");
             }
         }
         #endregion
@@ -1098,20 +1125,24 @@ namespace EVVIZO.WinForm
         /// </summary>
         private void ImgTObyte(string filenameOf)
         {
-            FileStream fs = new FileStream(filenameOf, FileMode.Open, FileAccess.Read);
-            // The file length is cast to int, so the file must be smaller than int.MaxValue bytes
-            // for the buffer to be allocated.
-            int length = (int)fs.Length;
-            byte[] buffer = new byte[length];
-            fs.Read(buffer, 0, length);
-            fs.Close();
+            byte[] buffer;
+            using (FileStream fs = new FileStream(filenameOf, FileMode.Open, FileAccess.Read))
+            {
+                // The file length is cast to int, so the file must be smaller than int.MaxValue bytes
+                // for the buffer to be allocated.
+                int length = (int)fs.Length;
+                buffer = new byte[length];
+                fs.Read(buffer, 0, length);
+            }
 
             // The memory stream is left open on purpose. GDI+ needs the stream it decoded from to
             // stay alive for as long as the Image is in use.
             MemoryStream ms = new MemoryStream(buffer);
 
             Image image = System.Drawing.Image.FromStream(ms);
-            picImg.Image = image;                
+            Image old = picImg.Image;
+            picImg.Image = image;
+            if (old != null) old.Dispose();
         }
         #endregion
         

@@ -128,11 +128,14 @@ namespace EVVIZO.WinForm
                 // number list is filled here.
                 Thread trd = new Thread(new ThreadStart(runLdFrm));
                 trd.Start();
-                // This and the label update below touch form controls from the worker thread.
-                sendMs.strNote3(frmSeek.StrTel, checkedListBoxPhone);
-                int intAll = checkedListBoxPhone.Items.Count;
-                int intSelected = checkedListBoxPhone.CheckedItems.Count;
-                lbltelStatus.Text = "手机号码共" + intAll.ToString() + "个\r\n选择共" + intSelected.ToString() + "个";
+                // The list and the label below are filled on the form's own thread.
+                this.Invoke((MethodInvoker)delegate
+                {
+                    sendMs.strNote3(frmSeek.StrTel, checkedListBoxPhone);
+                    int intAll = checkedListBoxPhone.Items.Count;
+                    int intSelected = checkedListBoxPhone.CheckedItems.Count;
+                    lbltelStatus.Text = "手机号码共" + intAll.ToString() + "个\r\n选择共" + intSelected.ToString() + "个";
+                });
 
                 // The loading form is closed only inside this branch; when StrTel is null it was
                 // never started.
@@ -160,7 +163,7 @@ namespace EVVIZO.WinForm
             if (filePathNew.EndsWith(".txt") || filePathNew.EndsWith(".csv"))
             {
                 sendMs.ImportMMTxtTel(filePathNew, checkedListBoxPhone, pnlPage, numericUpDownPage, true);
-                sendMs.TotalTel(checkedListBoxPhone, lbltelStatus, 0);
+                this.Invoke((MethodInvoker)delegate { sendMs.TotalTel(checkedListBoxPhone, lbltelStatus, 0); });
             }
             // Runs on every path so the loading form never stays open after the worker ends.
             Thread trdld = new Thread(new ThreadStart(closeLd));

@@ -599,7 +599,7 @@ namespace EVVIZO.WinForm
         /// 更新彩信
         /// </summary>
         //插入5个数组  分别是图片  文字  音乐  持续时长  以及是否重复播放  
-        public void UpdateMMS()
+        public bool UpdateMMS()
         {
             //增加删除已经存在的文件夹  
             string TempPath = System.Windows.Forms.Application.StartupPath + "\\" + FL;
@@ -805,7 +805,7 @@ namespace EVVIZO.WinForm
                 if (strHead.Length > 50)
                 {
                     PopupTip.tipOK("标题过长，请简化！");
-                    return;
+                    return false;
                 }
                 EVVIZO.DALFactory.MultiMs.bulidSmil(System.Windows.Forms.Application.StartupPath + "\\" + FL + "\\", fName + ".smil", this.alimge, this.altxt, this.alsound, this.alTime, this.alChb);
 
@@ -842,8 +842,9 @@ namespace EVVIZO.WinForm
             {
                 PopupTip.tipError("内部上传方法异常，失败原因" + ex.Message.ToString().Trim());
                 NoteImport.WriteErrLog("内部上传方法异常", ex);
-
+                return false;
             }
+            return true;
         }
         //-----------------------彩信功能----------------------------------------------
 
@@ -851,12 +852,17 @@ namespace EVVIZO.WinForm
         private void btnMMSSend_Click(object sender, EventArgs e)
         {
             // Rebuilds the working folder first, then copies it to a folder under MMS, and the
-            // paths are pointed at that copy before zipping.
-            UpdateMMS();
+            // paths are pointed at that copy before zipping. A failed rebuild or copy stops the
+            // send.
+            if (!UpdateMMS()) return;
 
             string filepath = System.Windows.Forms.Application.StartupPath + "\\" + FL;
 
-            EVVIZO.DALFactory.MultiMs.copyFile(filepath, System.Windows.Forms.Application.StartupPath + "\\MMS\\" + FL + "_" + txbMTitle.Text.Trim());
+            if (!EVVIZO.DALFactory.MultiMs.copyFile(filepath, System.Windows.Forms.Application.StartupPath + "\\MMS\\" + FL + "_" + txbMTitle.Text.Trim()))
+            {
+                PopupTip.tipError("彩信文件保存失败，请检查彩信标题后重新发送！");
+                return;
+            }
             smilPath = System.Windows.Forms.Application.StartupPath + "\\MMS\\" + FL + "_" + txbMTitle.Text.Trim() + "\\" + MultiMs.fName + ".smil";
 
             resourcePath = System.Windows.Forms.Application.StartupPath + "\\MMS\\" + FL + "_" + txbMTitle.Text.Trim() + "\\";

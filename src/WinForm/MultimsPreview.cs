@@ -213,14 +213,20 @@ namespace EVVIZO.WinForm
             }
             else//pos<=frameCount
             {
+                // The timer waits while a frame is shown, so an error tip is shown once; a failed
+                // frame ends the playback at the next tick.
+                timer1.Stop();
                 try
                 {
                     pos = mp.doPlay(timer1, resourceFile, picImg, smilPath, richTextBox1);
                 }
                 catch
                 {
-                    PopupTip.tipError("das");
+                    PopupTip.tipError("系统异常！");
+                    pos = -1;
                 }
+                if (pos == -1) pos = frameCount + 1;
+                timer1.Start();
 
             }
         }

@@ -86,6 +86,26 @@ namespace EVVIZO.Tests
             Assert.StartsWith("您制作的彩信大小为", Ui.Get<Label>(form, "lblMMSContent").Text);
         }
 
+        // a frame whose sound box follows its text box plays its sound when chosen
+        [Fact]
+        public void ChosenFramePlaysItsSound()
+        {
+            threeFrames();
+            form.tabControl1.SelectedIndex = 0;
+            form.tabControl1.SelectedIndex = 2;
+            Assert.Equal(frameControl(3, "tbSound3").Text, Ui.Get<EVVIZO.Business.MyMedia>(form, "myclass").Name);
+        }
+
+        // a title over 50 characters stops the send at the rebuild
+        [Fact]
+        public void LongTitleStopsTheSend()
+        {
+            form.txbImg.Text = picture(40, false);
+            Ui.Get<TextBox>(form, "txbMTitle").Text = new string('长', 51);
+            MultiMs.intChb = -1;
+            Assert.Equal(new[] { "标题过长，请简化！" }, Ui.Answer(() => Ui.Call(form, "btnMMSSend_Click")));
+        }
+
         // frame 1 a picture and a text, frame 2 a picture only: the preview steps through both
         [Fact]
         public void PreviewPlaysAFrameWithoutText()

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
@@ -42,6 +43,36 @@ namespace EVVIZO.Tests
             MultiMs.filePathNew = Path.Combine(dir, "tels.txt");
             File.WriteAllLines(MultiMs.filePathNew, lines);
             Ui.Call(form, "backgroundWorker2_DoWork", null, new DoWorkEventArgs(null));
+        }
+
+        // the workers of the file import and of the lookup fill the list and its count on the window's thread
+        [Fact]
+        public void WorkersFillTheListOnTheWindowThread()
+        {
+            int ui = System.Threading.Thread.CurrentThread.ManagedThreadId;
+            List<int> threads = new List<int>();
+            form.lbltelStatus.TextChanged += (s, e) => threads.Add(System.Threading.Thread.CurrentThread.ManagedThreadId);
+            MultiMs.filePathNew = Path.Combine(dir, "tels.txt");
+            File.WriteAllLines(MultiMs.filePathNew, new[] { "13900000001" });
+            // the lookup's busy window is closed by this timer, as the send tests do
+            Loading ld = Ui.Get<Loading>(form, "ldFrm");
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) => { if (ld.Visible) ld.DialogResult = DialogResult.Cancel; };
+            timer.Start();
+            foreach (string worker in new[] { "backgroundWorker2", "backgroundWorker1" })
+            {
+                Ui.Get<SeekTelPhone>(form, "frmSeek").StrTel = "13900000002   乙\r\n";
+                BackgroundWorker bw = Ui.Get<BackgroundWorker>(form, worker);
+                bw.RunWorkerAsync();
+                for (int i = 0; i < 200 && bw.IsBusy; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(10);
+                }
+            }
+            timer.Stop();
+            Assert.Equal("手机号码共2个\r\n选择共2个", status());
+            Assert.Equal(new[] { ui, ui }, threads);
         }
 
         [Fact]
