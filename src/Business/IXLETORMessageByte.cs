@@ -44,13 +44,13 @@ namespace EVVIZO.Business
             //
             string pass = EVVIZO.DALFactory.pulic.netMd5(accountPwd);
             //把账号转为byte数组
-            byte[] a = Encoding.Default.GetBytes(acountID);
+            byte[] accountBytes = Encoding.Default.GetBytes(acountID);
             //填充账号的字段
-            Array.Copy(a, 0, head, 12, a.Length);
+            Array.Copy(accountBytes, 0, head, 12, accountBytes.Length);
             //账号认证字段加密之后转化成byte
-            byte[] c = Encoding.Default.GetBytes(pass);
+            byte[] passBytes = Encoding.Default.GetBytes(pass);
             //填充账号认证的字段
-            Array.Copy(c, 0, head, 33, c.Length);
+            Array.Copy(passBytes, 0, head, 33, passBytes.Length);
             // An account longer than 21 bytes in the default code page would spill into the
             // password field, and a digest string longer than 36 bytes throws ArgumentException
             // from Array.Copy.
@@ -89,26 +89,26 @@ namespace EVVIZO.Business
         /// <summary>
         /// 封装四字节进行数组拼接
         /// </summary>
-        /// <param name="paramArrayOfByte"></param>
-        /// <param name="paramLong"></param>
-        public static void UnsignedInt4ToByte(byte[] paramArrayOfByte, long paramLong)
+        /// <param name="bytes"></param>
+        /// <param name="value"></param>
+        public static void UnsignedInt4ToByte(byte[] bytes, long value)
         {
             //低8位
-            paramArrayOfByte[3] = (byte)(int)(paramLong & 0xFF);
+            bytes[3] = (byte)(value & 0xFF);
 
             //第二个8位
-            uint k = (uint)(paramLong & 0xFF00);
+            uint k = (uint)(value & 0xFF00);
             // Big-endian: index 0 holds the most significant byte, so 1074 (0x432) gives 00 00 04
             // 32. The array must have at least 4 elements.
-            paramArrayOfByte[2] = (byte)(k >> 8);
+            bytes[2] = (byte)(k >> 8);
 
-            k = (uint)(paramLong & 0xFF0000);
-            paramArrayOfByte[1] = (byte)(k >> 16);
+            k = (uint)(value & 0xFF0000);
+            bytes[1] = (byte)(k >> 16);
 
             // Masking with 0xFF000000 before the uint cast keeps the top byte; bits above 32 in
-            // paramLong are dropped, so values past 4294967295 wrap.
-            k = (uint)(paramLong & 0xFF000000);
-            paramArrayOfByte[0] = (byte)(k >> 24);
+            // value are dropped, so values past 4294967295 wrap.
+            k = (uint)(value & 0xFF000000);
+            bytes[0] = (byte)(k >> 24);
         }
 
         /// <summary>
@@ -137,23 +137,23 @@ namespace EVVIZO.Business
         /// 解析
         /// 将四字节转化成无符号整数
         /// </summary>
-        /// <param name="paramArrayOfByte"></param>
+        /// <param name="bytes"></param>
         /// <returns></returns>
-        public static long ByteToUnsignedInt4(byte[] paramArrayOfByte)
+        public static long ByteToUnsignedInt4(byte[] bytes)
         {
             // Reverses UnsignedInt4ToByte: 00 00 04 32 reads back as 1074. The long result keeps
             // values above int.MaxValue positive. Needs at least 4 bytes.
             long l = 0L;
 
-            int i1 = paramArrayOfByte[0] & 0xFF;
+            int i1 = bytes[0] & 0xFF;
             l = i1;
-            i1 = paramArrayOfByte[1] & 0xFF;
+            i1 = bytes[1] & 0xFF;
             l <<= 8;
             l |= i1;
-            i1 = paramArrayOfByte[2] & 0xFF;
+            i1 = bytes[2] & 0xFF;
             l <<= 8;
             l |= i1;
-            i1 = paramArrayOfByte[3] & 0xFF;
+            i1 = bytes[3] & 0xFF;
             l <<= 8;
             l |= i1;
 
@@ -191,9 +191,8 @@ namespace EVVIZO.Business
             {
                 sms[i] = 0;
             }
-            byte[] hand = new byte[69];
             //获取数据包的标准报头
-            hand = getHead(total_Length, command_ID, acountID, authenticationCode);
+            byte[] hand = getHead(total_Length, command_ID, acountID, authenticationCode);
             // 填充到数据包拼接
             Array.Copy(hand, 0, sms, start, hand.Length);
             start += 69; //起始位置
@@ -249,9 +248,8 @@ namespace EVVIZO.Business
             {
                 sms[i] = 0;
             }
-            byte[] hand = new byte[69];
             //获取数据包的标准报头
-            hand = getHead(total_Length, command_ID, acountID, authenticationCode);
+            byte[] hand = getHead(total_Length, command_ID, acountID, authenticationCode);
             // 填充到数据包拼接
             Array.Copy(hand, 0, sms, start, hand.Length);
             start += 69; //起始位置
@@ -306,9 +304,8 @@ namespace EVVIZO.Business
             {
                 sms[i] = 0;
             }
-            byte[] hand = new byte[69];
             //获取数据包的标准报头20-11-15注意标准报头发送提交的时候里面的总长度有对应的规则进行区分
-            hand = getHead(total_Length, command_ID, acountID, authenticationCode);
+            byte[] hand = getHead(total_Length, command_ID, acountID, authenticationCode);
             // 填充到数据包拼接
             Array.Copy(hand, 0, sms, start, hand.Length);
             start += 69; //起始位置
@@ -361,9 +358,8 @@ namespace EVVIZO.Business
             {
                 sms[i] = 0;
             }
-            byte[] hand = new byte[69];
             //获取数据包的标准报头
-            hand = getHead(total_Length, command_ID, acountID, authenticationCode);
+            byte[] hand = getHead(total_Length, command_ID, acountID, authenticationCode);
             // 填充到数据包拼接
             Array.Copy(hand, 0, sms, start, hand.Length);
             start += 69; //起始位置
@@ -420,9 +416,8 @@ namespace EVVIZO.Business
             {
                 sms[i] = 0;
             }
-            byte[] hand = new byte[69];
             //获取数据包的标准报头
-            hand = getHead(total_Length, command_ID, acountID, authenticationCode);
+            byte[] hand = getHead(total_Length, command_ID, acountID, authenticationCode);
             // 填充到数据包拼接
             Array.Copy(hand, 0, sms, start, hand.Length);
             start += 69; //起始位置
@@ -480,9 +475,8 @@ namespace EVVIZO.Business
             {
                 sms[i] = 0;
             }
-            byte[] hand = new byte[69];
             //获取数据包的标准报头
-            hand = getHead(total_Length, command_ID, acountID, authenticationCode);
+            byte[] hand = getHead(total_Length, command_ID, acountID, authenticationCode);
             // 填充到数据包拼接
             Array.Copy(hand, 0, sms, start, hand.Length);
             start += 69; //起始位置
@@ -521,9 +515,8 @@ namespace EVVIZO.Business
             // Only the header is sent; its length field equals the header size.
             total_Length = 69;
             byr = new byte[total_Length];
-            byte[] hand = new byte[69];
             //获取数据包的标准报头
-            hand = getHead(total_Length, command_ID, acountID, authenticationCode);
+            byte[] hand = getHead(total_Length, command_ID, acountID, authenticationCode);
             Array.Copy(hand, 0, byr, 0, hand.Length);
             return byr;
         }
@@ -549,9 +542,8 @@ namespace EVVIZO.Business
             //获取命令ID
             long command_ID = Constant.BCS_CONNECT_MMS;
 
-            byte[] hand = new byte[69];
             //获取数据包的标准报头
-            hand = getHead(total_Length, command_ID, accountID, authenticationCode);
+            byte[] hand = getHead(total_Length, command_ID, accountID, authenticationCode);
             // 填充到数据包拼接
             Array.Copy(hand, 0, msgByte, 0, hand.Length);
 
@@ -584,9 +576,8 @@ namespace EVVIZO.Business
             //获取命令ID
             long command_ID = Constant.BCS_MMSCONNECTFORAUTH;
 
-            byte[] hand = new byte[69];
             //获取数据包的标准报头
-            hand = getHead(total_Length, command_ID, accountID, authenticationCode);
+            byte[] hand = getHead(total_Length, command_ID, accountID, authenticationCode);
             // 填充到数据包拼接
             Array.Copy(hand, 0, msgByte, 0, hand.Length);
 
@@ -607,15 +598,15 @@ namespace EVVIZO.Business
         /// <returns></returns>
         public static byte[] getBalance1(string acountID, string accountPwd)
         {
-            byte[] sendMeaage = new byte[69];//获取短信余额
+            //获取短信余额
 
             long total_Length = 69;
             long command_ID = Constant.BCS_GETBALANCEunify;
 
             //标准报头
-            sendMeaage = getHead(total_Length, command_ID, acountID, accountPwd);
+            byte[] packet = getHead(total_Length, command_ID, acountID, accountPwd);
 
-            return sendMeaage;
+            return packet;
         }
         /// <summary>
         /// 20-10-22统一拿余额
@@ -625,15 +616,15 @@ namespace EVVIZO.Business
         /// <returns></returns>
         public static byte[] getBalance(string acountID, string accountPwd)
         {
-            byte[] sendMeaage = new byte[69];//获取短信余额
+            //获取短信余额
 
             long total_Length = 69;
             long command_ID = Constant.BCS_GETBALANCEunify;
 
             //标准报头
-            sendMeaage = getHead(total_Length, command_ID, acountID, accountPwd);
+            byte[] packet = getHead(total_Length, command_ID, acountID, accountPwd);
 
-            return sendMeaage;
+            return packet;
 
         }
 
@@ -653,9 +644,8 @@ namespace EVVIZO.Business
                 long command_ID = Constant.BCS_CHANGEPASS;
 
                 //填充标准报头+账户密码字段
-                byte[] hand = new byte[69];
                 //获取数据包的标准报头
-                hand = getHead(total_Length, command_ID, accountID, accountPwd);
+                byte[] hand = getHead(total_Length, command_ID, accountID, accountPwd);
                 // 填充到数据包拼接
                 Array.Copy(hand, 0, byt, 0, hand.Length);
 
@@ -685,15 +675,15 @@ namespace EVVIZO.Business
         /// <returns></returns>
         public static byte[] getLongSmInfo(string acountID, string accountPwd)
         {
-            byte[] sendMeaage = new byte[69];//标准报头
+            //标准报头
 
             long total_Length = 69;
-            long command_ID = Constant.BCS_GETLONGSMSINFO; ;
+            long command_ID = Constant.BCS_GETLONGSMSINFO;
 
             //标准报头
-            sendMeaage = getHead(total_Length, command_ID, acountID, accountPwd);
+            byte[] packet = getHead(total_Length, command_ID, acountID, accountPwd);
 
-            return sendMeaage;
+            return packet;
         }
 
         /// <summary>
@@ -702,14 +692,14 @@ namespace EVVIZO.Business
         /// <returns></returns>
         public static byte[] getAgentInfo(string acountID, string accountPwd)
         {
-            byte[] sendMeaage = new byte[69];//标准报头
+            //标准报头
 
             long total_Length = 69;
             long command_ID = Constant.BCS_GETAGENTINFO;
             //标准报头
-            sendMeaage = getHead(total_Length, command_ID, acountID, accountPwd);
+            byte[] packet = getHead(total_Length, command_ID, acountID, accountPwd);
 
-            return sendMeaage;
+            return packet;
         }
         /// <summary>
         /// 查询程序版本信息
@@ -728,9 +718,8 @@ namespace EVVIZO.Business
                 long command_ID = Constant.BCS_GETCLIENTNEWVERSION;
 
 
-                byte[] hand = new byte[69];
                 //获取数据包的标准报头
-                hand = getHead(total_Length, command_ID, acountID, accountPwd);
+                byte[] hand = getHead(total_Length, command_ID, acountID, accountPwd);
                 Array.Copy(hand, 0, sms, 0, hand.Length);//1：验证   
                 byte[] sVersionInfo = System.Text.Encoding.Default.GetBytes(currentVersion);
                 Array.Copy(sVersionInfo, 0, sms, 69, sVersionInfo.Length);//版本信息
@@ -752,15 +741,15 @@ namespace EVVIZO.Business
         /// <returns></returns>
         public static byte[] getSmCostInfo(string acountID, string accountPwd)
         {
-            byte[] sendMeaage = new byte[69];//标准报头
+            //标准报头
 
             long total_Length = 69;
-            long command_ID = Constant.BCS_GETSMSFEEINFO; ;
+            long command_ID = Constant.BCS_GETSMSFEEINFO;
 
             //标准报头
-            sendMeaage = getHead(total_Length, command_ID, acountID, accountPwd);
+            byte[] packet = getHead(total_Length, command_ID, acountID, accountPwd);
 
-            return sendMeaage;
+            return packet;
         }
 
         /// <summary>
@@ -769,15 +758,15 @@ namespace EVVIZO.Business
         /// <returns></returns>
         public static byte[] receiveSM(string acountID, string PWD)
         {
-            byte[] sendMeaage = new byte[69];//接收短信数据包
+            //接收短信数据包
 
             long total_Length = 69;
-            long command_ID = Constant.BCS_RECEIVESMS; ;
+            long command_ID = Constant.BCS_RECEIVESMS;
 
             //标准报头
-            sendMeaage = getHead(total_Length, command_ID, acountID, PWD);
+            byte[] packet = getHead(total_Length, command_ID, acountID, PWD);
 
-            return sendMeaage;
+            return packet;
         }
 
         /// <summary>
@@ -794,9 +783,8 @@ namespace EVVIZO.Business
                 long total_Length = 90;
                 long command_ID = Constant.BCS_OEMLICENCE;
 
-                byte[] hand = new byte[69];
                 //获取数据包的标准报头
-                hand = getHead(total_Length, command_ID, accountID, PWD);
+                byte[] hand = getHead(total_Length, command_ID, accountID, PWD);
                 Array.Copy(hand, 0, sms, 0, hand.Length);//1：验证           
 
                 byte[] sProductCode = System.Text.Encoding.Default.GetBytes(LicenseKey);
@@ -883,9 +871,8 @@ namespace EVVIZO.Business
             {
                 msmSet[i] = 0;
             }
-            byte[] hand = new byte[69];
             //获取数据包的标准报头
-            hand = getHead(total_Length, command_ID, acountID, authenticationCode);
+            byte[] hand = getHead(total_Length, command_ID, acountID, authenticationCode);
             Array.Copy(hand, 0, msmSet, start, hand.Length);
             start += 69; //起始位置
 
@@ -945,9 +932,8 @@ namespace EVVIZO.Business
             {
                 msmSet[i] = 0;
             }
-            byte[] hand = new byte[69];
             //获取数据包的标准报头
-            hand = getHead(total_Length, command_ID, acountID, authenticationCode);
+            byte[] hand = getHead(total_Length, command_ID, acountID, authenticationCode);
             Array.Copy(hand, 0, msmSet, start, hand.Length);
             start += 69; //起始位置
             byte[] attimelist = Encoding.Default.GetBytes(atTime);

@@ -379,16 +379,16 @@ namespace EVVIZO.Business
                     else if (mobile.Length > 11)
                     {
                         // Longer strings are treated as a comma-separated list, one row per number.
-                        string[] sArray = mobile.ToString().Split(new Char[] { ',' });
+                        string[] sArray = mobile.Split(new Char[] { ',' });
 
                         if (sArray.Length == 2)
                         {
-                            string Mobile1 = sArray[0].ToString();
+                            string Mobile1 = sArray[0];
 
                             if (Mobile1.Length < 11)
                             {
                                 string OutMobile;
-                                OutMobile = Mobile1.ToString();
+                                OutMobile = Mobile1;
 
                                 for (int j = 0; j < 11 - Mobile1.Length; j++)
                                 {
@@ -405,12 +405,12 @@ namespace EVVIZO.Business
 
                             DataRow smsDr1 = smsCL.NewRow();
 
-                            string Mobile2 = sArray[1].ToString();
+                            string Mobile2 = sArray[1];
 
                             if (Mobile2.Length < 11)
                             {
                                 string OutMobile;
-                                OutMobile = Mobile2.ToString();
+                                OutMobile = Mobile2;
 
                                 for (int j = 0; j < 11 - Mobile2.Length; j++)
                                 {
@@ -428,12 +428,12 @@ namespace EVVIZO.Business
                         }
                         else if (sArray.Length == 3)
                         {
-                            string Mobile1 = sArray[0].ToString();
+                            string Mobile1 = sArray[0];
 
                             if (Mobile1.Length < 11)
                             {
                                 string OutMobile;
-                                OutMobile = Mobile1.ToString();
+                                OutMobile = Mobile1;
 
                                 for (int j = 0; j < 11 - Mobile1.Length; j++)
                                 {
@@ -450,11 +450,11 @@ namespace EVVIZO.Business
 
                             DataRow smsDr1 = smsCL.NewRow();
 
-                            string Mobile2 = sArray[1].ToString();
+                            string Mobile2 = sArray[1];
 
                             if (Mobile2.Length < 11)
                             {
-                                string OutMobile = Mobile2.ToString();
+                                string OutMobile = Mobile2;
 
                                 for (int j = 0; j < 11 - Mobile2.Length; j++)
                                 {
@@ -472,11 +472,11 @@ namespace EVVIZO.Business
 
                             DataRow smsDr2 = smsCL.NewRow();
 
-                            string Mobile3 = sArray[2].ToString();
+                            string Mobile3 = sArray[2];
 
                             if (Mobile3.Length < 11)
                             {
-                                string OutMobile = Mobile3.ToString();
+                                string OutMobile = Mobile3;
 
                                 for (int j = 0; j < 11 - Mobile3.Length; j++)
                                 {
@@ -568,8 +568,6 @@ namespace EVVIZO.Business
             string sqlStr = "select MobilePhone,ClientName from IXLETOR_ClientInfo where ((Month(Birthday) ='" + dbMonth + "') and (Day(Birthday) = '" + dbDay + "'))  ";
 
             // Replaces today's list that a click on today's pop-up will use.
-            dt = null;
-
             dt = DbConnect.gettable(sqlStr);
 
             if (dt.Rows.Count > 0)
@@ -693,7 +691,7 @@ namespace EVVIZO.Business
         /// <returns></returns>
         public static string customdtTip()
         {
-            string Mobile="";
+            string tips="";
 
             //得到自定义表中的所有信息!
             DataTable CDtable = DbConnect.gettable("SELECT  IXLETOR_CustomFields.AFieldName as 字段名称,IXLETOR_CustomNotify.CIgnoreYear as 忽略年份,IXLETOR_CustomNotify.CIgnoreMonth as 忽略月份,IXLETOR_CustomNotify.CContent as 提醒内容,IXLETOR_CustomNotify.ViewForm FROM IXLETOR_CustomFields INNER JOIN IXLETOR_CustomNotify ON IXLETOR_CustomFields.CID = IXLETOR_CustomNotify.CCustomfieldID ");
@@ -757,27 +755,27 @@ namespace EVVIZO.Business
                 // month.
                 queryStr = queryStr + " and Day(" + ADname + ")='" + myDay + "' ";
 
-              DataTable  queryStrMy = DbConnect.gettable(queryStr);
+              DataTable  matchTable = DbConnect.gettable(queryStr);
 
               // Fields with no matching contacts add neither text nor table, which keeps the order
               // of texts and tables the same.
-              if (queryStrMy.Rows.Count > 0)
+              if (matchTable.Rows.Count > 0)
               {
-                Mobile =Mobile+ Content + ",";//获得提示语!
+                tips =tips+ Content + ",";//获得提示语!
 
-                queryStrMy.ExtendedProperties["ViewForm"] = conClick;
-                cds.Tables.Add(queryStrMy);
+                matchTable.ExtendedProperties["ViewForm"] = conClick;
+                cds.Tables.Add(matchTable);
               }
 
             }
 
-            if (Mobile != "")
+            if (tips != "")
             {
-                // The contents are joined with commas and the trailing comma is removed. The
+                // The tips are joined with commas and the trailing comma is removed. The
                 // result is empty when nothing matched.
-                Mobile = Mobile.TrimEnd(',');
+                tips = tips.TrimEnd(',');
             }
-            return Mobile;
+            return tips;
         }
     }
 }

@@ -22,7 +22,7 @@ namespace EVVIZO.Business
             byte[] byteSend = new byte[10];
             // Greeting: version 5, one method offered, either 2 (username/password) or 0 (no
             // authentication), depending on RequireAuthorize.
-            byteSend[0] = (byte)5;
+            byteSend[0] = 5;
             byteSend[1] = 1;
             byteSend[2] = (RequireAuthorize) ? (byte)2 : (byte)0;
             sProxyServer.Send(byteSend, 3, SocketFlags.None);
@@ -44,7 +44,7 @@ namespace EVVIZO.Business
                 // bytes do not fit. Example: "ab" and "xyz" give 3+2+3 = 8 bytes.
                 int j = 3 + user.Length + pass.Length;
                 byteSend = new byte[j];
-                byteSend[0] = (byte)1;
+                byteSend[0] = 1;
                 byteSend[1] = (byte)user.Length;
                 Array.Copy(user, 0, byteSend, 2, user.Length);
                 byteSend[2 + user.Length] = (byte)pass.Length;
@@ -74,10 +74,10 @@ namespace EVVIZO.Business
             if (byterecv[1] == 0)
             {
                 byteSend = new byte[10];
-                byteSend[0] = (byte)5;
-                byteSend[1] = (byte)1;
-                byteSend[2] = (byte)0;
-                byteSend[3] = (byte)1;
+                byteSend[0] = 5;
+                byteSend[1] = 1;
+                byteSend[2] = 0;
+                byteSend[3] = 1;
 
                 // Only literal IPv4 addresses work here. A host name fails to parse, and an IPv6
                 // address breaks the split on '.'.
@@ -138,13 +138,13 @@ namespace EVVIZO.Business
         }
         public string Username //代理验证用户名
         {
-            get{return m_pass;}
-            set{m_pass=value;}
+            get{return m_user;}
+            set{m_user=value;}
         }
         public string Password //代理验证用户密码
         {
-            get{return m_user;}
-            set{m_user=value;}
+            get{return m_pass;}
+            set{m_pass=value;}
         }
     }
 }

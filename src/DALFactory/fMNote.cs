@@ -398,7 +398,7 @@ namespace EVVIZO.DALFactory
         public static string reNameGroup(string newName, int nodeId)
         {
             string str = "";
-            if (nodeId == Convert.ToInt32(0))
+            if (nodeId == 0)
             {
                 str = "该组不能重命名！";
                 return str;
@@ -431,7 +431,7 @@ namespace EVVIZO.DALFactory
         public static string reNameGroup2(string newName, int nodeId)
         {
             string str = "";
-            if (nodeId == Convert.ToInt32(0))
+            if (nodeId == 0)
             {
                 str = "该组不能重命名！";
                 return str;

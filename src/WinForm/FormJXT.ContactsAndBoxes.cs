@@ -751,34 +751,34 @@ namespace EVVIZO.WinForm
             // Constant.nTimeToStay.
             SENDDATASTRUCT data = new SENDDATASTRUCT();
             Type t = data.GetType();
-            // The numbers matched here are this program's own message ids. Any other message goes
+            // The ids matched here are this program's own messages. Any other message goes
             // to base.DefWndProc, so the default handling of ordinary window messages is kept.
             switch (m.Msg)
             {
                 //自定义气泡提示
-                case 1281:
+                case MYMESSAGE:
                     // The struct is only read from LParam inside a matched case. An unmatched
                     // message is never treated as carrying this structure.
                     data = (SENDDATASTRUCT)m.GetLParam(t);
                     Notify.custompopWindows(cusTipdekey, data.lpData, Constant.nTimeToStay);
                     break;
                 //生日提示 
-                case 1282:
+                case BIRTHMESSAGE:
                     data = (SENDDATASTRUCT)m.GetLParam(t);
                     Notify.poupWindows(Constant.BIRTHTIP, data.lpData, Constant.nTimeToStay);
                     break;
                 //提前生日 
-                case 1285:
+                case BIRTHADVANCEMESSAGE:
                     data = (SENDDATASTRUCT)m.GetLParam(t);
                     Notify.AdvanceWindows(Constant.BIRTHTADVANCE, data.lpData, Constant.nTimeToStay);
                     break;
                 //节日
-                case 1283:
+                case FESTIVALMESSAGE:
                     data = (SENDDATASTRUCT)m.GetLParam(t);
                     Notify.festTip(Constant.FESTIVAL, data.lpData, Constant.nTimeToStay);
                     break;
                 //余额
-                case 1284:
+                case BALANCEMESSAGE:
                     data = (SENDDATASTRUCT)m.GetLParam(t);
                     Notify.banTip(Constant.BALANCESHORT, data.lpData, Constant.nTimeToStay);
                     break;

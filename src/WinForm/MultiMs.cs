@@ -678,17 +678,17 @@ namespace EVVIZO.WinForm
                             try
                             {
                                 //单控件的类型判断方式
-                                tbImg = (TextBox)(object)ct;
+                                tbImg = (TextBox)ct;
                             }
                             catch
                             {
                                 try
                                 {
-                                    RTbTxt = (RichTextBox)(object)ct;
+                                    RTbTxt = (RichTextBox)ct;
                                 }
                                 catch
                                 {
-                                    chkb = (CheckBox)(object)ct;
+                                    chkb = (CheckBox)ct;
                                 }
                             }
 
@@ -721,7 +721,7 @@ namespace EVVIZO.WinForm
                         // gets that control's default value.
                         try
                         {
-                            up = (NumericUpDown)(object)ct;//持续时间
+                            up = (NumericUpDown)ct;//持续时间
                             numLDLong1 = up;
                         }
                         catch

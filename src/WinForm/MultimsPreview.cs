@@ -12,7 +12,7 @@ namespace EVVIZO.WinForm
     /// </summary>
     public class MultimsPreview : Form
     {
-        // MultiMs.4.cs reads the frame lists through this name; they live on DALFactory.MultimsPreview.
+        // MultiMs.FrameSwitch.cs reads the frame lists through this name; they live on DALFactory.MultimsPreview.
         public static System.Collections.ArrayList alt => DALFactory.MultimsPreview.alt;
         public static System.Collections.ArrayList alimge => DALFactory.MultimsPreview.alimge;
         public static System.Collections.ArrayList altxt => DALFactory.MultimsPreview.altxt;
