@@ -16,12 +16,6 @@ namespace EVVIZO.DALFactory
         {
             if (dgv.Columns.Count == 3)
             {
-                ArrayList ArrayList = new ArrayList();
-                for (int i = 0; i < cb.Items.Count; i++)
-                {
-                    ArrayList.Add(cb.GetItemText(cb.Items[i]));
-                }
-
                 //电话号码匹配
                 dgv[1, rowIndex].Value = "手机号码";
             }
@@ -36,17 +30,17 @@ namespace EVVIZO.DALFactory
         {
             if (dgv.Columns.Count == 3)
             {
-                ArrayList ArrayList = new ArrayList();
+                ArrayList fieldNames = new ArrayList();
                 for (int i = 0; i < cb.Items.Count; i++)
                 {
-                    ArrayList.Add(cb.GetItemText(cb.Items[i]));
+                    fieldNames.Add(cb.GetItemText(cb.Items[i]));
                 }
 
                 for (int j = 0; j < dgv.Rows.Count; j++)
                 {
                     //通知联系人匹配
                     string s = dgv[2, j].Value.ToString();
-                    if (ArrayList.Contains(s))
+                    if (fieldNames.Contains(s))
                     {
                         dgv[1, j].Value = s;
                     }

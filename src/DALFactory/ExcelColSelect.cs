@@ -138,7 +138,7 @@ namespace EVVIZO.DALFactory
         //获取姓名列
         public static int getNamePos(DataGridView dgv)
         {
-            int mobliePos = -1;
+            int namePos = -1;
             try
             {
                 for (int i = 0; i < dgv.Rows.Count; i++)
@@ -146,17 +146,17 @@ namespace EVVIZO.DALFactory
                     if ((bool)dgv[0, i].Value && dgv[1, i].Value.ToString() == Constant.CLIENTNAME)
                     {
 
-                        mobliePos = i;
+                        namePos = i;
                         break;
                     }
                 }
-                if (mobliePos == -1)//未找到姓名
+                if (namePos == -1)//未找到姓名
                 {
                     PopupTip.tipOK("请先设置" + Constant.CLIENTNAME);
                 }
             }
             catch { }
-            return mobliePos;
+            return namePos;
         }
 
 
@@ -178,14 +178,14 @@ namespace EVVIZO.DALFactory
         }
 
         //返回所有名字
-        public static DataTable getName(int mobliePos, DataTable dataDt)
+        public static DataTable getName(int namePos, DataTable dataDt)
         {
             try
             {
                 DataView dv = dataDt.DefaultView;
                 // distinct = true removes repeated names, so the row count can differ from
                 // getMobliePhone and index pairing is lost.
-                DataTable dt = dv.ToTable(true, dataDt.Columns[mobliePos].ColumnName);
+                DataTable dt = dv.ToTable(true, dataDt.Columns[namePos].ColumnName);
                 return dt;
             }
             catch

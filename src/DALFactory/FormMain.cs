@@ -88,12 +88,9 @@ namespace EVVIZO.DALFactory
             string levelID = "";
             DataTable target;
             //从客户类别出获取所有手机号码字符串
-            DataTable mobdt = new DataTable();
+            DataTable mobdt;
             DataTable namedt = new DataTable();
-            DataTable result = new DataTable();
-            DataTable namelis = new DataTable();
 
-            System.Collections.ArrayList mobilelist = new System.Collections.ArrayList();
             System.Collections.ArrayList mobilelist2 = new System.Collections.ArrayList();
 
             // "-1" stands for all customers, so both queries run without a GroupID filter.
@@ -146,9 +143,9 @@ namespace EVVIZO.DALFactory
                     // characters yields none.
                     for (int j = 0; j <= encodeTarget.Length - 11; j++)
                     {
-                        string MEssage = encodeTarget.Substring(j, 11);
-                        if (MEssage != "" && Regex.IsMatch(MEssage, @"^(1[0-9])\d{9}$"))
-                            mobilelist2.Add(MEssage);
+                        string number = encodeTarget.Substring(j, 11);
+                        if (number != "" && Regex.IsMatch(number, @"^(1[0-9])\d{9}$"))
+                            mobilelist2.Add(number);
                     }
                     // Only extracted counts of 1, 2 or 3 are handled. A field that yields 0 or 4+
                     // windows adds nothing for that customer.
@@ -156,7 +153,7 @@ namespace EVVIZO.DALFactory
                     mobilelist2.Clear();
                     if (arrayTarget.Length == 2)
                     {
-                        string mob1 = arrayTarget[0].ToString().Trim();
+                        string mob1 = arrayTarget[0].Trim();
                         //添加手机号码
                         if (mob1.Length == 11)
                         {
@@ -168,7 +165,7 @@ namespace EVVIZO.DALFactory
                             namedt.Rows.Add(mobRow);
                         }
                         //添加手机号码
-                        string mob2 = arrayTarget[1].ToString();
+                        string mob2 = arrayTarget[1];
                         if (mob2.Length == 11)
                         {
                             DataRow mobRow2 = namedt.NewRow();
@@ -179,7 +176,7 @@ namespace EVVIZO.DALFactory
                     else if (arrayTarget.Length == 3)
                     {
                         //添加手机号码
-                        string mob1 = arrayTarget[0].ToString();
+                        string mob1 = arrayTarget[0];
                         if (mob1.Length == 11)
                         {
                             DataRow mobRow = namedt.NewRow();
@@ -187,7 +184,7 @@ namespace EVVIZO.DALFactory
                             namedt.Rows.Add(mobRow);
                         }
                         //添加手机号码
-                        string mob2 = arrayTarget[1].ToString();
+                        string mob2 = arrayTarget[1];
                         if (mob2.Length == 11)
                         {
                             DataRow mobRow2 = namedt.NewRow();
@@ -195,7 +192,7 @@ namespace EVVIZO.DALFactory
                             namedt.Rows.Add(mobRow2);
                         }
                         //添加手机号码
-                        string mob3 = arrayTarget[2].ToString();
+                        string mob3 = arrayTarget[2];
                         if (mob3.Length == 11)
                         {
                             DataRow mobRow3 = namedt.NewRow();
@@ -206,10 +203,10 @@ namespace EVVIZO.DALFactory
                     else if (arrayTarget.Length == 1)
                     {
                         //添加手机号码
-                        if (arrayTarget[0].ToString().Length == 11)
+                        if (arrayTarget[0].Length == 11)
                         {
                             DataRow dnsRow = namedt.NewRow();
-                            dnsRow[0] = arrayTarget[0].ToString() + "   " + encodeName;
+                            dnsRow[0] = arrayTarget[0] + "   " + encodeName;
                             namedt.Rows.Add(dnsRow);
                         }
                     }
@@ -218,8 +215,7 @@ namespace EVVIZO.DALFactory
             }
             // Duplicate numbers across customers are collapsed here, and the first occurrence
             // keeps its name.
-            namelis = fileterRepeat(namedt);
-            return namelis;
+            return fileterRepeat(namedt);
         }
 
         /// <summary>
@@ -235,7 +231,7 @@ namespace EVVIZO.DALFactory
             string AllGid = "";
             for (int i = 0; i < groupName.Length; i++)
             {
-                AllGid = AllGid + groupName[i].ToString() + ",";
+                AllGid = AllGid + groupName[i] + ",";
             }
 
             // The trailing comma from the join is removed. An empty array leaves "in()", which the
@@ -256,16 +252,16 @@ namespace EVVIZO.DALFactory
                 //添加实际号码表
                 for (int j = 0; j <= target.Rows[i][0].ToString().Length - 11; j++)
                 {
-                    string MEssage = target.Rows[i][0].ToString().Substring(j, 11);
-                    if (MEssage != "" && Regex.IsMatch(MEssage, @"^(1[0-9])\d{9}$"))
-                        mobilelist.Add(MEssage);
+                    string number = target.Rows[i][0].ToString().Substring(j, 11);
+                    if (number != "" && Regex.IsMatch(number, @"^(1[0-9])\d{9}$"))
+                        mobilelist.Add(number);
                 }
                 string[] arrayTarget = (string[])mobilelist.ToArray(typeof(string));
                 mobilelist.Clear();
 
                 if (arrayTarget.Length == 2)
                 {
-                    string mob1 = arrayTarget[0].ToString().Trim();
+                    string mob1 = arrayTarget[0].Trim();
                     //添加手机号码
                     if (mob1.Length == 11)
                     {
@@ -274,7 +270,7 @@ namespace EVVIZO.DALFactory
                         namedt.Rows.Add(mobRow);
                     }
                     //添加手机号码
-                    string mob2 = arrayTarget[1].ToString();
+                    string mob2 = arrayTarget[1];
                     if (mob2.Length == 11)
                     {
                         DataRow mobRow2 = namedt.NewRow();
@@ -286,7 +282,7 @@ namespace EVVIZO.DALFactory
                 else if (arrayTarget.Length == 3)
                 {
                     //添加手机号码
-                    string mob1 = arrayTarget[0].ToString();
+                    string mob1 = arrayTarget[0];
                     if (mob1.Length == 11)
                     {
                         DataRow mobRow = namedt.NewRow();
@@ -294,7 +290,7 @@ namespace EVVIZO.DALFactory
                         namedt.Rows.Add(mobRow);
                     }
                     //添加手机号码
-                    string mob2 = arrayTarget[1].ToString();
+                    string mob2 = arrayTarget[1];
                     if (mob2.Length == 11)
                     {
                         DataRow mobRow2 = namedt.NewRow();
@@ -302,7 +298,7 @@ namespace EVVIZO.DALFactory
                         namedt.Rows.Add(mobRow2);
                     }
                     //添加手机号码
-                    string mob3 = arrayTarget[2].ToString();
+                    string mob3 = arrayTarget[2];
                     if (mob3.Length == 11)
                     {
                         DataRow mobRow3 = namedt.NewRow();
@@ -312,10 +308,10 @@ namespace EVVIZO.DALFactory
                 }
                 else if (arrayTarget.Length == 1)
                 {
-                    if (arrayTarget[0].ToString().Length == 11)
+                    if (arrayTarget[0].Length == 11)
                     { 
                         DataRow dnsRow = namedt.NewRow();
-                        dnsRow[0] = arrayTarget[0].ToString() + "   " + name;
+                        dnsRow[0] = arrayTarget[0] + "   " + name;
                         namedt.Rows.Add(dnsRow);
                     }
                 }
@@ -378,10 +374,10 @@ namespace EVVIZO.DALFactory
         public static DataTable BirthTable(DataTable mydt)
         {
             DataTable result = mydt.Copy();
-            DataTable retrunresult = mydt.Copy();
+            DataTable returnResult = mydt.Copy();
             //清空原始数据集表内容
             result.Clear();
-            retrunresult.Clear();
+            returnResult.Clear();
             for (int i = 0; i < mydt.Rows.Count; i++)
             {
                 int sign = 0;
@@ -389,7 +385,7 @@ namespace EVVIZO.DALFactory
                 string mod = mobilename.Substring(0, 11);
                 string name = mobilename.Substring(11);
                 DataRow row = result.NewRow();
-                DataRow rowsno = retrunresult.NewRow();
+                DataRow rowsno = returnResult.NewRow();
 
                 // The name already starts with the separator spaces, so this row ends up with six
                 // spaces between number and name.
@@ -398,7 +394,7 @@ namespace EVVIZO.DALFactory
                 if (result.Rows.Count == 0)
                 {
                     result.Rows.Add(row);
-                    retrunresult.Rows.Add(rowsno);
+                    returnResult.Rows.Add(rowsno);
                 }
                 else
                 {
@@ -412,11 +408,11 @@ namespace EVVIZO.DALFactory
                     if (sign == 0)
                     {
                         result.Rows.Add(row);
-                        retrunresult.Rows.Add(rowsno);
+                        returnResult.Rows.Add(rowsno);
                     }
                 }
             }
-            return retrunresult;
+            return returnResult;
         }
 
         /// <summary>
@@ -428,10 +424,8 @@ namespace EVVIZO.DALFactory
             System.Collections.ArrayList mobilelist = new System.Collections.ArrayList();
             //实例化目标号码表
             DataTable targetTable = new DataTable();
-            // nameCol is created but never added. Only the phone column exists, and each row holds
-            // "number   name" text.
+            // Only the phone column exists, and each row holds "number   name" text.
             DataColumn mobCol = new DataColumn("手机号码", typeof(string));
-            DataColumn nameCol = new DataColumn("姓名", typeof(string));
             //实例化目标号码表
             targetTable.Columns.Add(mobCol);
 
@@ -450,15 +444,15 @@ namespace EVVIZO.DALFactory
                     // reaches the caller.
                     for (int j = 0; j <= dgvrow[i].Cells["手机号码"].Value.ToString().Length - 11; j++)
                     {
-                        string MEssage = encodeTarget.Substring(j, 11);
-                        if (MEssage != "" && Regex.IsMatch(MEssage, @"^(1[0-9])\d{9}$"))
-                            mobilelist.Add(MEssage);
+                        string number = encodeTarget.Substring(j, 11);
+                        if (number != "" && Regex.IsMatch(number, @"^(1[0-9])\d{9}$"))
+                            mobilelist.Add(number);
                     }
                     string[] arrayTarget = (string[])mobilelist.ToArray(typeof(string));
                     mobilelist.Clear();
                     if (arrayTarget.Length == 2)
                     {
-                        string mob1 = arrayTarget[0].ToString().Trim();
+                        string mob1 = arrayTarget[0].Trim();
                         //添加手机号码
                         if (mob1.Length == 11)
                         {
@@ -467,7 +461,7 @@ namespace EVVIZO.DALFactory
                             mobRow[0] =mob1 + "   " + names;
                             targetTable.Rows.Add(mobRow);
                         }
-                        string mob2 = arrayTarget[1].ToString().Trim();
+                        string mob2 = arrayTarget[1].Trim();
                         //添加手机号码
                         if (mob2.Length == 11)
                         {
@@ -480,7 +474,7 @@ namespace EVVIZO.DALFactory
                     else if (arrayTarget.Length == 3)
                     {
                         //添加手机号码
-                        string mob1 = arrayTarget[0].ToString();
+                        string mob1 = arrayTarget[0];
                         if (mob1.Length == 11)
                         {
                             DataRow mobRow = targetTable.NewRow();
@@ -488,7 +482,7 @@ namespace EVVIZO.DALFactory
                             targetTable.Rows.Add(mobRow);
                         }
                         //添加手机号码
-                        string mob2 = arrayTarget[1].ToString();
+                        string mob2 = arrayTarget[1];
                         if (mob2.Length == 11)
                         {
                             DataRow mobRow2 = targetTable.NewRow();
@@ -496,7 +490,7 @@ namespace EVVIZO.DALFactory
                             targetTable.Rows.Add(mobRow2);
                         }
                         //添加手机号码
-                        string mob3 = arrayTarget[2].ToString();
+                        string mob3 = arrayTarget[2];
                         if (mob3.Length == 11)
                         {
                             DataRow mobRow3 = targetTable.NewRow();
@@ -507,10 +501,10 @@ namespace EVVIZO.DALFactory
                     else if (arrayTarget.Length == 1)
                     {
                         //添加手机号码
-                        if (arrayTarget[0].ToString().Length == 11)
+                        if (arrayTarget[0].Length == 11)
                         {
                             DataRow mobRow = targetTable.NewRow();
-                            mobRow[0] = arrayTarget[0].ToString() + "   " + names;
+                            mobRow[0] = arrayTarget[0] + "   " + names;
                             targetTable.Rows.Add(mobRow);
                         }
                     }
@@ -521,7 +515,7 @@ namespace EVVIZO.DALFactory
                 // 查询选中客户，获取手机号码
                 OleDbConnection myConn = DbConnect.getConnection();
                 OleDbCommand myComm = new OleDbCommand();
-                string myCommText = "SELECT MobilePhone FROM IXLETOR_ClientInfo where CID="; ;
+                string myCommText = "SELECT MobilePhone FROM IXLETOR_ClientInfo where CID=";
                 string cid = "";
                 myComm.Connection = myConn;
                 OleDbDataReader dr = null;
@@ -544,7 +538,7 @@ namespace EVVIZO.DALFactory
                         {
                             // Only the first matching record is used. A missing record or a DBNull
                             // phone throws and is silently ignored.
-                            mobRow[0] = dr.GetString(0).ToString();
+                            mobRow[0] = dr.GetString(0);
                             targetTable.Rows.Add(mobRow);
 
                         }
@@ -590,7 +584,7 @@ namespace EVVIZO.DALFactory
             try
             {
                 dr.Read();
-                mobRow[0] = dr.GetString(0).ToString();
+                mobRow[0] = dr.GetString(0);
                 dr.Close();
                 targetTable.Rows.Add(mobRow);
 
@@ -637,7 +631,7 @@ namespace EVVIZO.DALFactory
                 try
                 {
                     dr.Read();
-                    mobRow[0] = dr.GetString(0).ToString();
+                    mobRow[0] = dr.GetString(0);
                     dr.Close();
                     targetTable.Rows.Add(mobRow);
 

@@ -118,7 +118,7 @@ namespace EVVIZO.DALFactory
                 }
                 return Constant.ok;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 // Callers compare the return value against Constant.ok, so any other string means
                 // failure.
@@ -161,7 +161,7 @@ namespace EVVIZO.DALFactory
 
                 return true;
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 return false;
             }
@@ -180,7 +180,7 @@ namespace EVVIZO.DALFactory
                 Directory.Delete(path, true);
                 return Constant.ok;
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 return "系统异常！\r\n删除失败，请重新操作！";
             }
@@ -425,7 +425,7 @@ namespace EVVIZO.DALFactory
             try
             {
                 string TextLine = fs.ReadToEnd();
-                RtbTxt.Text = TextLine.ToString() ;
+                RtbTxt.Text = TextLine;
                 // Moves the caret to the start so the box does not open scrolled to the end.
                 RtbTxt.Select(0, 0);
             }
@@ -475,7 +475,7 @@ namespace EVVIZO.DALFactory
         {
             Crc32 crc=new Crc32();
             string[] filenames=Directory.GetFiles(strFile);
-            byte[] buffer = new byte[1024];
+            byte[] buffer;
             foreach(string file in filenames)
             {
                 FileInfo fi=new FileInfo(file);   

@@ -231,7 +231,7 @@ namespace EVVIZO.DALFactory
                 pos = i - 1;
                 return i;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 PopupTip.tipError("系统异常！");
                 return -1;
@@ -313,7 +313,7 @@ namespace EVVIZO.DALFactory
                 pos = i - 1;
                 return i;           //返回待播放的帧数
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 PopupTip.tipError("系统异常！");
                 return -1;

@@ -780,7 +780,7 @@ namespace  EVVIZO.DALFactory
             catch (Exception ex)
             {
                 string str = "（AddandDel方法）插入" + boxName + "异常";
-                PopupTip.tipError(ex.Message.ToString());
+                PopupTip.tipError(ex.Message);
                 NoteImport.WriteErrLog(str, ex);
                 ok ="（AddandDel方法）插入" + boxName + "异常";
             }
@@ -1039,7 +1039,6 @@ namespace  EVVIZO.DALFactory
             // Exports several picture messages into one sheet. arrSign and arrFile are read by the
             // same index, so arrFile needs at least as many entries as arrSign, and each sign must
             // return at least one row.
-            System.Data.DataTable dtMM2 = new System.Data.DataTable();
             string sqlSM = "SELECT b.MobilePhone as 手机号码, a.MsTitle as 彩信标题,a.SendTime as 发送时间,a.AtTime as 定时时间 from ";
             sqlSM += boxName + " a INNER JOIN IXLETOR_ViceTableRecord b on a.ViceTableSign=b.ViceTableSign where a.ViceTableSign='" + Convert.ToString(arrSign[0]).Replace("'", "''") + "' ";
 
@@ -1048,7 +1047,7 @@ namespace  EVVIZO.DALFactory
             dtMM.Rows[0][4] = arrFile[0];
             // Clone copies only the schema, including the added path column. The Merge calls then
             // add the rows.
-            dtMM2 = dtMM.Clone();
+            System.Data.DataTable dtMM2 = dtMM.Clone();
             dtMM2.Merge(dtMM);
             for (int i = 1; i < arrSign.Count; i++)
             {

@@ -124,7 +124,7 @@ namespace EVVIZO.DALFactory
             {
                 if (DbConnect.insertRow(strsql) == 1) str = "创建分组成功！";
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             {
                 str = "系统异常，请重新操作！";
             }
@@ -187,7 +187,7 @@ namespace EVVIZO.DALFactory
                     {
                         dgv.Columns["手机号码"].Width = 177;//设置列宽
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
                     }
                     dgv.DefaultCellStyle.BackColor = System.Drawing.Color.White;
@@ -278,7 +278,7 @@ namespace EVVIZO.DALFactory
                 strError = "删除成功！删除" + delRows.ToString() + "条记录！";
                 PopupTip.tipOK(strError);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 strError = "系统异常！\r\n删除出错，请重新操作！";
                 PopupTip.tipError(strError);
@@ -299,7 +299,7 @@ namespace EVVIZO.DALFactory
                 DbConnect.delData(sql);
                 str = "删除成功！";
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 str = "系统异常！\r\n删除出错，请重新操作！";
             }
@@ -331,7 +331,7 @@ namespace EVVIZO.DALFactory
                 TheConn.Close();
                 str = "删除成功！";
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 if (comm.Transaction != null) comm.Transaction.Rollback();
                 str = "系统异常！\r\n删除出错，请重新操作！";
@@ -376,7 +376,7 @@ namespace EVVIZO.DALFactory
                 TheConn.Close();
                 str = "删除成功！";
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 if (comm.Transaction != null) comm.Transaction.Rollback();
                 str = "系统异常！\r\n删除出错，请重新操作！";
@@ -416,7 +416,7 @@ namespace EVVIZO.DALFactory
                 DbConnect.updatedata(str2);
                 str = "重命名成功！";
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             {
                 str = "系统异常！\r\n重命名出错，请重新操作！";
             }
@@ -449,7 +449,7 @@ namespace EVVIZO.DALFactory
                 DbConnect.updatedata(str2);
                 str = "重命名成功！";
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             {
                 str = "系统异常！\r\n重命名出错，请重新操作！";
             }

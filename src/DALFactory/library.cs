@@ -343,7 +343,7 @@ namespace EVVIZO.DALFactory
                 }
                 catch (Exception e1)
                 {
-                    result = "系统异常！\r\n删除出错，请重新操作！\r\n错误原因：" + e1.Message.ToString();
+                    result = "系统异常！\r\n删除出错，请重新操作！\r\n错误原因：" + e1.Message;
                     PopupTip.tipError(result);
                 }
             }

@@ -452,7 +452,7 @@ namespace EVVIZO.WinForm
             if (col == null) return;
             // The import stops with no message when neither the name nor the number field is
             // mapped.
-            if (col[0].ToString() == "" && col[1].ToString() == "") return;
+            if (col[0] == "" && col[1] == "") return;
             myNoteDt = EVVIZO.DALFactory.Note.getExcelSheetDataNT(filePath, hdr, sheetNameID, col[0], col[1]);
             EVVIZO.DALFactory.ExcelImport.ImportNote(dataGridView1, myNoteDt, groupID, hdr);
             this.Close();

@@ -118,7 +118,7 @@ namespace EVVIZO.WinForm
                     }
 
                     //发件箱和失败箱 彩信预览
-                    if (dataGridViewMessage2.Columns[5].Name.ToString() == "信箱")
+                    if (dataGridViewMessage2.Columns[5].Name == "信箱")
                     {
                         string strInboxName = dataGridViewMessage2.Rows[dataGridViewMessage2.CurrentCell.RowIndex].Cells["信箱"].Value.ToString();
                         if (strInboxName != "" && strInboxName.Trim() == "失败箱")
@@ -298,8 +298,8 @@ namespace EVVIZO.WinForm
             string CorpPostal = "";        //公司邮编
             string TscmbGroup = toolStripComboBox1.Items[toolStripComboBox1.SelectedIndex].ToString();
             int gid = -1;                   // 分组;
-            int num = 0;
-            int num2 = 0;
+            int selectedCount = 0;
+            int copiedCount = 0;
             string cid2 = "";
             string sql9 = "select * from IXLETOR_GroupInfo ";
             System.Data.DataTable dt = DALFactory.DbConnect.gettable(sql9);
@@ -313,8 +313,8 @@ namespace EVVIZO.WinForm
 
             if (dataGridViewNote.CurrentCell != null)
             {
-                num = dataGridViewNote.SelectedRows.Count;
-                for (int i = 0; i < num; i++)
+                selectedCount = dataGridViewNote.SelectedRows.Count;
+                for (int i = 0; i < selectedCount; i++)
                 {
                     int rowIndex = dataGridViewNote.SelectedRows[i].Index;
                     datagridviewCid = dataGridViewNote[0, rowIndex].Value.ToString();
@@ -323,11 +323,11 @@ namespace EVVIZO.WinForm
                 }
             }
             string sql10 = "";
-            if (num == 1)
+            if (selectedCount == 1)
             {
                 sql10 = "select * from IXLETOR_ClientInfo where CID=" + datagridviewCid;
             }
-            else if (num > 1)
+            else if (selectedCount > 1)
             {
                 sql10 = "select * from IXLETOR_ClientInfo where CID in (" + cid2.TrimEnd(',') + ")";
             }
@@ -381,7 +381,7 @@ namespace EVVIZO.WinForm
                 list.Add("性别");
                 list2.Add(sex);
                 list.Add("出生日期");
-                list2.Add(IDcardNo.ToString());
+                list2.Add(IDcardNo);
                 list.Add("私人电话");
                 list2.Add(TPh);
                 list.Add("私人MSN");
@@ -397,14 +397,14 @@ namespace EVVIZO.WinForm
                 list.Add("公司邮编");
                 list2.Add(CorpPostal);
 
-                System.Collections.ArrayList sq1 = DALFactory.Custom.getField(list);
-                int count = sq1.Count;
+                System.Collections.ArrayList columnNames = DALFactory.Custom.getField(list);
+                int count = columnNames.Count;
 
-                string sql11 = "insert into IXLETOR_ClientInfo (" + sq1[0].ToString();
+                string sql11 = "insert into IXLETOR_ClientInfo (" + columnNames[0].ToString();
 
                 for (int index = 1; index < count; index++)
                 {
-                    sql11 = sql11 + "," + sq1[index].ToString();
+                    sql11 = sql11 + "," + columnNames[index].ToString();
                 }
 
                 sql11 = sql11 + ") values('" + DALFactory.pulic.ToDBC(list2[0].ToString()).Replace("'", "''");
@@ -417,18 +417,17 @@ namespace EVVIZO.WinForm
                 sql11 += "')";
                 sql11 = DALFactory.pulic.ToDBC(sql11);
                 list3.Add(sql11);
-                num2++;
+                copiedCount++;
                 list = new System.Collections.ArrayList();
                 list2 = new System.Collections.ArrayList();
-                sq1 = new System.Collections.ArrayList();
 
             }
             string[] sql = (string[])list3.ToArray(typeof(string));
             DALFactory.DbConnect.insertRowlibrary2(sql);
 
-            DALFactory.PopupTip.tipOK("复制成功" + num2 + "条，失败" + (num - num2) + "条！");
+            DALFactory.PopupTip.tipOK("复制成功" + copiedCount + "条，失败" + (selectedCount - copiedCount) + "条！");
             contextMenuStripdgvNote.Hide();
-            toolStripComboBox1.Items.Clear(); ;
+            toolStripComboBox1.Items.Clear();
         }
 
         private void toolStripComboBox1_DropDown(object sender, EventArgs e)
@@ -625,7 +624,7 @@ namespace EVVIZO.WinForm
                     int index = dataGridViewMessage2.CurrentRow.Index;
                     int tScount = Convert.ToInt32(dataGridViewMessage2.Rows[index].Cells["条数"].Value);
                     string receiverMobileNo = dataGridViewMessage2.Rows[index].Cells["手机号码"].Value.ToString();
-                    if (receiverMobileNo.Trim().ToString() == "未添加号码")
+                    if (receiverMobileNo.Trim() == "未添加号码")
                     {
                         DALFactory.PopupTip.tipOK("该条信息没有添加手机号码，不能直接发送！");
                         return;
@@ -674,7 +673,7 @@ namespace EVVIZO.WinForm
                 }
                 catch (Exception ex)
                 {
-                    DALFactory.PopupTip.tipOK("发送失败！\r\n失败信息：" + ex.Message.ToString());
+                    DALFactory.PopupTip.tipOK("发送失败！\r\n失败信息：" + ex.Message);
                 }
             }
         }

@@ -86,7 +86,7 @@ namespace EVVIZO.WinForm
             // labelRoll. "a\r\nb" becomes "ab".
             labelRoll.Text = strNotice.Replace("\r", "");
             //去掉换行符
-            labelRoll.Text = labelRoll.Text.Replace("\n","").ToString().TrimEnd();
+            labelRoll.Text = labelRoll.Text.Replace("\n","").TrimEnd();
             //加载分组列表
             fMNote.Load(treeViewNote);
          

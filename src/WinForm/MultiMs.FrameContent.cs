@@ -99,7 +99,7 @@ namespace EVVIZO.WinForm
         private void RtbTxt_TextChanged(object sender, EventArgs e)
         {
             
-                rtbText.Text = RtbTxt.Text.ToString();
+                rtbText.Text = RtbTxt.Text;
             
         }
 
@@ -118,7 +118,7 @@ namespace EVVIZO.WinForm
                 try
                 {
                     Button bt = (Button)c;
-                    if (bt.Name.ToString().Contains("DelImg"))
+                    if (bt.Name.Contains("DelImg"))
                     {
                         foreach (Control cI in tP.Controls)
                         {
@@ -129,7 +129,7 @@ namespace EVVIZO.WinForm
                                 // cleared. Clearing it fires that box's TextChanged handler, which
                                 // refreshes the message. The preview is always the shared picImg,
                                 // whichever page is active.
-                                if (tbI.Name.ToString().Contains("txbImg"))
+                                if (tbI.Name.Contains("txbImg"))
                                 {
                                     tbI.Text = "";
                                     picImg.Image = null;
@@ -160,14 +160,14 @@ namespace EVVIZO.WinForm
                     // This uses the same name-match pattern as the image delete. Playback is
                     // stopped for each matching sound box, because the shared player may still
                     // hold the cleared file.
-                    if (bt.Name.ToString().Contains("DelSound"))
+                    if (bt.Name.Contains("DelSound"))
                     {
                         foreach (Control cI in tP.Controls)
                         {
                             try
                             {
                                 TextBox tbI = (TextBox)cI;
-                                if (tbI.Name.ToString().Contains("tbSound"))
+                                if (tbI.Name.Contains("tbSound"))
                                 {
                                     tbI.Text = "";
                                     myclass.Stop();
@@ -197,14 +197,14 @@ namespace EVVIZO.WinForm
                     Button bt = (Button)c;
                     // Only text boxes whose name contains "tbTxt" are cleared. The page's rich
                     // text box is left alone.
-                    if (bt.Name.ToString().Contains("DelTxt"))
+                    if (bt.Name.Contains("DelTxt"))
                     {
                         foreach (Control cI in tP.Controls)
                         {
                             try
                             {
                                 TextBox tbI = (TextBox)cI;
-                                if (tbI.Name.ToString().Contains("tbTxt"))
+                                if (tbI.Name.Contains("tbTxt"))
                                 {
                                     tbI.Text = "";
                                 }
@@ -230,7 +230,7 @@ namespace EVVIZO.WinForm
             // middle gives Substring(1, 2) = "12". Any other title shape makes int.Parse throw.
             // Whatever the page, the same UpdateMMS call runs, so the number only has to parse and
             // fall in 1..20 for the message to be refreshed.
-            int tb = int.Parse(tabControl1.SelectedTab.Text.Substring(1, tabControl1.SelectedTab.Text.ToString().Length - 2));
+            int tb = int.Parse(tabControl1.SelectedTab.Text.Substring(1, tabControl1.SelectedTab.Text.Length - 2));
             if (tb == 1)
                 UpdateMMS();
             else if (tb == 2)
@@ -280,7 +280,7 @@ namespace EVVIZO.WinForm
             // The page number is parsed the same way as in the other handlers: the tab title minus
             // its first and last characters. Each branch below reads that page's own image path
             // box but always shows the result in the single shared picImg.
-            int tb = int.Parse(tabControl1.SelectedTab.Text.Substring(1, tabControl1.SelectedTab.Text.ToString().Length - 2));
+            int tb = int.Parse(tabControl1.SelectedTab.Text.Substring(1, tabControl1.SelectedTab.Text.Length - 2));
             {
                 if (tb == 1)
                 {
@@ -305,8 +305,8 @@ namespace EVVIZO.WinForm
                         {
                             picImg.SizeMode = PictureBoxSizeMode.CenterImage;
                         }
-                        ImgTObyte(txbImg.Text.ToString());
-                        Automatic(txbImg.Text.ToString());//imageconvert
+                        ImgTObyte(txbImg.Text);
+                        Automatic(txbImg.Text);//imageconvert
                     }
                     else
                     {
@@ -337,8 +337,8 @@ namespace EVVIZO.WinForm
                         {
                             picImg.SizeMode = PictureBoxSizeMode.CenterImage;
                         }
-                        ImgTObyte(tbImg2.Text.ToString());
-                        Automatic(tbImg2.Text.ToString());
+                        ImgTObyte(tbImg2.Text);
+                        Automatic(tbImg2.Text);
                         // A set IsDealPic returns before UpdateMMS and clears itself, so the next
                         // path change on this page refreshes the message again.
                         if (IsDealPic)
@@ -370,8 +370,8 @@ namespace EVVIZO.WinForm
                         {
                             picImg.SizeMode = PictureBoxSizeMode.CenterImage;
                         }
-                        ImgTObyte(tbImg3.Text.ToString());
-                        Automatic(tbImg3.Text.ToString());
+                        ImgTObyte(tbImg3.Text);
+                        Automatic(tbImg3.Text);
                         if (IsDealPic)
                         {
                             IsDealPic = false;
@@ -399,8 +399,8 @@ namespace EVVIZO.WinForm
                         {
                             picImg.SizeMode = PictureBoxSizeMode.CenterImage;
                         }
-                        ImgTObyte(tbImg4.Text.ToString());
-                        Automatic(tbImg4.Text.ToString());
+                        ImgTObyte(tbImg4.Text);
+                        Automatic(tbImg4.Text);
                         if (IsDealPic)
                         {
                             IsDealPic = false;
@@ -428,8 +428,8 @@ namespace EVVIZO.WinForm
                         {
                             picImg.SizeMode = PictureBoxSizeMode.CenterImage;
                         }
-                        ImgTObyte(tbImg5.Text.ToString());
-                        Automatic(tbImg5.Text.ToString());
+                        ImgTObyte(tbImg5.Text);
+                        Automatic(tbImg5.Text);
                         if (IsDealPic)
                         {
                             IsDealPic = false;
@@ -457,8 +457,8 @@ namespace EVVIZO.WinForm
                         {
                             picImg.SizeMode = PictureBoxSizeMode.CenterImage;
                         }
-                        ImgTObyte(tbImg6.Text.ToString());
-                        Automatic(tbImg6.Text.ToString());
+                        ImgTObyte(tbImg6.Text);
+                        Automatic(tbImg6.Text);
                         if (IsDealPic)
                         {
                             IsDealPic = false;
@@ -486,8 +486,8 @@ namespace EVVIZO.WinForm
                         {
                             picImg.SizeMode = PictureBoxSizeMode.CenterImage;
                         }
-                        ImgTObyte(tbImg7.Text.ToString());
-                        Automatic(tbImg7.Text.ToString());
+                        ImgTObyte(tbImg7.Text);
+                        Automatic(tbImg7.Text);
                         if (IsDealPic)
                         {
                             IsDealPic = false;
@@ -515,8 +515,8 @@ namespace EVVIZO.WinForm
                         {
                             picImg.SizeMode = PictureBoxSizeMode.CenterImage;
                         }
-                        ImgTObyte(tbImg8.Text.ToString());
-                        Automatic(tbImg8.Text.ToString());
+                        ImgTObyte(tbImg8.Text);
+                        Automatic(tbImg8.Text);
                         if (IsDealPic)
                         {
                             IsDealPic = false;
@@ -544,8 +544,8 @@ namespace EVVIZO.WinForm
                         {
                             picImg.SizeMode = PictureBoxSizeMode.CenterImage;
                         }
-                        ImgTObyte(tbImg9.Text.ToString());
-                        Automatic(tbImg9.Text.ToString());
+                        ImgTObyte(tbImg9.Text);
+                        Automatic(tbImg9.Text);
                         if (IsDealPic)
                         {
                             IsDealPic = false;
@@ -573,8 +573,8 @@ namespace EVVIZO.WinForm
                         {
                             picImg.SizeMode = PictureBoxSizeMode.CenterImage;
                         }
-                        ImgTObyte(tbImg10.Text.ToString());
-                        Automatic(tbImg10.Text.ToString());
+                        ImgTObyte(tbImg10.Text);
+                        Automatic(tbImg10.Text);
                         if (IsDealPic)
                         {
                             IsDealPic = false;
@@ -602,8 +602,8 @@ namespace EVVIZO.WinForm
                         {
                             picImg.SizeMode = PictureBoxSizeMode.CenterImage;
                         }
-                        ImgTObyte(tbImg11.Text.ToString());
-                        Automatic(tbImg11.Text.ToString());
+                        ImgTObyte(tbImg11.Text);
+                        Automatic(tbImg11.Text);
                         if (IsDealPic)
                         {
                             IsDealPic = false;
@@ -631,8 +631,8 @@ namespace EVVIZO.WinForm
                         {
                             picImg.SizeMode = PictureBoxSizeMode.CenterImage;
                         }
-                        ImgTObyte(tbImg12.Text.ToString());
-                        Automatic(tbImg12.Text.ToString());
+                        ImgTObyte(tbImg12.Text);
+                        Automatic(tbImg12.Text);
                         if (IsDealPic)
                         {
                             IsDealPic = false;
@@ -660,8 +660,8 @@ namespace EVVIZO.WinForm
                         {
                             picImg.SizeMode = PictureBoxSizeMode.CenterImage;
                         }
-                        ImgTObyte(tbImg13.Text.ToString());
-                        Automatic(tbImg13.Text.ToString());
+                        ImgTObyte(tbImg13.Text);
+                        Automatic(tbImg13.Text);
                         if (IsDealPic)
                         {
                             IsDealPic = false;
@@ -689,8 +689,8 @@ namespace EVVIZO.WinForm
                         {
                             picImg.SizeMode = PictureBoxSizeMode.CenterImage;
                         }
-                        ImgTObyte(tbImg14.Text.ToString());
-                        Automatic(tbImg14.Text.ToString());
+                        ImgTObyte(tbImg14.Text);
+                        Automatic(tbImg14.Text);
                         if (IsDealPic)
                         {
                             IsDealPic = false;
@@ -718,8 +718,8 @@ namespace EVVIZO.WinForm
                         {
                             picImg.SizeMode = PictureBoxSizeMode.CenterImage;
                         }
-                        ImgTObyte(tbImg15.Text.ToString());
-                        Automatic(tbImg15.Text.ToString());
+                        ImgTObyte(tbImg15.Text);
+                        Automatic(tbImg15.Text);
                         if (IsDealPic)
                         {
                             IsDealPic = false;
@@ -747,8 +747,8 @@ namespace EVVIZO.WinForm
                         {
                             picImg.SizeMode = PictureBoxSizeMode.CenterImage;
                         }
-                        ImgTObyte(tbImg16.Text.ToString());
-                        Automatic(tbImg16.Text.ToString());
+                        ImgTObyte(tbImg16.Text);
+                        Automatic(tbImg16.Text);
                         if (IsDealPic)
                         {
                             IsDealPic = false;
@@ -776,8 +776,8 @@ namespace EVVIZO.WinForm
                         {
                             picImg.SizeMode = PictureBoxSizeMode.CenterImage;
                         }
-                        ImgTObyte(tbImg17.Text.ToString());
-                        Automatic(tbImg17.Text.ToString());
+                        ImgTObyte(tbImg17.Text);
+                        Automatic(tbImg17.Text);
                         if (IsDealPic)
                         {
                             IsDealPic = false;
@@ -805,8 +805,8 @@ namespace EVVIZO.WinForm
                         {
                             picImg.SizeMode = PictureBoxSizeMode.CenterImage;
                         }
-                        ImgTObyte(tbImg18.Text.ToString());
-                        Automatic(tbImg18.Text.ToString());
+                        ImgTObyte(tbImg18.Text);
+                        Automatic(tbImg18.Text);
                         if (IsDealPic)
                         {
                             IsDealPic = false;
@@ -834,8 +834,8 @@ namespace EVVIZO.WinForm
                         {
                             picImg.SizeMode = PictureBoxSizeMode.CenterImage;
                         }
-                        ImgTObyte(tbImg19.Text.ToString());
-                        Automatic(tbImg19.Text.ToString());
+                        ImgTObyte(tbImg19.Text);
+                        Automatic(tbImg19.Text);
                         if (IsDealPic)
                         {
                             IsDealPic = false;
@@ -863,8 +863,8 @@ namespace EVVIZO.WinForm
                         {
                             picImg.SizeMode = PictureBoxSizeMode.CenterImage;
                         }
-                        ImgTObyte(tbImg20.Text.ToString());
-                        Automatic(tbImg20.Text.ToString());
+                        ImgTObyte(tbImg20.Text);
+                        Automatic(tbImg20.Text);
                         if (IsDealPic)
                         {
                             IsDealPic = false;
@@ -884,7 +884,7 @@ namespace EVVIZO.WinForm
         {
             // A change to the text file path empties that page's rich text box. Text typed earlier
             // does not survive choosing a new file.
-            int tb = int.Parse(tabControl1.SelectedTab.Text.Substring(1, tabControl1.SelectedTab.Text.ToString().Length - 2));
+            int tb = int.Parse(tabControl1.SelectedTab.Text.Substring(1, tabControl1.SelectedTab.Text.Length - 2));
             if (tb == 1)
                 RtbTxt.Text = "";
             else if (tb == 2)
@@ -934,7 +934,7 @@ namespace EVVIZO.WinForm
             // image reaches the message.
             if (txbImg.Text != "")
             {                                
-                string strText = txbImg.Text.ToString();
+                string strText = txbImg.Text;
                 FileInfo fi = new FileInfo(strText);
                 // The directory values read here are not used by anything later in this method.
                 string strRoot = fi.Directory.ToString();
@@ -951,7 +951,7 @@ namespace EVVIZO.WinForm
                 {
                     picImg.SizeMode = PictureBoxSizeMode.CenterImage;
                 }
-                ImgTObyte(txbImg.Text.ToString());
+                ImgTObyte(txbImg.Text);
                 Automatic(strText);//imageconvert
 
                 // When IsDealPic is set, this change is treated as internal. The flag is cleared
@@ -1005,14 +1005,14 @@ namespace EVVIZO.WinForm
                 try
                 {
                     Button bt = (Button)c;
-                    if (bt.Name.ToString().Contains("StopMic"))
+                    if (bt.Name.Contains("StopMic"))
                     {
                         foreach (Control cI in tP.Controls)
                         {
                             try
                             {
                                 TextBox tbI = (TextBox)cI;
-                                if (tbI.Name.ToString().Contains("tbSound"))
+                                if (tbI.Name.Contains("tbSound"))
                                 {
                                     // An empty sound path does nothing, and the caption is left
                                     // unchanged.
@@ -1175,7 +1175,7 @@ namespace EVVIZO.WinForm
             string strPic = "";
             // The preview image path comes from the box that belongs to the selected page. A page
             // without an image passes an empty path.
-            int tb = int.Parse(tabControl1.SelectedTab.Text.Substring(1, tabControl1.SelectedTab.Text.ToString().Length - 2));
+            int tb = int.Parse(tabControl1.SelectedTab.Text.Substring(1, tabControl1.SelectedTab.Text.Length - 2));
             if (tb == 1)
             {
                 if (txbImg.Text != "")

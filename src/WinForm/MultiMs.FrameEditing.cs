@@ -28,7 +28,7 @@ namespace EVVIZO.WinForm
             // The tab caption has the form "第N帧", so cutting the first and last character leaves
             // N. For example, "第12帧" has length 4, and Substring(1, 2) gives "12". Every handler
             // that parses the caption relies on this format.
-            int index = int.Parse(tabControl1.SelectedTab.Text.Substring(1, tabControl1.SelectedTab.Text.ToString().Length - 2));
+            int index = int.Parse(tabControl1.SelectedTab.Text.Substring(1, tabControl1.SelectedTab.Text.Length - 2));
             TabPage tp = tabControl1.TabPages[index - 1];
             CheckBox cb = new CheckBox();
 
@@ -91,7 +91,7 @@ namespace EVVIZO.WinForm
                 try
                 {
                     temptxb = (TextBox)c;
-                    if (temptxb.Name.ToString().Contains("Txt"))
+                    if (temptxb.Name.Contains("Txt"))
                     {
                         temptxb.ReadOnly = false;
                     }
@@ -110,7 +110,7 @@ namespace EVVIZO.WinForm
         {
             // This is the 1-based frame number parsed from the caption. It picks which rich text
             // box receives a loaded text file.
-            int index = int.Parse(tabControl1.SelectedTab.Text.Substring(1, tabControl1.SelectedTab.Text.ToString().Length - 2));
+            int index = int.Parse(tabControl1.SelectedTab.Text.Substring(1, tabControl1.SelectedTab.Text.Length - 2));
             Button btn = (Button)sender;
             TabPage tab = (TabPage)btn.Parent;
             TextBox tb = null;
@@ -122,7 +122,7 @@ namespace EVVIZO.WinForm
                 try
                 {
                     ctrl = (TextBox)c;
-                    if (ctrl.Name.ToString().Contains(name))
+                    if (ctrl.Name.Contains(name))
                     {
                         tb = ctrl;
                         break;
@@ -403,7 +403,7 @@ namespace EVVIZO.WinForm
         /// </summary>
         private void btnPre_Click(object sender, EventArgs e)
         {
-            int index = int.Parse(tabControl1.SelectedTab.Text.Substring(1, tabControl1.SelectedTab.Text.ToString().Length - 2));
+            int index = int.Parse(tabControl1.SelectedTab.Text.Substring(1, tabControl1.SelectedTab.Text.Length - 2));
             if (index == 1)
             {
                 return;
@@ -538,7 +538,7 @@ namespace EVVIZO.WinForm
             if (!IsPassKb)
             {
                 IsMoveFrame = true;
-                int index = int.Parse(tabControl1.SelectedTab.Text.Substring(1, tabControl1.SelectedTab.Text.ToString().Length - 2));
+                int index = int.Parse(tabControl1.SelectedTab.Text.Substring(1, tabControl1.SelectedTab.Text.Length - 2));
 
                 if (index == 1)
                 {
@@ -587,7 +587,7 @@ namespace EVVIZO.WinForm
             if (!IsPassKb)
             {
                 IsMoveFrame = true;
-                int index = int.Parse(tabControl1.SelectedTab.Text.Substring(1, tabControl1.SelectedTab.Text.ToString().Length - 2));
+                int index = int.Parse(tabControl1.SelectedTab.Text.Substring(1, tabControl1.SelectedTab.Text.Length - 2));
 
                 // The last frame has no right neighbour. A frame number equal to the page count
                 // returns without moving.
@@ -630,7 +630,7 @@ namespace EVVIZO.WinForm
         {
             // Because the caption is 1-based, frame N's number is also the 0-based index of the
             // next page. For example, frame 2 selects index 2, which is frame 3.
-            int index = int.Parse(tabControl1.SelectedTab.Text.Substring(1, tabControl1.SelectedTab.Text.ToString().Length - 2));
+            int index = int.Parse(tabControl1.SelectedTab.Text.Substring(1, tabControl1.SelectedTab.Text.Length - 2));
             if (index == tabControl1.TabPages.Count)
             {
                 return;
@@ -688,9 +688,9 @@ namespace EVVIZO.WinForm
                 try
                 {
                     temptxb = (RichTextBox)c;
-                    if (temptxb.Name.ToString().Contains("Rtb"))
+                    if (temptxb.Name.Contains("Rtb"))
                     {
-                        rtbText.Text = temptxb.Text.ToString();
+                        rtbText.Text = temptxb.Text;
                     }
                 }
                 catch (Exception)

@@ -30,7 +30,7 @@ namespace EVVIZO.WinForm
                 // the middle character. A caption that doesn't fit this shape makes int.Parse
                 // throw, and the outer catch logs it. The number i is 1-based and is used as i - 1
                 // to index both the tab pages and the MultimsPreview lists.
-                int i = int.Parse(tabControl1.SelectedTab.Text.Substring(1,tabControl1.SelectedTab.Text.ToString().Length-2));       //区第几帧。
+                int i = int.Parse(tabControl1.SelectedTab.Text.Substring(1,tabControl1.SelectedTab.Text.Length-2));       //区第几帧。
                 label15.Text = "这是第" + i.ToString() + "帧";
                 // While blSendAgion is false, every frame is rebuilt from its own tab page by
                 // viewFrame. The MultimsPreview lists are read only when blSendAgion is true.
@@ -121,7 +121,7 @@ namespace EVVIZO.WinForm
                             // the conversion to decimal. For example, 2500 ms becomes 2 and 999 ms
                             // becomes 0. A value outside the control's Minimum to Maximum range
                             // makes the Value setter throw.
-                            numericUpDowntime.Value = (decimal)(j / 1000);
+                            numericUpDowntime.Value = j / 1000;
 
                             // Each block from here on handles one frame number from 2 to 20 and
                             // uses list index i - 1 with the controls carrying that number. Frame
@@ -185,7 +185,7 @@ namespace EVVIZO.WinForm
                                 j = Convert.ToInt32(MultimsPreview.alt[1]);    //读第二帧的存活时间                 
                                 // The same millisecond-to-second truncation applies here: 1500 ms
                                 // gives 1.
-                                this.nuTime2.Value = (decimal)(j / 1000);
+                                this.nuTime2.Value = j / 1000;
                             }
 
                             else if (i == 3)      //如果是第三帧
@@ -233,7 +233,7 @@ namespace EVVIZO.WinForm
                                     chbNew3.Checked = false;
                                 }
                                 j = Convert.ToInt32(MultimsPreview.alt[2]);    //读第三帧的存活时间                 
-                                this.nuTime3.Value = (decimal)(j / 1000);
+                                this.nuTime3.Value = j / 1000;
                             }
                             else if (i == 4)      //如果是第四帧
                             {
@@ -277,7 +277,7 @@ namespace EVVIZO.WinForm
                                     chbNew4.Checked = false;
                                 }
                                 j = Convert.ToInt32(MultimsPreview.alt[3]);    //读第四帧的存活时间                 
-                                this.nuTime4.Value = (decimal)(j / 1000);
+                                this.nuTime4.Value = j / 1000;
                             }
 
                             else if (i == 5)      //如果是第五帧
@@ -322,7 +322,7 @@ namespace EVVIZO.WinForm
                                     chbNew5.Checked = false;
                                 }
                                 j = Convert.ToInt32(MultimsPreview.alt[4]);    //读第五帧的存活时间                 
-                                this.nuTime5.Value = (decimal)(j / 1000);
+                                this.nuTime5.Value = j / 1000;
                             }
                             else if (i == 6)      //如果是第六帧
                             {
@@ -366,7 +366,7 @@ namespace EVVIZO.WinForm
                                     chbNew6.Checked = false;
                                 }
                                 j = Convert.ToInt32(MultimsPreview.alt[5]);    //读第六帧的存活时间                 
-                                this.nuTime6.Value = (decimal)(j / 1000);
+                                this.nuTime6.Value = j / 1000;
                             }
                             else if (i == 7)      //如果是第七帧
                             {
@@ -410,7 +410,7 @@ namespace EVVIZO.WinForm
                                     chbNew7.Checked = false;
                                 }
                                 j = Convert.ToInt32(MultimsPreview.alt[6]);    //读第七帧的存活时间                 
-                                this.nuTime7.Value = (decimal)(j / 1000);
+                                this.nuTime7.Value = j / 1000;
                             }
                             else if (i == 8)      //如果是第八帧
                             {
@@ -454,7 +454,7 @@ namespace EVVIZO.WinForm
                                     chbNew8.Checked = false;
                                 }
                                 j = Convert.ToInt32(MultimsPreview.alt[7]);    //读第八帧的存活时间                 
-                                this.nuTime8.Value = (decimal)(j / 1000);
+                                this.nuTime8.Value = j / 1000;
                             }
                             else if (i == 9)      //如果是第九帧
                             {
@@ -498,7 +498,7 @@ namespace EVVIZO.WinForm
                                     chbNew9.Checked = false;
                                 }
                                 j = Convert.ToInt32(MultimsPreview.alt[8]);    //读第九帧的存活时间                 
-                                this.nuTime9.Value = (decimal)(j / 1000);
+                                this.nuTime9.Value = j / 1000;
                             }
                             else if (i == 10)      //如果是第十帧
                             {
@@ -542,7 +542,7 @@ namespace EVVIZO.WinForm
                                     chbNew10.Checked = false;
                                 }
                                 j = Convert.ToInt32(MultimsPreview.alt[9]);    //读第十帧的存活时间                 
-                                this.nuTime10.Value = (decimal)(j / 1000);
+                                this.nuTime10.Value = j / 1000;
                             }
                             else if (i == 11)      //如果是第十一帧
                             {
@@ -588,7 +588,7 @@ namespace EVVIZO.WinForm
                                     chbNew11.Checked = false;
                                 }
                                 j = Convert.ToInt32(MultimsPreview.alt[10]);    //读第十一帧的存活时间                 
-                                this.nuTime11.Value = (decimal)(j / 1000);
+                                this.nuTime11.Value = j / 1000;
                             }
                             else if (i == 12)      //如果是第十二帧
                             {
@@ -632,7 +632,7 @@ namespace EVVIZO.WinForm
                                     chbNew12.Checked = false;
                                 }
                                 j = Convert.ToInt32(MultimsPreview.alt[11]);    //读第十二帧的存活时间                 
-                                this.nuTime12.Value = (decimal)(j / 1000);
+                                this.nuTime12.Value = j / 1000;
                             }
                             else if (i == 13)      //如果是第十三帧
                             {
@@ -676,7 +676,7 @@ namespace EVVIZO.WinForm
                                     chbNew13.Checked = false;
                                 }
                                 j = Convert.ToInt32(MultimsPreview.alt[12]);    //读第十三帧的存活时间                 
-                                this.nuTime13.Value = (decimal)(j / 1000);
+                                this.nuTime13.Value = j / 1000;
                             }
                             else if (i == 14)      //如果是第十四帧
                             {
@@ -720,7 +720,7 @@ namespace EVVIZO.WinForm
                                     chbNew14.Checked = false;
                                 }
                                 j = Convert.ToInt32(MultimsPreview.alt[13]);    //读第十四帧的存活时间                 
-                                this.nuTime14.Value = (decimal)(j / 1000);
+                                this.nuTime14.Value = j / 1000;
                             }
                             else if (i == 15)      //如果是第十五帧
                             {
@@ -764,7 +764,7 @@ namespace EVVIZO.WinForm
                                     chbNew15.Checked = false;
                                 }
                                 j = Convert.ToInt32(MultimsPreview.alt[14]);    //读第十五帧的存活时间                 
-                                this.nuTime15.Value = (decimal)(j / 1000);
+                                this.nuTime15.Value = j / 1000;
                             }
                             else if (i == 16)      //如果是第十六帧
                             {
@@ -808,7 +808,7 @@ namespace EVVIZO.WinForm
                                     chbNew16.Checked = false;
                                 }
                                 j = Convert.ToInt32(MultimsPreview.alt[15]);    //读第十六帧的存活时间                 
-                                this.nuTime16.Value = (decimal)(j / 1000);
+                                this.nuTime16.Value = j / 1000;
                             }
                             else if (i == 17)      //如果是第十七帧
                             {
@@ -852,7 +852,7 @@ namespace EVVIZO.WinForm
                                     chbNew17.Checked = false;
                                 }
                                 j = Convert.ToInt32(MultimsPreview.alt[16]);    //读第十七帧的存活时间                 
-                                this.nuTime17.Value = (decimal)(j / 1000);
+                                this.nuTime17.Value = j / 1000;
                             }
                             else if (i == 18)      //如果是第十八帧
                             {
@@ -896,7 +896,7 @@ namespace EVVIZO.WinForm
                                     chbNew18.Checked = false;
                                 }
                                 j = Convert.ToInt32(MultimsPreview.alt[17]);    //读第十八帧的存活时间                 
-                                this.nuTime18.Value = (decimal)(j / 1000);
+                                this.nuTime18.Value = j / 1000;
                             }
                             else if (i == 19)      //如果是第十九帧
                             {
@@ -940,7 +940,7 @@ namespace EVVIZO.WinForm
                                     chbNew19.Checked = false;
                                 }
                                 j = Convert.ToInt32(MultimsPreview.alt[18]);    //读第十九帧的存活时间                 
-                                this.nuTime19.Value = (decimal)(j / 1000);
+                                this.nuTime19.Value = j / 1000;
                             }
                             else if (i == 20)      //如果是第二十帧
                             {
@@ -984,7 +984,7 @@ namespace EVVIZO.WinForm
                                     chbNew20.Checked = false;
                                 }
                                 j = Convert.ToInt32(MultimsPreview.alt[19]);    //读第二十帧的存活时间                 
-                                this.nuTime20.Value = (decimal)(j / 1000);
+                                this.nuTime20.Value = j / 1000;
                             }
                         }
                     }

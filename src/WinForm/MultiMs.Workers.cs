@@ -54,7 +54,7 @@ namespace EVVIZO.WinForm
         {
             // The tab caption is expected to wrap the frame number in one leading and one trailing
             // character; the characters between them must parse as an int or this throws.
-            int frameIndex = int.Parse(tabControl1.SelectedTab.Text.Substring(1, tabControl1.SelectedTab.Text.ToString().Length - 2));
+            int frameIndex = int.Parse(tabControl1.SelectedTab.Text.Substring(1, tabControl1.SelectedTab.Text.Length - 2));
             long len = EVVIZO.DALFactory.MultiMs.readfileLen(sPicPaht);
             // Size is in KB rounded to two places, then Convert.ToInt32 rounds again to the
             // nearest whole number, so 40.5KB becomes 40 and 40.51KB becomes 41.

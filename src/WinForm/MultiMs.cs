@@ -530,7 +530,7 @@ namespace EVVIZO.WinForm
                 PopupTip.tipOK("手机号码不能为空！");
                 return flag;
             }
-            if (txbMTitle.Text.ToString().Trim() == "")
+            if (txbMTitle.Text.Trim() == "")
             {
 
                 PopupTip.tipOK("彩信标题不能为空 ！");
@@ -798,7 +798,7 @@ namespace EVVIZO.WinForm
                    
 
                 }
-                strHead = this.txbMTitle.Text.ToString();
+                strHead = this.txbMTitle.Text;
                 // The title check runs only after the frame files have been written. When the
                 // title is too long, the method returns before the smil file is built and upFile
                 // stays unchanged.
@@ -811,7 +811,7 @@ namespace EVVIZO.WinForm
 
                 //将读出的大小显示在Label[名称]——彩信已经制作大小   byte转换为KB
                 string str = EVVIZO.DALFactory.MultiMs.readfilekb(System.Windows.Forms.Application.StartupPath + "\\" + FL);
-                this.lblMMSContent.Text = "您制作的彩信大小为" + str.ToString() + ";彩信不能超过" + intSupportKB.ToString() + "kb!";
+                this.lblMMSContent.Text = "您制作的彩信大小为" + str + ";彩信不能超过" + intSupportKB.ToString() + "kb!";
 
                 // readfilekb returns a size ending in two unit characters, e.g. "35.2kb", and
                 // these are cut off before the number is parsed.
@@ -840,7 +840,7 @@ namespace EVVIZO.WinForm
             }
             catch (Exception ex)
             {
-                PopupTip.tipError("内部上传方法异常，失败原因" + ex.Message.ToString().Trim());
+                PopupTip.tipError("内部上传方法异常，失败原因" + ex.Message.Trim());
                 NoteImport.WriteErrLog("内部上传方法异常", ex);
                 return false;
             }
