@@ -830,7 +830,7 @@ namespace EVVIZO.DALFactory
 
         public static bool sendPerMM(string strName,string tel, Byte[] btCon, string atTime, string frombox, string vts)
         {
-            int stuSign = 0;
+            int blackHits = 0;
             int sendNum = 0;
             bool isDealAtMesbox;
             if (frombox == Constant.MMIn || frombox == Constant.MMSent)
@@ -851,7 +851,7 @@ namespace EVVIZO.DALFactory
             //Mms字节流
             Byte[] mms, serverMess;
             //缓存黑名单号集合
-            string blackMessage;
+            string blackSql;
             //查询指定号码表
             DataTable mobTel = DbConnect.gettable("SELECT MobilePhone  from IXLETOR_ViceTableRecord where ViceTableSign='" + (vts ?? "").Replace("'", "''") + "' ");
 
@@ -861,20 +861,20 @@ namespace EVVIZO.DALFactory
             for (int i = 0; i < mobTel.Rows.Count; i++)
             {
                 //此次循环前先置为0，防止上次黑名单发送
-                stuSign = 0;
+                blackHits = 0;
                 //判断黑名单
-                blackMessage = "select BlacPhone from IXLETOR_Black";
+                blackSql = "select BlacPhone from IXLETOR_Black";
                 //查询黑名单号码
-                DataTable blacktab = DbConnect.gettable(blackMessage);
+                DataTable blacktab = DbConnect.gettable(blackSql);
                 //判断是否黑名单
                 for (int j = 0; j < blacktab.Rows.Count; j++)
                 {
                     if (blacktab.Rows[j][0].ToString().Trim() == mobTel.Rows[i][0].ToString().Trim())
                     {
-                        stuSign++;
+                        blackHits++;
                     }
                 }
-                if (stuSign == 0)
+                if (blackHits == 0)
                 {
                     //excel导出发送采用共享变量"tel"
                     tel = tel + "," + mobTel.Rows[i][0].ToString();
@@ -959,7 +959,7 @@ namespace EVVIZO.DALFactory
             }
             return sendOKSign;
         }
-    }
         #endregion
+    }
 
 }

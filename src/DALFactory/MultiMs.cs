@@ -200,8 +200,7 @@ namespace EVVIZO.DALFactory
                 //在指定目录里新建并写入smil文件
                 FileStream myFs = new FileStream(path + filename, FileMode.Create);
                 StreamWriter myWriter = new StreamWriter(myFs, Encoding.Default);
-                string smilStr = "";
-                smilStr = "<smil>";
+                string smilStr = "<smil>";
                 smilStr += "<head>";
                 smilStr += "<layout>";
                 smilStr += "<root-layout width=\"208\" height=\"176\" />";
@@ -272,8 +271,7 @@ namespace EVVIZO.DALFactory
                 //在指定目录里新建并写入smil文件
                 FileStream myFs = new FileStream(path + filename, FileMode.Create);
                 StreamWriter myWriter = new StreamWriter(myFs, Encoding.Default);
-                string smilStr = "";
-                smilStr = "<smil>";
+                string smilStr = "<smil>";
                 smilStr += "<head>";
                 smilStr += "<layout>";
                 smilStr += "<root-layout width=\"208\" height=\"176\" />";
@@ -387,8 +385,8 @@ namespace EVVIZO.DALFactory
             // Only top-level files are counted. Example: 3,000 bytes gives 3000/1024 = 2.93,
             // returned as "2.93kb".
             long totalbyte = 0;
-            DirectoryInfo Directory = new DirectoryInfo(file);
-            foreach (FileInfo fileInfo in Directory.GetFiles())
+            DirectoryInfo folder = new DirectoryInfo(file);
+            foreach (FileInfo fileInfo in folder.GetFiles())
             {
                 totalbyte += fileInfo.Length;
             }

@@ -22,9 +22,9 @@ namespace EVVIZO.DALFactory
         public static ArrayList alimge = new ArrayList();
         public static ArrayList altxt = new ArrayList();
         public static ArrayList alsound = new ArrayList();
-        private int i = 1;
+        private int frameNo = 1;
         private int pos = 0;
-        MyMedia myclass = new MyMedia();//声音播放
+        MyMedia soundPlayer = new MyMedia();//声音播放
 
         /// <summary>
         /// 读取彩信信息
@@ -38,8 +38,8 @@ namespace EVVIZO.DALFactory
             altxt.Clear();
             alsound.Clear();
 
-            i = 1;
-            pos = i - 1;
+            frameNo = 1;
+            pos = frameNo - 1;
 
             //从文件中读取彩信内容            
             XmlDocument XmlDOC = new XmlDocument();
@@ -93,7 +93,7 @@ namespace EVVIZO.DALFactory
             {
                 pic.Image = null;
             }
-            else if (i > alimge.Count)
+            else if (frameNo > alimge.Count)
             {
                 pic.Image = null;
             }
@@ -187,10 +187,10 @@ namespace EVVIZO.DALFactory
         {
             try
             {
-                myclass.Stop();
+                soundPlayer.Stop();
                 if (pos < 0)
                 {
-                    myclass.FileName = "";
+                    soundPlayer.FileName = "";
                     return;
                 }
                 //播放音频
@@ -198,8 +198,8 @@ namespace EVVIZO.DALFactory
                 {
                     if (alsound[pos].ToString() != "")
                     {
-                        myclass.FileName = partPath(spath, alsound[pos].ToString());
-                        myclass.Play();
+                        soundPlayer.FileName = partPath(spath, alsound[pos].ToString());
+                        soundPlayer.Play();
                     }
                 }
             }
@@ -227,9 +227,9 @@ namespace EVVIZO.DALFactory
 
                 //设置时间间隔
                 tm.Interval = int.Parse((string)alt[pos]);
-                i++;
-                pos = i - 1;
-                return i;
+                frameNo++;
+                pos = frameNo - 1;
+                return frameNo;
             }
             catch (Exception)
             {
@@ -264,9 +264,9 @@ namespace EVVIZO.DALFactory
 
                 //设置时间间隔
                 tm.Interval = int.Parse((string)alt[pos]);
-                i++;
-                pos = i - 1;
-                return i;
+                frameNo++;
+                pos = frameNo - 1;
+                return frameNo;
             }
             catch (Exception ex)
             {
@@ -284,8 +284,8 @@ namespace EVVIZO.DALFactory
         /// <returns></returns>
         public int preFrame(Timer tm, string path, PictureBox pic, string smilPath, RichTextBox tb, int currentPos)
         {
-            i = currentPos;
-            pos = i - 1;
+            frameNo = currentPos;
+            pos = frameNo - 1;
 
             try
             {
@@ -309,9 +309,9 @@ namespace EVVIZO.DALFactory
 
                 //设置时间间隔
                 tm.Interval = int.Parse((string)alt[pos]);
-                i++;
-                pos = i - 1;
-                return i;           //返回待播放的帧数
+                frameNo++;
+                pos = frameNo - 1;
+                return frameNo;           //返回待播放的帧数
             }
             catch (Exception)
             {
@@ -330,8 +330,8 @@ namespace EVVIZO.DALFactory
         public void stop()
         {
             //停止录音播放
-            myclass.FileName = "";
-            myclass.Stop();
+            soundPlayer.FileName = "";
+            soundPlayer.Stop();
 
         }
 

@@ -7,7 +7,7 @@ using System.IO;
 using EVVIZO.Business;
 using System.Windows.Forms;
 
-namespace  EVVIZO.DALFactory
+namespace EVVIZO.DALFactory
 {
     /// <summary>
     /// Static data access for the message boxes. A message row in a box table is tied to its
@@ -739,17 +739,17 @@ namespace  EVVIZO.DALFactory
                 // the catch logs the error and shows it.
                 System.Data.DataTable data = DbConnect.gettable(sql);
 
-                string strin = "";
+                string insertSql = "";
                 // A NULL AtTime comes back as DBNull, and DBNull.ToString() is "". So a scheduled
                 // time is copied only when one was stored.
                 if (!(data.Rows[0][2].ToString() == "" || data.Rows[0][2].ToString() == null))
-                    strin = "insert into " + boxName + "(ArticleCount,SmsContent,SendTime,AtTime,ViceTableSign )" +
+                    insertSql = "insert into " + boxName + "(ArticleCount,SmsContent,SendTime,AtTime,ViceTableSign )" +
                   "values(@ArticleCount,@SmsContent,@SendTime,@AtTime,@ViceTableSign) ";
                 else
-                    strin = "insert into " + boxName + "(ArticleCount,SmsContent,SendTime,ViceTableSign )" +
+                    insertSql = "insert into " + boxName + "(ArticleCount,SmsContent,SendTime,ViceTableSign )" +
                   "values(@ArticleCount,@SmsContent,@SendTime,@ViceTableSign) ";
                 mydbcon.Open();
-                myCommand.CommandText = strin;
+                myCommand.CommandText = insertSql;
                 if (!(data.Rows[0][2].ToString() == "" || data.Rows[0][2].ToString() == null))
                 {
                     myCommand.Parameters.Add("@ArticleCount", OleDbType.Integer).Value = data.Rows[0][0].ToString();
@@ -770,8 +770,8 @@ namespace  EVVIZO.DALFactory
                 // The insert runs before the delete, so a failure between them leaves a copy in
                 // both boxes rather than losing the message.
                 myCommand.ExecuteNonQuery();
-                string dele = "delete FROM IXLETOR_SMOutBox where ViceTableSign=@ViceTableSign ";
-                myCommand.CommandText = dele;
+                string deleteOutboxSql = "delete FROM IXLETOR_SMOutBox where ViceTableSign=@ViceTableSign ";
+                myCommand.CommandText = deleteOutboxSql;
                 myCommand.Parameters.Clear();
                 myCommand.Parameters.Add("@ViceTableSign", OleDbType.VarChar).Value = unicode;
                 myCommand.ExecuteNonQuery();
@@ -1257,15 +1257,15 @@ namespace  EVVIZO.DALFactory
                 // returned, with no tip shown.
                 System.Data.DataTable data = DbConnect.gettable(sql);
 
-                string strin = "";
+                string insertSql = "";
                 if (!(data.Rows[0][3].ToString() == "" || data.Rows[0][3].ToString() == null))
-                    strin = "insert into " + boxName2 + "(MsTitle,ArticleCount,SmsContent,SendTime,AtTime,ViceTableSign )" +
+                    insertSql = "insert into " + boxName2 + "(MsTitle,ArticleCount,SmsContent,SendTime,AtTime,ViceTableSign )" +
                   "values(@MsTitle,@ArticleCount,@SmsContent,@SendTime,@AtTime,@ViceTableSign)";
                 else
-                    strin = "insert into " + boxName2 + "(MsTitle,ArticleCount,SmsContent,SendTime,ViceTableSign )" +
+                    insertSql = "insert into " + boxName2 + "(MsTitle,ArticleCount,SmsContent,SendTime,ViceTableSign )" +
                   "values(@MsTitle,@ArticleCount,@SmsContent,@SendTime,@ViceTableSign) ";
                 mydbcon.Open();
-                myCommand.CommandText = strin;
+                myCommand.CommandText = insertSql;
                 if (!(data.Rows[0][3].ToString() == "" || data.Rows[0][3].ToString() == null))
                 {
                     myCommand.Parameters.Add("@MsTitle", OleDbType.VarChar).Value = data.Rows[0][0].ToString();
@@ -1290,8 +1290,8 @@ namespace  EVVIZO.DALFactory
                 // The insert comes before the delete, so a failure in between leaves the message
                 // in both boxes instead of in neither.
                 myCommand.ExecuteNonQuery();
-                string dele = "delete FROM IXLETOR_MmOutBox where ViceTableSign=@ViceTableSign ";
-                myCommand.CommandText = dele;
+                string deleteOutboxSql = "delete FROM IXLETOR_MmOutBox where ViceTableSign=@ViceTableSign ";
+                myCommand.CommandText = deleteOutboxSql;
                 myCommand.Parameters.Clear();
                 myCommand.Parameters.Add("@ViceTableSign", OleDbType.VarChar).Value = unicode;
                 myCommand.ExecuteNonQuery();

@@ -14,7 +14,7 @@ namespace EVVIZO.WinForm
     {
         public static bool isModify;
         public static bool isLook;
-        public static string cc = "";
+        public static string cid = "";
 
         //字段名→输入控件
         private readonly Dictionary<string, Control> inputs = new Dictionary<string, Control>();
@@ -27,7 +27,7 @@ namespace EVVIZO.WinForm
         private void AddCustom_Load(object sender, EventArgs e)
         {
             this.Text = isLook ? "查看联系人" : isModify ? "修改联系人" : "添加联系人";
-            DataTable row = DbConnect.gettable("select * from IXLETOR_ClientInfo where CID=@p0", isModify ? cc : "-1");
+            DataTable row = DbConnect.gettable("select * from IXLETOR_ClientInfo where CID=@p0", isModify ? cid : "-1");
             foreach (DataRow f in DbConnect.gettable("select AFieldName,AFieldCaption from IXLETOR_CustomFields where AFieldName<>'GroupID' order by CID").Rows)
             {
                 string field = f[0].ToString();
@@ -100,7 +100,7 @@ namespace EVVIZO.WinForm
             {
                 sql = "update IXLETOR_ClientInfo set " + string.Join(",", fields.ConvertAll(f => f + "=@p" + fields.IndexOf(f)))
                     + " where CID=@p" + fields.Count;
-                args.Add(cc);
+                args.Add(cid);
             }
             else
             {

@@ -234,11 +234,11 @@ namespace EVVIZO.WinForm
             }
             if (dataGridViewNote.CurrentCell != null)
             {
-                // Column 0 of the grid holds the contact id. It is copied into AddCustom.cc so the
+                // Column 0 of the grid holds the contact id. It is copied into AddCustom.cid so the
                 // detail and edit forms open the current row.
                 int selectedIndex = dataGridViewNote.CurrentCell.RowIndex;
                 datagridviewCid = dataGridViewNote[0, selectedIndex].Value.ToString();
-                AddCustom.cc = datagridviewCid;
+                AddCustom.cid = datagridviewCid;
             }
             // Example: 25 rows with 3 selected shows "共25行,选中3行".
             lblcustomnum.Text = "共" + dataGridViewNote.Rows.Count.ToString() + "行,选中" + dataGridViewNote.SelectedRows.Count.ToString() + "行";
@@ -298,7 +298,7 @@ namespace EVVIZO.WinForm
                 AddCustom fCAddCustom = new AddCustom();
                 AddCustom.isModify = true;
                 AddCustom.isLook = true;
-                AddCustom.cc = datagridviewCid;
+                AddCustom.cid = datagridviewCid;
                 fCAddCustom.btnSave.Enabled = false;
                 fCAddCustom.ShowDialog();
             }
@@ -565,7 +565,7 @@ namespace EVVIZO.WinForm
             if (saveFileDialogSMBox.ShowDialog() == DialogResult.OK)
             {
                 string filenames = "";
-                ArrayList ViceTableSi = new ArrayList();
+                ArrayList viceTableSigns = new ArrayList();
                 ArrayList filespath = new ArrayList();
                 // Each record of the box, not only the page shown, gets its own numbered folders:
                 // Zip文件\ZipN for the packed message and 彩信详细文件\文件N for the unpacked files.
@@ -595,12 +595,12 @@ namespace EVVIZO.WinForm
                     {
                         DALFactory.MultiMs.DeleteFolder(saveFileDialogSMBox.FileName + "\\" + "Zip文件");
                     }
-                    // ViceTableSi and filespath are filled in the same order, so entry m in one
+                    // viceTableSigns and filespath are filled in the same order, so entry m in one
                     // matches entry m in the other.
-                    ViceTableSi.Add(iTableName);
+                    viceTableSigns.Add(iTableName);
                     filespath.Add(filenames);
                 }
-                NoteBox.ImportPerMMmany(ViceTableSi, saveFileDialogSMBox.FileName, BoxName, filespath);
+                NoteBox.ImportPerMMmany(viceTableSigns, saveFileDialogSMBox.FileName, BoxName, filespath);
             }
         }
         private void 转发ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -723,15 +723,15 @@ namespace EVVIZO.WinForm
                     // The selected rows' table signs are collected first, then deleted in one
                     // call. The grid, its menu and the box tree are reloaded afterward so counts
                     // stay in step.
-                    ArrayList viceTableSi = new ArrayList();
+                    ArrayList viceTableSigns = new ArrayList();
                     DataGridViewSelectedRowCollection dgvSelectedColletion = this.dataGridViewMessage2.SelectedRows;
 
                     for (int m = 0; m < dgvSelectedColletion.Count; m++)
                     {
-                        viceTableSi.Add(dgvSelectedColletion[m].Cells["ViceTableSign"].Value.ToString());
+                        viceTableSigns.Add(dgvSelectedColletion[m].Cells["ViceTableSign"].Value.ToString());
                     }
 
-                    SMBox.delSM(viceTableSi, BoxName);
+                    SMBox.delSM(viceTableSigns, BoxName);
                     SMBox.loadMMData(BoxName, this.dataGridViewMessage2, this.lblSmPageInfo, this.numericUpDownPage);
                     FormMain.setCMS(this.dataGridViewMessage2, this.contextMenuStripSendM);
                     SMBox.loadMmTree(this.treeViewMessage2, imageListSM, cmbRegion2);

@@ -346,10 +346,10 @@ namespace EVVIZO.WinForm
             {
                 int i = dataGridViewNote.CurrentCell.RowIndex;
                 AddCustom winForm = new AddCustom();
-                // isModify and cc are static, so they must be set before ShowDialog for the dialog
+                // isModify and cid are static, so they must be set before ShowDialog for the dialog
                 // to open in edit mode on this row's first-column value.
                 AddCustom.isModify = true;
-                AddCustom.cc = dataGridViewNote[0, i].Value.ToString();
+                AddCustom.cid = dataGridViewNote[0, i].Value.ToString();
                 winForm.btnSave.Enabled = true;
                 winForm.ShowDialog();
                 // i + 1 is passed because freshCustom takes a 1-based row number.

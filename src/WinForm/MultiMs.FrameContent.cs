@@ -85,7 +85,7 @@ namespace EVVIZO.WinForm
         private void button2_Click(object sender, EventArgs e)
         {
             tbSound.Text = "";
-            myclass.Stop();
+            soundPlayer.Stop();
         }
 
         private void button4_Click(object sender, EventArgs e)
@@ -170,7 +170,7 @@ namespace EVVIZO.WinForm
                                 if (tbI.Name.Contains("tbSound"))
                                 {
                                     tbI.Text = "";
-                                    myclass.Stop();
+                                    soundPlayer.Stop();
                                 }
                             }
                             catch 
@@ -1021,11 +1021,11 @@ namespace EVVIZO.WinForm
                                         // The shared player's file is set on every click,
                                         // including stop clicks, so only one sound can play at a
                                         // time across all pages.
-                                        myclass.FileName = tbI.Text;
+                                        soundPlayer.FileName = tbI.Text;
                                         if (bt.Text == "试听♬")
                                         {
                                             bt.Text = "停止♬";
-                                            myclass.Play();
+                                            soundPlayer.Play();
                                             // The timer is started when playback begins, so it can
                                             // check the attachment state.
                                             timer1.Start();//启用定时器判断附件上传情况
@@ -1033,7 +1033,7 @@ namespace EVVIZO.WinForm
                                         else if (bt.Text == "停止♬")
                                         {
                                             bt.Text = "试听♬";
-                                            myclass.Stop();
+                                            soundPlayer.Stop();
                                         }
                                     }
                                 }
@@ -1057,17 +1057,17 @@ namespace EVVIZO.WinForm
         {            
             // Unlike the dynamic handler, this does not check for an empty path, so an empty file
             // name reaches the player.
-            myclass.FileName = tbSound.Text;
+            soundPlayer.FileName = tbSound.Text;
             if (btnStopMic1.Text == "试听♬")
             {
                 btnStopMic1.Text = "停止♬";
-                myclass.Play();
+                soundPlayer.Play();
                 timer1.Start();//启用定时器判断附件上传情况
             }
             else if (btnStopMic1.Text == "停止♬")
             {
                 btnStopMic1.Text = "试听♬";
-                myclass.Stop();
+                soundPlayer.Stop();
             }
         }
         #endregion
@@ -1095,11 +1095,11 @@ namespace EVVIZO.WinForm
                 // exception is logged and shown, and the window stays open.
                 if (prepareSendMs())
                 {
-                    string soundTemp = myclass.Name;
+                    string soundTemp = soundPlayer.Name;
                     // Playback is stopped before saving, and only when a sound name is set.
                     if (soundTemp != "")
                     {
-                        myclass.Stop();
+                        soundPlayer.Stop();
                     }
                     sendSucessful = EVVIZO.DALFactory.sendMs.SaveMuMessage(strHead, msTelnum, btContent, msTime, this,
                         previewTime);

@@ -338,7 +338,7 @@ namespace EVVIZO.WinForm
             // The frame count is reset and playback is stopped so that a new form starts with no
             // frames and no sound.
             frameCount = 0;
-            myclass.Stop();
+            soundPlayer.Stop();
             blSendAgion = false;
 
         }
@@ -507,8 +507,8 @@ namespace EVVIZO.WinForm
             // Sound plays as soon as a frame is shown, and only when the frame has a sound path.
             if (soundtxb.Text != "")
             {
-                myclass.FileName = soundtxb.Text;
-                myclass.Play();
+                soundPlayer.FileName = soundtxb.Text;
+                soundPlayer.Play();
 
             }
             if (cb.Checked)

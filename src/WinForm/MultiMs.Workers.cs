@@ -234,7 +234,7 @@ namespace EVVIZO.WinForm
         /// <returns>判断当前帧是图片文本还是视频</returns>
         private static bool ReadSmil(int intPos, string strSmil)
         {
-            bool blt = true;
+            bool textFirst = true;
             XmlDocument myxml = new XmlDocument();
             try
             {
@@ -246,12 +246,12 @@ namespace EVVIZO.WinForm
                 // child of the chosen par decides the order.
                 XmlNode root2 = root.LastChild.ChildNodes[intPos - 1].FirstChild; //找到list下的par节点，通过indexOf要找的节点
                 if (root2.Name == "text")
-                    blt = true;
+                    textFirst = true;
                 else
-                    blt = false;
+                    textFirst = false;
             }
             catch { }
-            return blt;
+            return textFirst;
         }
 
         #region 图片按钮

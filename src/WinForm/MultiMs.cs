@@ -13,7 +13,7 @@ namespace EVVIZO.WinForm
     public partial class MultiMs : System.Windows.Forms.Form
     {
         private bool upFile = false;
-        private EVVIZO.Business.MyMedia myclass = new EVVIZO.Business.MyMedia();
+        private EVVIZO.Business.MyMedia soundPlayer = new EVVIZO.Business.MyMedia();
 
         System.Collections.ArrayList alimge = new System.Collections.ArrayList();
         System.Collections.ArrayList altxt = new System.Collections.ArrayList();
@@ -295,8 +295,8 @@ namespace EVVIZO.WinForm
         {
             // Keys other than digits are blocked. Byte 22 (Ctrl+V) is allowed through, as are
             // backspace (8) and '.' (46).
-            byte[] intARe = Encoding.Default.GetBytes(e.KeyChar.ToString());
-            if (!char.IsDigit(e.KeyChar) && intARe[0] != 22)
+            byte[] keyBytes = Encoding.Default.GetBytes(e.KeyChar.ToString());
+            if (!char.IsDigit(e.KeyChar) && keyBytes[0] != 22)
                 e.Handled = true;
             if ((e.KeyChar == (char)8) || e.KeyChar == (char)46)
                 e.Handled = false;
@@ -560,7 +560,7 @@ namespace EVVIZO.WinForm
                     if (this.checkBoxatTime.Checked)
                     {
                         
-                        string tt = this.dateTimePickerAtTime.Value.Date.ToString("yyyyMMdd"); //年月日
+                        string date = this.dateTimePickerAtTime.Value.Date.ToString("yyyyMMdd"); //年月日
                         string HH = this.numericUpDownHour.Value.ToString();
                         string mm = this.numericUpDownMinute.Value.ToString();
                         // Pads the hour and minute to two digits, e.g. 9:5 becomes "09" and "05",
@@ -574,7 +574,7 @@ namespace EVVIZO.WinForm
                         // passes, and an empty msTime means the message is sent now.
                         if (EVVIZO.DALFactory.commonOperate.IsValueDate(previewTime))
                         {
-                            msTime = tt + HH + mm + "00";
+                            msTime = date + HH + mm + "00";
                         }
                         else
                         {
@@ -733,11 +733,11 @@ namespace EVVIZO.WinForm
                     if (txbImg1.Text.Trim() != "")
                     {
                         isImg = "1";
-                        string aa = txbImg1.Text.Trim();
+                        string filePath = txbImg1.Text.Trim();
                         // Keeps the extension including the dot, in lower case, e.g.
                         // "C:\a\Pic.JPG" gives ".jpg". A path with no dot makes LastIndexOf return
                         // -1, Substring throws, and the outer catch reports the failure.
-                        imgPostfixName = aa.Substring(aa.LastIndexOf('.'), aa.Length - aa.LastIndexOf('.')).ToLower();
+                        imgPostfixName = filePath.Substring(filePath.LastIndexOf('.'), filePath.Length - filePath.LastIndexOf('.')).ToLower();
                         imgName = Num + imgPostfixName;
                         this.alimge.Add(imgName);
 
@@ -768,8 +768,8 @@ namespace EVVIZO.WinForm
                     if (txbSound1.Text.Trim() != "")
                     {
                         isImg = isImg + "1";
-                        string aa = txbSound1.Text.Trim();
-                        string soundPostfixName = aa.Substring(aa.LastIndexOf('.'), aa.Length - aa.LastIndexOf('.')).ToLower();
+                        string filePath = txbSound1.Text.Trim();
+                        string soundPostfixName = filePath.Substring(filePath.LastIndexOf('.'), filePath.Length - filePath.LastIndexOf('.')).ToLower();
 
                         strSound = Num + soundPostfixName;
                         this.alsound.Add(strSound);

@@ -93,7 +93,7 @@ namespace EVVIZO.Tests
             threeFrames();
             form.tabControl1.SelectedIndex = 0;
             form.tabControl1.SelectedIndex = 2;
-            Assert.Equal(frameControl(3, "tbSound3").Text, Ui.Get<EVVIZO.Business.MyMedia>(form, "myclass").Name);
+            Assert.Equal(frameControl(3, "tbSound3").Text, Ui.Get<EVVIZO.Business.MyMedia>(form, "soundPlayer").Name);
         }
 
         // a title over 50 characters stops the send at the rebuild

@@ -59,7 +59,7 @@ namespace EVVIZO.Tests
             string cid = t.Rows[0]["CID"].ToString();
 
             AddCustom.isModify = true;
-            AddCustom.cc = cid;
+            AddCustom.cid = cid;
             Assert.Null(AddCustom.save(new Dictionary<string, object> { { "ClientName", "李四四" }, { "MobilePhone", "13900000002,13900000003" } }));
             Assert.Equal(new[] { "李四四" }, names(grid(g)));
 
