@@ -28,8 +28,8 @@ namespace EVVIZO.DALFactory
 
                     #region draft
                     string tableName = "IXLETOR_MMDraftBox";
-                    string addMentioneeSql = "ALTER TABLE " + tableName + " ADD column MsTitle char";
-                    comm.CommandText = addMentioneeSql;
+                    string addTitleSql = "ALTER TABLE " + tableName + " ADD column MsTitle char";
+                    comm.CommandText = addTitleSql;
                     comm.ExecuteNonQuery();
                     string addTxtSql = "ALTER TABLE " + tableName + " ALTER COLUMN SmsContent longbinary";
                     comm.CommandText = addTxtSql;
@@ -38,8 +38,8 @@ namespace EVVIZO.DALFactory
 
                     #region failure
                     tableName = "IXLETOR_MmFailedBox";
-                    addMentioneeSql = "ALTER TABLE " + tableName + " ADD column MsTitle char";
-                    comm.CommandText = addMentioneeSql;
+                    addTitleSql = "ALTER TABLE " + tableName + " ADD column MsTitle char";
+                    comm.CommandText = addTitleSql;
                     comm.ExecuteNonQuery();
                     addTxtSql = "ALTER TABLE " + tableName + " ALTER COLUMN SmsContent longbinary";
                     comm.CommandText = addTxtSql;
@@ -48,8 +48,8 @@ namespace EVVIZO.DALFactory
 
                     #region inbox
                     tableName = "IXLETOR_MmInBox";
-                    addMentioneeSql = "ALTER TABLE " + tableName + " ADD column MsTitle char";
-                    comm.CommandText = addMentioneeSql;
+                    addTitleSql = "ALTER TABLE " + tableName + " ADD column MsTitle char";
+                    comm.CommandText = addTitleSql;
                     comm.ExecuteNonQuery();
                     addTxtSql = "ALTER TABLE " + tableName + " ALTER COLUMN SmsContent longbinary";
                     comm.CommandText = addTxtSql;
@@ -58,8 +58,8 @@ namespace EVVIZO.DALFactory
 
                     #region outbox
                     tableName = "IXLETOR_MmOutBox";
-                    addMentioneeSql = "ALTER TABLE " + tableName + " ADD column MsTitle char";
-                    comm.CommandText = addMentioneeSql;
+                    addTitleSql = "ALTER TABLE " + tableName + " ADD column MsTitle char";
+                    comm.CommandText = addTitleSql;
                     comm.ExecuteNonQuery();
                     addTxtSql = "ALTER TABLE " + tableName + " ALTER COLUMN SmsContent longbinary";
                     comm.CommandText = addTxtSql;
@@ -68,8 +68,8 @@ namespace EVVIZO.DALFactory
 
                     #region sendbox
                     tableName = "IXLETOR_MmSentBox";
-                    addMentioneeSql = "ALTER TABLE " + tableName + " ADD column MsTitle char";
-                    comm.CommandText = addMentioneeSql;
+                    addTitleSql = "ALTER TABLE " + tableName + " ADD column MsTitle char";
+                    comm.CommandText = addTitleSql;
                     comm.ExecuteNonQuery();
                     addTxtSql = "ALTER TABLE " + tableName + " ALTER COLUMN SmsContent longbinary";
                     comm.CommandText = addTxtSql;
@@ -204,8 +204,7 @@ namespace EVVIZO.DALFactory
         public static string gidStr = "";
         public static void getgroupID(string gid)
         {
-            string strSql = gid;
-            DataTable dataTable = DbConnect.gettable(" select GID from IXLETOR_GroupInfo where ParentID=" + strSql + " ");
+            DataTable dataTable = DbConnect.gettable(" select GID from IXLETOR_GroupInfo where ParentID=" + gid + " ");
             for (int K = 0; K < dataTable.Rows.Count; K++)
             {
                 gidStr = gidStr + "," + dataTable.Rows[K][0].ToString();
@@ -224,18 +223,18 @@ namespace EVVIZO.DALFactory
             try
             {
                 dgsrc = dgv.SelectedRows;
-                string strsql = "";
+                string ids = "";
                 //一次选中记录不能操作500条，所以分批操作
                 if (dgsrc.Count < 500)
                 {
-                    strsql = dgsrc[0].Cells[0].Value.ToString();
+                    ids = dgsrc[0].Cells[0].Value.ToString();
                     for (int k = 1; k < dgsrc.Count; k++)
                     {
-                        strsql = strsql + "," + dgsrc[k].Cells[0].Value.ToString();
+                        ids = ids + "," + dgsrc[k].Cells[0].Value.ToString();
                     }
 
                     //删当前分组下的记录
-                    string sql = "delete from IXLETOR_ClientInfo where CID in (" + strsql + ") ";
+                    string sql = "delete from IXLETOR_ClientInfo where CID in (" + ids + ") ";
                     DbConnect.delData(sql);
                     delRows = dgsrc.Count;
                 }
@@ -243,7 +242,7 @@ namespace EVVIZO.DALFactory
                 {
                     for (int n = 0; n < dgsrc.Count; )
                     {
-                        strsql = dgsrc[n].Cells[0].Value.ToString();
+                        ids = dgsrc[n].Cells[0].Value.ToString();
                         n++;
                         int count;
                         //还有500个或以上，则直接删500个记录
@@ -252,11 +251,11 @@ namespace EVVIZO.DALFactory
                             count = n + 499;
                             for (int k = n; k < count; k++)
                             {
-                                strsql = strsql + "," + dgsrc[k].Cells[0].Value.ToString();
+                                ids = ids + "," + dgsrc[k].Cells[0].Value.ToString();
                             }
 
                             //删当前分组下的记录
-                            string sql = "delete from IXLETOR_ClientInfo where CID in (" + strsql + ") ";
+                            string sql = "delete from IXLETOR_ClientInfo where CID in (" + ids + ") ";
                             DbConnect.delData(sql);
                         }
                         else
@@ -264,11 +263,11 @@ namespace EVVIZO.DALFactory
                             count = dgsrc.Count - n;
                             for (int k = n; k < n + count; k++)
                             {
-                                strsql = strsql + "," + dgsrc[k].Cells[0].Value.ToString();
+                                ids = ids + "," + dgsrc[k].Cells[0].Value.ToString();
                             }
 
                             //删当前分组下的记录
-                            string sql = "delete from IXLETOR_ClientInfo where CID in (" + strsql + ") ";
+                            string sql = "delete from IXLETOR_ClientInfo where CID in (" + ids + ") ";
                             DbConnect.delData(sql);
                         }
                         n = n + 499;
@@ -289,13 +288,13 @@ namespace EVVIZO.DALFactory
         /// <summary>
         /// 删除单个记录
         /// </summary>
-        public static string delClient(string cname)
+        public static string delClient(string cid)
         {
             string str;
             try
             {
                 //删当前分组下的记录
-                string sql = "delete from IXLETOR_ClientInfo where CID =" + cname + " ";
+                string sql = "delete from IXLETOR_ClientInfo where CID =" + cid + " ";
                 DbConnect.delData(sql);
                 str = "删除成功！";
             }

@@ -65,7 +65,7 @@ namespace EVVIZO.DALFactory
         public static string ImportExcelSm(string filePath, string pid)
         {
             string result = "";
-            string exceltotxt = "";
+            string insertSql = "";
 
             DataTable dataTbl = Note.getExcelSheet(filePath, "yes");
 
@@ -86,9 +86,9 @@ namespace EVVIZO.DALFactory
                     DataTable dataTbl2 = Note.getExcelSheetData(filePath, "yes", dataTbl.Rows[i]["TABLE_NAME"].ToString());
                     for (int j = 0; j < dataTbl2.Rows.Count; j++)
                     {
-                        exceltotxt = "insert into IXLETOR_SmsLibrary (SmsContent,ParentID) values('" + EscapeSql(dataTbl2.Rows[j][0].ToString()) + "'," + pid + ")";
+                        insertSql = "insert into IXLETOR_SmsLibrary (SmsContent,ParentID) values('" + EscapeSql(dataTbl2.Rows[j][0].ToString()) + "'," + pid + ")";
 
-                        command.CommandText = exceltotxt;
+                        command.CommandText = insertSql;
                         command.ExecuteNonQuery();
                     }
                 }
@@ -118,7 +118,7 @@ namespace EVVIZO.DALFactory
         public static string ImportTxtSm(string filePath, string pid)
         {
             string result = "";
-            string exceltotxt = "";
+            string insertSql = "";
             OleDbConnection cn = DbConnect.getConnection();
             OleDbCommand command = new OleDbCommand();
             try
@@ -129,8 +129,8 @@ namespace EVVIZO.DALFactory
                 DataTable dataTbl = DbConnect.getTxtData(filePath);
                 for (int i = 0; i < dataTbl.Rows.Count; i++)
                 {
-                    exceltotxt = "insert into IXLETOR_SmsLibrary (SmsContent,ParentID) values('" + EscapeSql(dataTbl.Rows[i][0].ToString()) + "'," + pid + ")";
-                    command.CommandText = exceltotxt;
+                    insertSql = "insert into IXLETOR_SmsLibrary (SmsContent,ParentID) values('" + EscapeSql(dataTbl.Rows[i][0].ToString()) + "'," + pid + ")";
+                    command.CommandText = insertSql;
                     command.ExecuteNonQuery();
                 }
                 result = "导入成功！";
@@ -158,7 +158,7 @@ namespace EVVIZO.DALFactory
         public static string ImportTxtSm2(string filePath, string pid)
         {
             string result = "";
-            string exceltotxt = "";
+            string insertSql = "";
             OleDbConnection cn = DbConnect.getConnection();
             OleDbCommand command = new OleDbCommand();
             try
@@ -174,8 +174,8 @@ namespace EVVIZO.DALFactory
                     while (objReader.Peek() > -1)
                     {
                         sLine = objReader.ReadLine();
-                        exceltotxt = "insert into IXLETOR_SmsLibrary (SmsContent,ParentID) values('" + EscapeSql(sLine) + "'," + pid + ")";
-                        command.CommandText = exceltotxt;
+                        insertSql = "insert into IXLETOR_SmsLibrary (SmsContent,ParentID) values('" + EscapeSql(sLine) + "'," + pid + ")";
+                        command.CommandText = insertSql;
                         command.ExecuteNonQuery();
                     }
                     result = "导入成功！";
@@ -260,11 +260,11 @@ namespace EVVIZO.DALFactory
         /// <summary>
         /// 修改信息时更新数据库
         /// </summary>
-        /// <param name="pid">DataGridView隐藏列的id</param>
+        /// <param name="lid">DataGridView隐藏列的id</param>
         /// <param name="ms">DataGridView所选的短信</param>
-        public static void Modifyms(string pid, string ms)
+        public static void Modifyms(string lid, string ms)
         {
-            string sqlstr = "update IXLETOR_SmsLibrary set SmsContent='" + EscapeSql(ms) + "' where LID=" + pid + " ";
+            string sqlstr = "update IXLETOR_SmsLibrary set SmsContent='" + EscapeSql(ms) + "' where LID=" + lid + " ";
             try
             {
                 string res = DbConnect.updatedata(sqlstr);
@@ -285,7 +285,7 @@ namespace EVVIZO.DALFactory
         /// 添加短信时保存数据
         /// </summary>
         /// <param name="content">短信内容</param>
-        /// <param name="pid">树状列表所选分组id</param>
+        /// <param name="lid">树状列表所选分组id</param>
         /// <returns></returns>
         public static string AddData(string content, string pid)
         {
