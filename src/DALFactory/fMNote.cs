@@ -4,6 +4,7 @@ using System.Data.OleDb;
 
 using System.Windows.Forms;
 using System.Xml.Serialization;
+using EVVIZO.Business;
 using EVVIZO.DALFactory;
 
 namespace EVVIZO.DALFactory
@@ -27,7 +28,7 @@ namespace EVVIZO.DALFactory
                     comm.Transaction = TheConn.BeginTransaction();
 
                     #region draft
-                    string tableName = "IXLETOR_MMDraftBox";
+                    string tableName = Constant.MMDRAFT;
                     string addTitleSql = "ALTER TABLE " + tableName + " ADD column MsTitle char";
                     comm.CommandText = addTitleSql;
                     comm.ExecuteNonQuery();
@@ -37,7 +38,7 @@ namespace EVVIZO.DALFactory
                     #endregion
 
                     #region failure
-                    tableName = "IXLETOR_MmFailedBox";
+                    tableName = Constant.MMFAIL;
                     addTitleSql = "ALTER TABLE " + tableName + " ADD column MsTitle char";
                     comm.CommandText = addTitleSql;
                     comm.ExecuteNonQuery();
@@ -47,7 +48,7 @@ namespace EVVIZO.DALFactory
                     #endregion
 
                     #region inbox
-                    tableName = "IXLETOR_MmInBox";
+                    tableName = Constant.MMIn;
                     addTitleSql = "ALTER TABLE " + tableName + " ADD column MsTitle char";
                     comm.CommandText = addTitleSql;
                     comm.ExecuteNonQuery();
@@ -57,7 +58,7 @@ namespace EVVIZO.DALFactory
                     #endregion
 
                     #region outbox
-                    tableName = "IXLETOR_MmOutBox";
+                    tableName = Constant.MMOUT;
                     addTitleSql = "ALTER TABLE " + tableName + " ADD column MsTitle char";
                     comm.CommandText = addTitleSql;
                     comm.ExecuteNonQuery();
@@ -67,7 +68,7 @@ namespace EVVIZO.DALFactory
                     #endregion
 
                     #region sendbox
-                    tableName = "IXLETOR_MmSentBox";
+                    tableName = Constant.MMSent;
                     addTitleSql = "ALTER TABLE " + tableName + " ADD column MsTitle char";
                     comm.CommandText = addTitleSql;
                     comm.ExecuteNonQuery();

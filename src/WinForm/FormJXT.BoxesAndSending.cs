@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
+using EVVIZO.Business;
 using EVVIZO.DALFactory;
 
 namespace EVVIZO.WinForm
@@ -123,19 +124,19 @@ namespace EVVIZO.WinForm
                         string strInboxName = dataGridViewMessage2.Rows[dataGridViewMessage2.CurrentCell.RowIndex].Cells["信箱"].Value.ToString();
                         if (strInboxName != "" && strInboxName.Trim() == "失败箱")
                         {
-                            boxName = "IXLETOR_MmFailedBox";
+                            boxName = Constant.MMFAIL;
                         }
                         else if (strInboxName != "" && strInboxName.Trim() == "草稿箱")
                         {
-                            boxName = "IXLETOR_MMDraftBox";
+                            boxName = Constant.MMDRAFT;
                         }
                         else if (strInboxName != "" && strInboxName.Trim() == "已发送")
                         {
-                            boxName = "IXLETOR_MmSentBox";
+                            boxName = Constant.MMSent;
                         }
                         else if (strInboxName != "" && strInboxName.Trim() == "发信箱")
                         {
-                            boxName = "IXLETOR_MmOutBox";
+                            boxName = Constant.MMOUT;
                         }
                     }
 
@@ -145,8 +146,8 @@ namespace EVVIZO.WinForm
                     string smilPath = ListFiles(strNewPathPre);
                     MultiMs.strSmilPath = smilPath;
                     MultiMs.strFilePath = strNewPathPre + "\\";
-                    MultimsPreview from = new MultimsPreview();
-                    from.ShowDialog();
+                    MultimsPreview form = new MultimsPreview();
+                    form.ShowDialog();
                 }
                 catch (Exception ex)
                 {
@@ -190,9 +191,9 @@ namespace EVVIZO.WinForm
             TreeNode siblingNode = treeViewNote.SelectedNode;
             groupName = siblingNode.Tag.ToString();
 
-            MultiMs from = new MultiMs();
+            MultiMs form = new MultiMs();
             MultiMs.BirthDt = DALFactory.FormMain.SendGroupSM(groupName);
-            from.ShowDialog();
+            form.ShowDialog();
             accountBalance = DALFactory.pulic.getBalance(lblbalance);
         }
 
@@ -558,7 +559,7 @@ namespace EVVIZO.WinForm
                 DALFactory.PopupTip.tipOK("脱机状态下不能发送彩信！");
                 return;
             }
-            MultiMs from = new MultiMs();
+            MultiMs form = new MultiMs();
             DataTable dt1 = new DataTable();
             try
             {
@@ -577,9 +578,9 @@ namespace EVVIZO.WinForm
             {
                 DALFactory.PopupTip.tipError(ex.Message);
             }
-            from.ShowDialog();
+            form.ShowDialog();
             accountBalance = DALFactory.pulic.getBalance(lblbalance);
-            from = null;
+            form = null;
         }
 
         private void 多分组发送彩信ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -596,9 +597,9 @@ namespace EVVIZO.WinForm
                 string[] str = mg.checkStr;
                 mg.checkStr = null;
 
-                MultiMs from = new MultiMs();
+                MultiMs form = new MultiMs();
                 MultiMs.BirthDt = DALFactory.FormMain.GroupSM(str);
-                from.ShowDialog();
+                form.ShowDialog();
                 accountBalance = DALFactory.pulic.getBalance(lblbalance);
                 MultiMs.BirthDt = null;
             }
@@ -703,8 +704,8 @@ namespace EVVIZO.WinForm
                     DALFactory.PopupTip.tipOK("脱机状态下不能发送彩信！");
                     return;
                 }
-                MultiMs from = new MultiMs();
-                from.ShowDialog();
+                MultiMs form = new MultiMs();
+                form.ShowDialog();
                 accountBalance = DALFactory.pulic.getBalance(lblbalance);
                 DALFactory.SMBox.loadMmTree(treeViewMessage2, imageListSM, cmbRegion2);
                 DALFactory.FormMain.skinDtp(dtpSMBegin, dtpSMEnd);
@@ -725,8 +726,8 @@ namespace EVVIZO.WinForm
                     DALFactory.PopupTip.tipOK("脱机状态下不能发送彩信！");
                     return;
                 }
-                MultiMs from = new MultiMs();
-                from.ShowDialog();
+                MultiMs form = new MultiMs();
+                form.ShowDialog();
                 accountBalance = DALFactory.pulic.getBalance(lblbalance);
                 DALFactory.SMBox.loadMmTree(treeViewMessage2, imageListSM, cmbRegion2);
                 DALFactory.FormMain.skinDtp(dtpSMBegin, dtpSMEnd);

@@ -161,7 +161,7 @@ namespace EVVIZO.WinForm
         }
 
         //客户通讯录
-        private void wwwwToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 客户通讯录ToolStripMenuItem_Click(object sender, EventArgs e)
         {
 
         }
@@ -200,7 +200,6 @@ namespace EVVIZO.WinForm
                 {
                     groupName = "0";
 
-                    string str = cmbcustomlist.SelectedValue.ToString();
                     fMNote.fillDataGridView(this.cmbcustomlist.SelectedValue.ToString(), groupName,
                         this.dataGridViewNote, this.lblcustomnum, rdbOnlyGroup.Checked);
                     //gread设置右键菜单
@@ -208,7 +207,6 @@ namespace EVVIZO.WinForm
                 }
                 else
                 {
-                    string str = cmbcustomlist.SelectedValue.ToString();
                     fMNote.fillDataGridView(this.cmbcustomlist.SelectedValue.ToString(), groupName,
                         this.dataGridViewNote, this.lblcustomnum, rdbOnlyGroup.Checked);
                     //gread设置右键菜单
@@ -575,7 +573,7 @@ namespace EVVIZO.WinForm
                     //创建暂存路径
                     Directory.CreateDirectory(saveFileDialogSMBox.FileName);
                     string strTitle = all.Rows[m]["彩信标题"].ToString().TrimEnd();
-                    string iTableName = all.Rows[m]["ViceTableSign"].ToString();
+                    string viceTableSign = all.Rows[m]["ViceTableSign"].ToString();
                     string strBName = BoxName;
                     string strZipPath = saveFileDialogSMBox.FileName + "\\" + "Zip文件";
                     string unZipPath = saveFileDialogSMBox.FileName + "\\" + "彩信详细文件";
@@ -585,7 +583,7 @@ namespace EVVIZO.WinForm
                     if (!di1.Exists) di1.Create();
                     DirectoryInfo di2 = new DirectoryInfo(unZipPath);
                     if (!di2.Exists) di2.Create();
-                    MMSIndetail.loadTel(iTableName, strBName, filePath, filenames);
+                    MMSIndetail.loadTel(viceTableSign, strBName, filePath, filenames);
                     string filePathS = ListFiles(filenames);
 
                     // The Zip folder is deleted after each row, and the next row creates it again.
@@ -597,7 +595,7 @@ namespace EVVIZO.WinForm
                     }
                     // viceTableSigns and filespath are filled in the same order, so entry m in one
                     // matches entry m in the other.
-                    viceTableSigns.Add(iTableName);
+                    viceTableSigns.Add(viceTableSign);
                     filespath.Add(filenames);
                 }
                 NoteBox.ImportPerMMmany(viceTableSigns, saveFileDialogSMBox.FileName, BoxName, filespath);
@@ -617,7 +615,7 @@ namespace EVVIZO.WinForm
                 {
                     MultiMs.blSendAgion = true;
                     strTitle = this.dataGridViewMessage2.Rows[this.dataGridViewMessage2.CurrentCell.RowIndex].Cells["彩信标题"].Value.ToString().TrimEnd();
-                    string iTableName = this.dataGridViewMessage2.Rows[this.dataGridViewMessage2.CurrentCell.RowIndex].Cells["ViceTableSign"].Value.ToString();
+                    string viceTableSign = this.dataGridViewMessage2.Rows[this.dataGridViewMessage2.CurrentCell.RowIndex].Cells["ViceTableSign"].Value.ToString();
                     string strBName = BoxName;
                     string strZipPath = Application.StartupPath + "\\" + "Zip文件";
                     string unZipPath = Application.StartupPath + "\\" + "UnZip文件";
@@ -630,7 +628,7 @@ namespace EVVIZO.WinForm
                     if (!di1.Exists) di1.Create();
                     DirectoryInfo di2 = new DirectoryInfo(unZipPath);
                     if (!di2.Exists) di2.Create();
-                    MMSIndetail.loadTel(iTableName, strBName, filePath, filenames);
+                    MMSIndetail.loadTel(viceTableSign, strBName, filePath, filenames);
                     string filePathS = ListFiles(filenames);
 
                     // Title, SMIL path and file folder are static fields on MultiMs. They must be
@@ -749,8 +747,8 @@ namespace EVVIZO.WinForm
             // Each custom message case below reads a SENDDATASTRUCT from LParam and passes its
             // lpData text to a different Notify pop-up. Every pop-up stays for
             // Constant.nTimeToStay.
-            SENDDATASTRUCT data = new SENDDATASTRUCT();
-            Type t = data.GetType();
+            SENDDATASTRUCT data;
+            Type t = typeof(SENDDATASTRUCT);
             // The ids matched here are this program's own messages. Any other message goes
             // to base.DefWndProc, so the default handling of ordinary window messages is kept.
             switch (m.Msg)

@@ -98,7 +98,7 @@ namespace EVVIZO.WinForm
             // group" filter until the user picks the other option.
             rdbOnlyGroup.Checked = true;
             //启动线程 监测传值
-            MyThread p = new MyThread(this.Handle);
+            MyThread reminderThread = new MyThread(this.Handle);
             //获取以短信回执模式
             pulic.getSystemSet();
             //上次选择的皮肤打勾
@@ -108,7 +108,7 @@ namespace EVVIZO.WinForm
             }
             // The thread gets this.Handle. Reading Handle inside Load guarantees the window handle
             // already exists, so the thread has a valid target for its messages.
-            p.Start();
+            reminderThread.Start();
 
         }
         //登录的账户：余额、服务商信息、状态栏
