@@ -279,8 +279,8 @@ namespace EVVIZO.WinForm
             System.Collections.ArrayList list3 = new System.Collections.ArrayList();
             string cName = "";       //客户名称
             string sex = "";        //性别
-            string IDcardNo = "";        //生日
-            string nation = "";     //民族
+            string birthday = "";        //生日
+            string idCardNo = "";     //身份证号
             string HPn = "";     //手机
             string TPh = "";     //家里/公司电话
             string StrQQ = "";      //QQ
@@ -337,8 +337,8 @@ namespace EVVIZO.WinForm
             {
                 cName = dt2.Rows[i]["ClientName"].ToString();
                 sex = dt2.Rows[i]["Sex"].ToString();
-                IDcardNo = Convert.IsDBNull(dt2.Rows[i]["Birthday"]) ? IDcardNo : dt2.Rows[i]["Birthday"].ToString();
-                nation = dt2.Rows[i]["ClientNationID"].ToString();
+                birthday = Convert.IsDBNull(dt2.Rows[i]["Birthday"]) ? birthday : dt2.Rows[i]["Birthday"].ToString();
+                idCardNo = dt2.Rows[i]["ClientNationID"].ToString();
                 HPn = dt2.Rows[i]["MobilePhone"].ToString();
                 TPh = dt2.Rows[i]["TelPhone"].ToString();
                 StrQQ = dt2.Rows[i]["ClientQQ"].ToString();
@@ -358,7 +358,7 @@ namespace EVVIZO.WinForm
                 list.Add("姓名");
                 list2.Add(cName);
                 list.Add("身份证号");
-                list2.Add(nation);
+                list2.Add(idCardNo);
                 list.Add("手机号码");
                 list2.Add(HPn);
                 list.Add("QQ号码");
@@ -382,7 +382,7 @@ namespace EVVIZO.WinForm
                 list.Add("性别");
                 list2.Add(sex);
                 list.Add("出生日期");
-                list2.Add(IDcardNo);
+                list2.Add(birthday);
                 list.Add("私人电话");
                 list2.Add(TPh);
                 list.Add("私人MSN");
@@ -466,10 +466,10 @@ namespace EVVIZO.WinForm
                 return;
             }
             TreeNode newNode = (TreeNode)TnSender.Clone();
-            string strUpdate;
+            string strInsert;
             int gid;
             string strSelect;
-            string strUpateClient;
+            string strUpdateClient;
             if (MessageBox.Show("您确定要将【" + TnSender.Text + "】移动到【" + TnTarget.Text + "】目录下吗？", "移动目录", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             {
                 return;
@@ -483,18 +483,17 @@ namespace EVVIZO.WinForm
             {
 
                 TnTarget.Nodes.Insert(TnTarget.Nodes.Count, newNode);//插入成功
-                strUpdate = "";
                 if (Convert.ToInt32(TnTarget.Tag) == -1)
                 {
-                    strUpdate = "insert into IXLETOR_GroupInfo (GroupName,ParentID)values('" + newNode.Text.Replace("'", "''") + "','" + 0 + "')";
+                    strInsert = "insert into IXLETOR_GroupInfo (GroupName,ParentID)values('" + newNode.Text.Replace("'", "''") + "','" + 0 + "')";
                 }
                 else
                 {
-                    strUpdate = "insert into IXLETOR_GroupInfo (GroupName,ParentID)values('" + newNode.Text.Replace("'", "''") + "','" + TnTarget.Tag + "')";
+                    strInsert = "insert into IXLETOR_GroupInfo (GroupName,ParentID)values('" + newNode.Text.Replace("'", "''") + "','" + TnTarget.Tag + "')";
                 }
                 try
                 {
-                    DALFactory.DbConnect.insertRow(strUpdate);
+                    DALFactory.DbConnect.insertRow(strInsert);
                 }
                 catch (Exception)
                 {
@@ -509,8 +508,8 @@ namespace EVVIZO.WinForm
                 DALFactory.fMNote.delNode2(Convert.ToInt32(TnSender.Tag));
                 strSelect = "select GID from IXLETOR_GroupInfo where GroupName= '" + newNode.Text.Replace("'", "''") + "' and ParentID= " + (Convert.ToInt32(TnTarget.Tag) == -1 ? 0 : TnTarget.Tag) + "";
                 gid = DALFactory.fMNote.SelectGID(strSelect);
-                strUpateClient = "Update IXLETOR_ClientInfo set GroupID = " + gid + " where GroupID=" + TnSender.Tag + "";
-                DALFactory.DbConnect.updatedata(strUpateClient);
+                strUpdateClient = "Update IXLETOR_ClientInfo set GroupID = " + gid + " where GroupID=" + TnSender.Tag + "";
+                DALFactory.DbConnect.updatedata(strUpdateClient);
                 DALFactory.commonOperate.Load("select * from IXLETOR_GroupInfo order by GID asc ", treeViewNote);
             }
         }

@@ -880,7 +880,7 @@ namespace EVVIZO.WinForm
         public static byte[] btContent;
         public static System.Data.DataTable BirthDt;
         public static bool notify;
-        private string FL;
+        private string mmsFolder;
         private MultiMs.CloseLdFrm closeLdFrm;
         private MultiMs.CloseMainfm closeMainfm;
         public static string filePathNew;

@@ -1080,17 +1080,17 @@ namespace EVVIZO.WinForm
             // before anything is copied or saved. A failed rebuild or copy saves nothing.
             if (!UpdateMMS()) return;
             //复制图片到图片存放文件夹－〉解压缩文件得到的带来的图片目录变化。
-            string fileUpdata = Application.StartupPath + "\\" + this.FL;
-            if (!EVVIZO.DALFactory.MultiMs.copyFile(fileUpdata, Application.StartupPath + "\\" + "MMS" + "\\" + this.FL + "_" + txbMTitle.Text.Trim()))
+            string fileUpdata = Application.StartupPath + "\\" + this.mmsFolder;
+            if (!EVVIZO.DALFactory.MultiMs.copyFile(fileUpdata, Application.StartupPath + "\\" + "MMS" + "\\" + this.mmsFolder + "_" + txbMTitle.Text.Trim()))
             {
                 EVVIZO.DALFactory.PopupTip.tipError("彩信文件保存失败，请检查彩信标题后重新保存！");
                 return;
             }
             try
             {
-                smilPath = Application.StartupPath + "\\" + "MMS" + "\\" + this.FL + "_" + txbMTitle.Text.Trim() + "\\" 
+                smilPath = Application.StartupPath + "\\" + "MMS" + "\\" + this.mmsFolder + "_" + txbMTitle.Text.Trim() + "\\" 
                     + fName +".smil";
-                resourcePath = Application.StartupPath + "\\" + "MMS" + "\\" + this.FL + "_" + txbMTitle.Text.Trim() + "\\";
+                resourcePath = Application.StartupPath + "\\" + "MMS" + "\\" + this.mmsFolder + "_" + txbMTitle.Text.Trim() + "\\";
                 // Nothing is saved and the form stays open unless prepareSendMs returns true. An
                 // exception is logged and shown, and the window stays open.
                 if (prepareSendMs())

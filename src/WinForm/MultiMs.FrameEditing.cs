@@ -315,8 +315,8 @@ namespace EVVIZO.WinForm
             // failure, it is tried once more.
             if (upFile)
             {
-                Boolean dels = MultiMsImpl.DeleteFolder(Application.StartupPath + "\\" + FL);
-                if (dels == false) MultiMsImpl.DeleteFolder(Application.StartupPath + "\\" + FL);
+                Boolean dels = MultiMsImpl.DeleteFolder(Application.StartupPath + "\\" + mmsFolder);
+                if (dels == false) MultiMsImpl.DeleteFolder(Application.StartupPath + "\\" + mmsFolder);
             }
 
             // Each temporary folder is checked for existence before it is deleted.
@@ -379,10 +379,10 @@ namespace EVVIZO.WinForm
                         // The upload folder is copied to MMS\<folder>_<title>. The .smil file
                         // inside it is named after the trimmed title, so the title must be usable
                         // in a path.
-                        string sourceFile = Application.StartupPath + "\\" + FL;
-                        MultiMsImpl.copyFile(sourceFile, Application.StartupPath + "\\MMS\\" + FL + "_" + txbMTitle.Text.Trim());
-                        smilPath = Application.StartupPath + "\\MMS\\" + FL + "_" + txbMTitle.Text.Trim() + "\\" + txbMTitle.Text.Trim() + ".smil";
-                        resourcePath = Application.StartupPath + "\\MMS\\" + FL + "_" + txbMTitle.Text.Trim() + "\\";
+                        string sourceFile = Application.StartupPath + "\\" + mmsFolder;
+                        MultiMsImpl.copyFile(sourceFile, Application.StartupPath + "\\MMS\\" + mmsFolder + "_" + txbMTitle.Text.Trim());
+                        smilPath = Application.StartupPath + "\\MMS\\" + mmsFolder + "_" + txbMTitle.Text.Trim() + "\\" + txbMTitle.Text.Trim() + ".smil";
+                        resourcePath = Application.StartupPath + "\\MMS\\" + mmsFolder + "_" + txbMTitle.Text.Trim() + "\\";
                         // The copy is recorded as a draft, which Constant.MMDRAFT marks.
                         multiSM.AddMMSended(txbMTitle.Text.Trim(), resourcePath, "", Constant.MMDRAFT, "");
                         PopupTip.tipOK("保存成功！");

@@ -86,7 +86,7 @@ namespace EVVIZO.WinForm
             // directly.
             Control.CheckForIllegalCrossThreadCalls = false;
 
-            intSupportKB = Convert.ToInt32(Constant.MmLen);
+            intSupportKB = Constant.MmLen;
             skinContainer.skinAllControl(this);
             if (JLogin.intISIMAGETEXT == 0)
             {
@@ -115,14 +115,14 @@ namespace EVVIZO.WinForm
             skinContainer.SkinWindowSet(txbBrowse.Handle, 4);
             skinContainer.SkinWindowSet(label15.Handle, 4);
             // fName uses dashes between parts and names the smil file. It is set once per form
-            // load, while FL is reset by newMMS.
+            // load, while mmsFolder is reset by newMMS.
             fName = DateTime.Now.Year + "-" + DateTime.Now.Month + "-" + DateTime.Now.Day + "-" + DateTime.Now.Hour + "-" + DateTime.Now.Minute + "-" + DateTime.Now.Second;
 
             if (blSendAgion)
             {
                 int Time = 0;
                 intLoadOK = 0;
-                bool fileName = false;
+                bool picFound = false;
                 strPicPath = Application.StartupPath + "\\PicImg.jpg";
                 // Checks that PicImg.jpg is present in the startup folder before a saved message
                 // is reloaded. A missing file stops the reload and shows a tip.
@@ -133,11 +133,11 @@ namespace EVVIZO.WinForm
                     // Compared with one separator: Mono lists entries with "/" while the path is built with "\\".
                     if (fn.Replace('\\', '/') == strPicPath.Replace('\\', '/'))
                     {
-                        fileName = true;
+                        picFound = true;
                     }
                 }
 
-                if (!fileName)
+                if (!picFound)
                 {
                     PopupTip.tipOK("缺少文件-PicImg.jpg，无法正常执行该操作!");
                 }
@@ -145,10 +145,10 @@ namespace EVVIZO.WinForm
                 {
 
                     txbMTitle.Text = strTitle;
-                    // FL joins the date and time parts without padding, so different times can
+                    // mmsFolder joins the date and time parts without padding, so different times can
                     // give the same name, e.g. 1-11 and 11-1 both give "111".
-                    FL = DateTime.Now.Year.ToString() + DateTime.Now.Month.ToString() + DateTime.Now.Day.ToString();
-                    FL = FL + DateTime.Now.Hour.ToString() + DateTime.Now.Minute.ToString() + DateTime.Now.Second.ToString();//获取文件根目录
+                    mmsFolder = DateTime.Now.Year.ToString() + DateTime.Now.Month.ToString() + DateTime.Now.Day.ToString();
+                    mmsFolder = mmsFolder + DateTime.Now.Hour.ToString() + DateTime.Now.Minute.ToString() + DateTime.Now.Second.ToString();//获取文件根目录
 
                     // Only a one-frame message is loaded into the first tab's controls. For more
                     // frames, only the extra tabs are added, starting at 1 because the first tab
@@ -224,8 +224,8 @@ namespace EVVIZO.WinForm
 
                 RtbTxt.Text = "";
 
-                FL = DateTime.Now.Year.ToString() + DateTime.Now.Month.ToString() + DateTime.Now.Day.ToString();
-                FL = FL + DateTime.Now.Hour.ToString() + DateTime.Now.Minute.ToString() + DateTime.Now.Second.ToString();
+                mmsFolder = DateTime.Now.Year.ToString() + DateTime.Now.Month.ToString() + DateTime.Now.Day.ToString();
+                mmsFolder = mmsFolder + DateTime.Now.Hour.ToString() + DateTime.Now.Minute.ToString() + DateTime.Now.Second.ToString();
                 try
                 {
                     if (BirthDt != null)
@@ -257,10 +257,10 @@ namespace EVVIZO.WinForm
             if (upFile)
             {
 
-                bool isDelete = EVVIZO.DALFactory.MultiMs.DeleteFolder(System.Windows.Forms.Application.StartupPath + "\\" + FL);
+                bool isDelete = EVVIZO.DALFactory.MultiMs.DeleteFolder(System.Windows.Forms.Application.StartupPath + "\\" + mmsFolder);
                 // The folder delete is tried a second time if the first attempt returns false.
                 if (!isDelete)
-                    EVVIZO.DALFactory.MultiMs.DeleteFolder(System.Windows.Forms.Application.StartupPath + "\\" + FL);
+                    EVVIZO.DALFactory.MultiMs.DeleteFolder(System.Windows.Forms.Application.StartupPath + "\\" + mmsFolder);
             }
 
             //删除预览生成的文件夹
@@ -548,7 +548,7 @@ namespace EVVIZO.WinForm
                     // The archive name combines the timestamp folder and the title, e.g.
                     // "MMS\2024511930_Hello.zip". A title containing characters not allowed in
                     // file names makes the path invalid.
-                    strZip = System.Windows.Forms.Application.StartupPath + "\\MMS\\" + FL + "_" + txbMTitle.Text.Trim() + ".zip";
+                    strZip = System.Windows.Forms.Application.StartupPath + "\\MMS\\" + mmsFolder + "_" + txbMTitle.Text.Trim() + ".zip";
                     //将增加的文件进行压缩
                     EVVIZO.DALFactory.MultiMs.ZipFile(resourcePath, strZip);
                     //将Zip转换为字节  
@@ -602,7 +602,7 @@ namespace EVVIZO.WinForm
         public bool UpdateMMS()
         {
             //增加删除已经存在的文件夹  
-            string TempPath = System.Windows.Forms.Application.StartupPath + "\\" + FL;
+            string TempPath = System.Windows.Forms.Application.StartupPath + "\\" + mmsFolder;
             // Clears the previous working folder so files from frames that no longer exist are not
             // packed again. A failed delete is logged and the rebuild still goes ahead.
             System.IO.DirectoryInfo err = new DirectoryInfo(TempPath);
@@ -629,9 +629,9 @@ namespace EVVIZO.WinForm
                 this.alChb.Clear();//对彩信数组清零
 
                 //判断有无文件夹    没有则创建
-                if (!Directory.Exists(System.Windows.Forms.Application.StartupPath + "\\" + FL + "\\"))
+                if (!Directory.Exists(System.Windows.Forms.Application.StartupPath + "\\" + mmsFolder + "\\"))
                 {
-                    Directory.CreateDirectory(System.Windows.Forms.Application.StartupPath + "\\" + FL + "\\");
+                    Directory.CreateDirectory(System.Windows.Forms.Application.StartupPath + "\\" + mmsFolder + "\\");
                 }
 
                 foreach (System.Windows.Forms.TabPage tp in this.tabControl1.TabPages)
@@ -741,7 +741,7 @@ namespace EVVIZO.WinForm
                         imgName = Num + imgPostfixName;
                         this.alimge.Add(imgName);
 
-                        EVVIZO.DALFactory.MultiMs.CopyDir(txbImg1.Text.Trim(), System.Windows.Forms.Application.StartupPath + "\\" + FL + "\\", imgName);
+                        EVVIZO.DALFactory.MultiMs.CopyDir(txbImg1.Text.Trim(), System.Windows.Forms.Application.StartupPath + "\\" + mmsFolder + "\\", imgName);
                     }
                     else
                     {
@@ -757,7 +757,7 @@ namespace EVVIZO.WinForm
 
                         strTxt = Rtb.Text;
 
-                        EVVIZO.DALFactory.MultiMs.newTxt(System.Windows.Forms.Application.StartupPath + "\\" + FL + "\\", txtName, strTxt);
+                        EVVIZO.DALFactory.MultiMs.newTxt(System.Windows.Forms.Application.StartupPath + "\\" + mmsFolder + "\\", txtName, strTxt);
                     }
                     else
                     {
@@ -773,7 +773,7 @@ namespace EVVIZO.WinForm
 
                         strSound = Num + soundPostfixName;
                         this.alsound.Add(strSound);
-                        EVVIZO.DALFactory.MultiMs.CopyDir(txbSound1.Text.Trim(), System.Windows.Forms.Application.StartupPath + "\\" + FL + "\\", strSound);
+                        EVVIZO.DALFactory.MultiMs.CopyDir(txbSound1.Text.Trim(), System.Windows.Forms.Application.StartupPath + "\\" + mmsFolder + "\\", strSound);
 
                     }
                     else
@@ -807,10 +807,10 @@ namespace EVVIZO.WinForm
                     PopupTip.tipOK("标题过长，请简化！");
                     return false;
                 }
-                EVVIZO.DALFactory.MultiMs.bulidSmil(System.Windows.Forms.Application.StartupPath + "\\" + FL + "\\", fName + ".smil", this.alimge, this.altxt, this.alsound, this.alTime, this.alChb);
+                EVVIZO.DALFactory.MultiMs.bulidSmil(System.Windows.Forms.Application.StartupPath + "\\" + mmsFolder + "\\", fName + ".smil", this.alimge, this.altxt, this.alsound, this.alTime, this.alChb);
 
                 //将读出的大小显示在Label[名称]——彩信已经制作大小   byte转换为KB
-                string str = EVVIZO.DALFactory.MultiMs.readfilekb(System.Windows.Forms.Application.StartupPath + "\\" + FL);
+                string str = EVVIZO.DALFactory.MultiMs.readfilekb(System.Windows.Forms.Application.StartupPath + "\\" + mmsFolder);
                 this.lblMMSContent.Text = "您制作的彩信大小为" + str + ";彩信不能超过" + intSupportKB.ToString() + "kb!";
 
                 // readfilekb returns a size ending in two unit characters, e.g. "35.2kb", and
@@ -829,8 +829,8 @@ namespace EVVIZO.WinForm
                 {
                     IsPassKb = false;
                     //绝对路径
-                    smilPath = System.Windows.Forms.Application.StartupPath + "\\" + FL + "\\" + fName + ".smil";
-                    resourcePath = System.Windows.Forms.Application.StartupPath + "\\" + FL + "\\";
+                    smilPath = System.Windows.Forms.Application.StartupPath + "\\" + mmsFolder + "\\" + fName + ".smil";
+                    resourcePath = System.Windows.Forms.Application.StartupPath + "\\" + mmsFolder + "\\";
                     // The send and preview paths depend on smilPath, resourcePath and upFile.
                     // These are set only when the size is within the limit.
                     upFile = true;
@@ -856,16 +856,16 @@ namespace EVVIZO.WinForm
             // send.
             if (!UpdateMMS()) return;
 
-            string filepath = System.Windows.Forms.Application.StartupPath + "\\" + FL;
+            string filepath = System.Windows.Forms.Application.StartupPath + "\\" + mmsFolder;
 
-            if (!EVVIZO.DALFactory.MultiMs.copyFile(filepath, System.Windows.Forms.Application.StartupPath + "\\MMS\\" + FL + "_" + txbMTitle.Text.Trim()))
+            if (!EVVIZO.DALFactory.MultiMs.copyFile(filepath, System.Windows.Forms.Application.StartupPath + "\\MMS\\" + mmsFolder + "_" + txbMTitle.Text.Trim()))
             {
                 PopupTip.tipError("彩信文件保存失败，请检查彩信标题后重新发送！");
                 return;
             }
-            smilPath = System.Windows.Forms.Application.StartupPath + "\\MMS\\" + FL + "_" + txbMTitle.Text.Trim() + "\\" + MultiMs.fName + ".smil";
+            smilPath = System.Windows.Forms.Application.StartupPath + "\\MMS\\" + mmsFolder + "_" + txbMTitle.Text.Trim() + "\\" + MultiMs.fName + ".smil";
 
-            resourcePath = System.Windows.Forms.Application.StartupPath + "\\MMS\\" + FL + "_" + txbMTitle.Text.Trim() + "\\";
+            resourcePath = System.Windows.Forms.Application.StartupPath + "\\MMS\\" + mmsFolder + "_" + txbMTitle.Text.Trim() + "\\";
 
             JLogin.intChb = intChb;
             JLogin.accountName = accountName;
@@ -994,8 +994,8 @@ namespace EVVIZO.WinForm
 
         private void newMMS()
         {
-            FL = DateTime.Now.Year.ToString() + DateTime.Now.Month.ToString() + DateTime.Now.Day.ToString();
-            FL = FL + DateTime.Now.Hour.ToString() + DateTime.Now.Minute.ToString() + DateTime.Now.Second.ToString();//获取文件根目录
+            mmsFolder = DateTime.Now.Year.ToString() + DateTime.Now.Month.ToString() + DateTime.Now.Day.ToString();
+            mmsFolder = mmsFolder + DateTime.Now.Hour.ToString() + DateTime.Now.Minute.ToString() + DateTime.Now.Second.ToString();//获取文件根目录
             this.txbMTitle.Text = "";
             this.txbImg.Clear();
             this.RtbTxt.Clear();

@@ -21,8 +21,8 @@ namespace EVVIZO.WinForm
         private PictureBox picPhone;
         private IContainer components = null;
         private Button btnplay;
-        private string smilPath = @"F:\彩信\test(1)\test\test.smil";//smil文件地址
-        private string resourceFile = @"F:\彩信\test(1)\test\";//资源文件夹
+        private string smilPath = "";//smil文件地址
+        private string resourceFile = "";//资源文件夹
         private int frameCount = 0;
         private int pos = 0;
         #endregion
@@ -193,7 +193,7 @@ namespace EVVIZO.WinForm
             timerbtn.Start();
         }
 
-        #region //tick计时循环
+        #region tick计时循环
         private void timer1_Tick(object sender, EventArgs e)
         {
             // pos runs one past frameCount after the last frame, so playback ends then and the
@@ -348,8 +348,8 @@ namespace EVVIZO.WinForm
                 }
                 catch (Exception ex)
                 {
-                    String fileStratPath = "双击彩信箱预览，删除文件夹时报错！";
-                    NoteImport.WriteErrLog(fileStratPath, ex);
+                    string errStr = "双击彩信箱预览，删除文件夹时报错！";
+                    NoteImport.WriteErrLog(errStr, ex);
                 }
             }
             #endregion
