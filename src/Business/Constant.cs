@@ -34,7 +34,6 @@ namespace EVVIZO.Business
         public const int MmLen = 300;
 
         public const string okStr = "OK";
-        public const string ok = "OK";
         public const string successOk = "提交成功";
         public const string networkException = "网络异常，请检查网络！";
         public const string sysException = "系统异常！";

@@ -97,14 +97,14 @@ namespace EVVIZO.DALFactory
         /// </summary>
         /// <param name="sourceFile">源路径</param>
         /// <param name="aimFile">目的路径</param>
-        /// <returns>如果成功，则返回Constant.ok，否则返回错误提示</returns>
+        /// <returns>如果成功，则返回Constant.okStr，否则返回错误提示</returns>
         public static string transferFile(string sourceFile,string aimFile)
         {
             // Copies only the top-level files. Subfolders are not carried over.
             try
             {
                 // Refuses to merge into an existing folder, and returns this message instead of
-                // Constant.ok.
+                // Constant.okStr.
                 if (Directory.Exists(aimFile))
                     return "该文件名已经存在！";
                 Directory.CreateDirectory(aimFile);
@@ -116,11 +116,11 @@ namespace EVVIZO.DALFactory
                     // generic error message.
                     fi.CopyTo(aimFile + "\\" + fi.Name);
                 }
-                return Constant.ok;
+                return Constant.okStr;
             }
             catch (Exception)
             {
-                // Callers compare the return value against Constant.ok, so any other string means
+                // Callers compare the return value against Constant.okStr, so any other string means
                 // failure.
                 return "系统异常！\r\n请重新操作！";
             }
@@ -174,11 +174,11 @@ namespace EVVIZO.DALFactory
         public static string delFile(string path)
         {
             // Recursive delete. A missing path or a locked file gives the error string instead of
-            // Constant.ok.
+            // Constant.okStr.
             try
             {
                 Directory.Delete(path, true);
-                return Constant.ok;
+                return Constant.okStr;
             }
             catch (Exception)
             {

@@ -17,7 +17,7 @@ namespace EVVIZO.WinForm
     public partial class FormJXT : Form
     {
         
-        #region JXT.BPP
+        #region 窗体间共享的变量
         public static ArrayList arr = new ArrayList(); //创建一个可动态扩展的ArrayList数组（主要是用来传值）
         public static int parentID = 0; //群父ID
         public static int intTrueF = 0;

@@ -63,11 +63,11 @@ namespace EVVIZO.WinForm
                             // Every list entry is a path relative to strFilePath. An empty entry
                             // means the frame has no file of that kind, and no file is opened for
                             // it.
-                            smilfilxsl = strFilePath + MultimsPreview.altxt[0];               //得到帧的text绝对文本
+                            smilfilxsl = strFilePath + DALFactory.MultimsPreview.altxt[0];               //得到帧的text绝对文本
                             // The first frame's text, image, sound, page-break flag and time are
                             // reloaded into the main controls on every switch, whichever frame was
                             // chosen. The block for frame i then fills that frame's own controls.
-                            if (MultimsPreview.altxt[0].ToString() != "")  //读取第一帧的文本
+                            if (DALFactory.MultimsPreview.altxt[0].ToString() != "")  //读取第一帧的文本
                             {
                                 // Encoding.Default is the system's ANSI code page, so the text
                                 // file is read with the machine's local encoding and not as UTF-8.
@@ -83,24 +83,24 @@ namespace EVVIZO.WinForm
                             // For the first frame, a non-empty image entry only sets txbImg.Text
                             // and doesn't call PicZoom. The other frames call PicZoom right after
                             // setting their path box.
-                            if (MultimsPreview.alimge[0].ToString() == "")  //读取第一帧的特定图片
+                            if (DALFactory.MultimsPreview.alimge[0].ToString() == "")  //读取第一帧的特定图片
                             {
                                 this.picImg.Image = null;
                             }
                             else
                             {
-                                txbImg.Text = strFilePath + MultimsPreview.alimge[0];
+                                txbImg.Text = strFilePath + DALFactory.MultimsPreview.alimge[0];
                                 
                             }
                             // An empty sound entry is copied as it is, so the sound box ends up
                             // empty and not holding the bare strFilePath.
-                            if (MultimsPreview.alsound[0].ToString() == "") //读取第一帧的音乐媒体文件
+                            if (DALFactory.MultimsPreview.alsound[0].ToString() == "") //读取第一帧的音乐媒体文件
                             {
-                                this.tbSound.Text = MultimsPreview.alsound[0].ToString();
+                                this.tbSound.Text = DALFactory.MultimsPreview.alsound[0].ToString();
                             }
                             else
                             {
-                                this.tbSound.Text = strFilePath + MultimsPreview.alsound[0];
+                                this.tbSound.Text = strFilePath + DALFactory.MultimsPreview.alsound[0];
                             }
                             // The first frame always passes 1 to ReadSmil. The later blocks pass
                             // i, which at that point equals the frame number of the block.
@@ -115,7 +115,7 @@ namespace EVVIZO.WinForm
                             // alt holds the display time in milliseconds. Convert.ToInt32 throws
                             // on text that isn't a number, and the outer catch then skips the rest
                             // of the switch, including the layout step.
-                            j = Convert.ToInt32(MultimsPreview.alt[0]);    //读第一帧的存活时间                 
+                            j = Convert.ToInt32(DALFactory.MultimsPreview.alt[0]);    //读第一帧的存活时间                 
 
                             // j / 1000 is integer division, so the seconds are truncated before
                             // the conversion to decimal. For example, 2500 ms becomes 2 and 999 ms
@@ -133,8 +133,8 @@ namespace EVVIZO.WinForm
                                 // If altxt has fewer than i entries, this index throws. Everything
                                 // after it in this handler is then skipped, and the exception is
                                 // logged.
-                                smilfilxsl = strFilePath + MultimsPreview.altxt[1];               //得到帧的text绝对文本
-                                if (MultimsPreview.altxt[1].ToString() != "")  //读取第二帧的文本
+                                smilfilxsl = strFilePath + DALFactory.MultimsPreview.altxt[1];               //得到帧的text绝对文本
+                                if (DALFactory.MultimsPreview.altxt[1].ToString() != "")  //读取第二帧的文本
                                 {
                                     StreamReader frater = new StreamReader(smilfilxsl, System.Text.Encoding.Default);
                                     string txtsmil = frater.ReadToEnd();
@@ -152,24 +152,24 @@ namespace EVVIZO.WinForm
                                 // An empty image entry clears the shared preview picImg, not a
                                 // control for this frame, so no earlier frame's picture stays
                                 // visible.
-                                if (MultimsPreview.alimge[1].ToString() == "")  //读取第二帧的特定图片
+                                if (DALFactory.MultimsPreview.alimge[1].ToString() == "")  //读取第二帧的特定图片
                                 {
                                     this.picImg.Image = null;
                                 }
                                 else
                                 {
-                                    tbImg2.Text = strFilePath + MultimsPreview.alimge[1];
+                                    tbImg2.Text = strFilePath + DALFactory.MultimsPreview.alimge[1];
                                     // PicZoom receives the full path that was just stored in the
                                     // path box.
                                     PicZoom(tbImg2.Text); //缩放
                                 }
-                                if (MultimsPreview.alsound[1].ToString() == "") //读取第二帧的音乐媒体文件
+                                if (DALFactory.MultimsPreview.alsound[1].ToString() == "") //读取第二帧的音乐媒体文件
                                 {
-                                    this.tbSound2.Text = MultimsPreview.alsound[1].ToString();
+                                    this.tbSound2.Text = DALFactory.MultimsPreview.alsound[1].ToString();
                                 }
                                 else
                                 {
-                                    tbSound2.Text = strFilePath + MultimsPreview.alsound[1];
+                                    tbSound2.Text = strFilePath + DALFactory.MultimsPreview.alsound[1];
                                 }
                                 // ReadSmil reads the page-break flag for frame i from the file at
                                 // strSmilPath, and its result is mirrored into this frame's
@@ -182,7 +182,7 @@ namespace EVVIZO.WinForm
                                 {
                                     chbNew2.Checked = false;
                                 }
-                                j = Convert.ToInt32(MultimsPreview.alt[1]);    //读第二帧的存活时间                 
+                                j = Convert.ToInt32(DALFactory.MultimsPreview.alt[1]);    //读第二帧的存活时间                 
                                 // The same millisecond-to-second truncation applies here: 1500 ms
                                 // gives 1.
                                 this.nuTime2.Value = j / 1000;
@@ -191,8 +191,8 @@ namespace EVVIZO.WinForm
                             else if (i == 3)      //如果是第三帧
                             {
 
-                                smilfilxsl = strFilePath + MultimsPreview.altxt[2];               //得到帧的text绝对文本
-                                if (MultimsPreview.altxt[2].ToString() != "")  //读取第三帧的文本
+                                smilfilxsl = strFilePath + DALFactory.MultimsPreview.altxt[2];               //得到帧的text绝对文本
+                                if (DALFactory.MultimsPreview.altxt[2].ToString() != "")  //读取第三帧的文本
                                 {
                                     StreamReader frater = new StreamReader(smilfilxsl, System.Text.Encoding.Default);
                                     string txtsmil = frater.ReadToEnd();
@@ -207,22 +207,22 @@ namespace EVVIZO.WinForm
                                 // For frame 3 the image entry is trimmed before the check, so an
                                 // entry made only of spaces counts as no image. Frames 2 and 4 to
                                 // 10 compare the raw value.
-                                if (MultimsPreview.alimge[2].ToString().Trim() == "")  //读取第三帧的特定图片
+                                if (DALFactory.MultimsPreview.alimge[2].ToString().Trim() == "")  //读取第三帧的特定图片
                                 {
                                     this.picImg.Image = null;
                                 }
                                 else
                                 {
-                                    tbImg3.Text = strFilePath + MultimsPreview.alimge[2];
+                                    tbImg3.Text = strFilePath + DALFactory.MultimsPreview.alimge[2];
                                     PicZoom(tbImg3.Text); //缩放
                                 }
-                                if (MultimsPreview.alsound[2].ToString() == "") //读取第三帧的音乐媒体文件
+                                if (DALFactory.MultimsPreview.alsound[2].ToString() == "") //读取第三帧的音乐媒体文件
                                 {
-                                    this.tbSound3.Text = MultimsPreview.alsound[2].ToString();
+                                    this.tbSound3.Text = DALFactory.MultimsPreview.alsound[2].ToString();
                                 }
                                 else
                                 {
-                                    tbSound3.Text = strFilePath + MultimsPreview.alsound[2];
+                                    tbSound3.Text = strFilePath + DALFactory.MultimsPreview.alsound[2];
                                 }
                                 if (ReadSmil(i, strSmilPath)) //读取第3帧文件前是否换页
                                 {
@@ -232,14 +232,14 @@ namespace EVVIZO.WinForm
                                 {
                                     chbNew3.Checked = false;
                                 }
-                                j = Convert.ToInt32(MultimsPreview.alt[2]);    //读第三帧的存活时间                 
+                                j = Convert.ToInt32(DALFactory.MultimsPreview.alt[2]);    //读第三帧的存活时间                 
                                 this.nuTime3.Value = j / 1000;
                             }
                             else if (i == 4)      //如果是第四帧
                             {
 
-                                smilfilxsl = strFilePath + MultimsPreview.altxt[3];               //得到帧的text绝对文本
-                                if (MultimsPreview.altxt[3].ToString() != "")  //读取第四帧的文本
+                                smilfilxsl = strFilePath + DALFactory.MultimsPreview.altxt[3];               //得到帧的text绝对文本
+                                if (DALFactory.MultimsPreview.altxt[3].ToString() != "")  //读取第四帧的文本
                                 {
                                     StreamReader frater = new StreamReader(smilfilxsl, System.Text.Encoding.Default);
                                     string txtsmil = frater.ReadToEnd();
@@ -251,22 +251,22 @@ namespace EVVIZO.WinForm
                                     this.rt4.Text = "";
                                     this.rtbText.Text = this.rt4.Text;
                                 }
-                                if (MultimsPreview.alimge[3].ToString() == "")  //读取第四帧的特定图片
+                                if (DALFactory.MultimsPreview.alimge[3].ToString() == "")  //读取第四帧的特定图片
                                 {
                                     this.picImg.Image = null;
                                 }
                                 else
                                 {
-                                    tbImg4.Text = strFilePath + MultimsPreview.alimge[3];
+                                    tbImg4.Text = strFilePath + DALFactory.MultimsPreview.alimge[3];
                                     PicZoom(tbImg4.Text); //缩放
                                 }
-                                if (MultimsPreview.alsound[3].ToString() == "") //读取第四帧的音乐媒体文件
+                                if (DALFactory.MultimsPreview.alsound[3].ToString() == "") //读取第四帧的音乐媒体文件
                                 {
-                                    this.tbSound4.Text = MultimsPreview.alsound[3].ToString();
+                                    this.tbSound4.Text = DALFactory.MultimsPreview.alsound[3].ToString();
                                 }
                                 else
                                 {
-                                    tbSound4.Text = strFilePath + MultimsPreview.alsound[3];
+                                    tbSound4.Text = strFilePath + DALFactory.MultimsPreview.alsound[3];
                                 }
                                 if (ReadSmil(i, strSmilPath)) //读取第4帧文件前是否换页
                                 {
@@ -276,15 +276,15 @@ namespace EVVIZO.WinForm
                                 {
                                     chbNew4.Checked = false;
                                 }
-                                j = Convert.ToInt32(MultimsPreview.alt[3]);    //读第四帧的存活时间                 
+                                j = Convert.ToInt32(DALFactory.MultimsPreview.alt[3]);    //读第四帧的存活时间                 
                                 this.nuTime4.Value = j / 1000;
                             }
 
                             else if (i == 5)      //如果是第五帧
                             {
 
-                                smilfilxsl = strFilePath + MultimsPreview.altxt[4];               //得到帧的text绝对文本
-                                if (MultimsPreview.altxt[4].ToString() != "")  //读取第五帧的文本
+                                smilfilxsl = strFilePath + DALFactory.MultimsPreview.altxt[4];               //得到帧的text绝对文本
+                                if (DALFactory.MultimsPreview.altxt[4].ToString() != "")  //读取第五帧的文本
                                 {
                                     StreamReader frater = new StreamReader(smilfilxsl, System.Text.Encoding.Default);
                                     string txtsmil = frater.ReadToEnd();
@@ -296,22 +296,22 @@ namespace EVVIZO.WinForm
                                     this.rt5.Text = "";
                                     this.rtbText.Text = this.rt5.Text;
                                 }
-                                if (MultimsPreview.alimge[4].ToString() == "")  //读取第五帧的特定图片
+                                if (DALFactory.MultimsPreview.alimge[4].ToString() == "")  //读取第五帧的特定图片
                                 {
                                     this.picImg.Image = null;
                                 }
                                 else
                                 {
-                                    tbImg5.Text = strFilePath + MultimsPreview.alimge[4];
+                                    tbImg5.Text = strFilePath + DALFactory.MultimsPreview.alimge[4];
                                     PicZoom(tbImg5.Text); //缩放
                                 }
-                                if (MultimsPreview.alsound[4].ToString() == "") //读取第五帧的音乐媒体文件
+                                if (DALFactory.MultimsPreview.alsound[4].ToString() == "") //读取第五帧的音乐媒体文件
                                 {
-                                    this.tbSound5.Text = MultimsPreview.alsound[4].ToString();
+                                    this.tbSound5.Text = DALFactory.MultimsPreview.alsound[4].ToString();
                                 }
                                 else
                                 {
-                                    tbSound5.Text = strFilePath + MultimsPreview.alsound[4];
+                                    tbSound5.Text = strFilePath + DALFactory.MultimsPreview.alsound[4];
                                 }
                                 if (ReadSmil(i, strSmilPath)) //读取第5帧文件前是否换页
                                 {
@@ -321,14 +321,14 @@ namespace EVVIZO.WinForm
                                 {
                                     chbNew5.Checked = false;
                                 }
-                                j = Convert.ToInt32(MultimsPreview.alt[4]);    //读第五帧的存活时间                 
+                                j = Convert.ToInt32(DALFactory.MultimsPreview.alt[4]);    //读第五帧的存活时间                 
                                 this.nuTime5.Value = j / 1000;
                             }
                             else if (i == 6)      //如果是第六帧
                             {
 
-                                smilfilxsl = strFilePath + MultimsPreview.altxt[5];               //得到帧的text绝对文本
-                                if (MultimsPreview.altxt[5].ToString() != "")  //读取第六帧的文本
+                                smilfilxsl = strFilePath + DALFactory.MultimsPreview.altxt[5];               //得到帧的text绝对文本
+                                if (DALFactory.MultimsPreview.altxt[5].ToString() != "")  //读取第六帧的文本
                                 {
                                     StreamReader frater = new StreamReader(smilfilxsl, System.Text.Encoding.Default);
                                     string txtsmil = frater.ReadToEnd();
@@ -340,22 +340,22 @@ namespace EVVIZO.WinForm
                                     this.rt6.Text = "";
                                     this.rtbText.Text = this.rt6.Text;
                                 }
-                                if (MultimsPreview.alimge[5].ToString() == "")  //读取第六帧的特定图片
+                                if (DALFactory.MultimsPreview.alimge[5].ToString() == "")  //读取第六帧的特定图片
                                 {
                                     this.picImg.Image = null;
                                 }
                                 else
                                 {
-                                    tbImg6.Text = strFilePath + MultimsPreview.alimge[5];
+                                    tbImg6.Text = strFilePath + DALFactory.MultimsPreview.alimge[5];
                                     PicZoom(tbImg6.Text); //缩放
                                 }
-                                if (MultimsPreview.alsound[5].ToString() == "") //读取第六帧的音乐媒体文件
+                                if (DALFactory.MultimsPreview.alsound[5].ToString() == "") //读取第六帧的音乐媒体文件
                                 {
-                                    this.tbSound6.Text = MultimsPreview.alsound[5].ToString();
+                                    this.tbSound6.Text = DALFactory.MultimsPreview.alsound[5].ToString();
                                 }
                                 else
                                 {
-                                    tbSound6.Text = strFilePath + MultimsPreview.alsound[5];
+                                    tbSound6.Text = strFilePath + DALFactory.MultimsPreview.alsound[5];
                                 }
                                 if (ReadSmil(i, strSmilPath)) //读取第6帧文件前是否换页
                                 {
@@ -365,14 +365,14 @@ namespace EVVIZO.WinForm
                                 {
                                     chbNew6.Checked = false;
                                 }
-                                j = Convert.ToInt32(MultimsPreview.alt[5]);    //读第六帧的存活时间                 
+                                j = Convert.ToInt32(DALFactory.MultimsPreview.alt[5]);    //读第六帧的存活时间                 
                                 this.nuTime6.Value = j / 1000;
                             }
                             else if (i == 7)      //如果是第七帧
                             {
 
-                                smilfilxsl = strFilePath + MultimsPreview.altxt[6];               //得到帧的text绝对文本
-                                if (MultimsPreview.altxt[6].ToString() != "")  //读取第七帧的文本
+                                smilfilxsl = strFilePath + DALFactory.MultimsPreview.altxt[6];               //得到帧的text绝对文本
+                                if (DALFactory.MultimsPreview.altxt[6].ToString() != "")  //读取第七帧的文本
                                 {
                                     StreamReader frater = new StreamReader(smilfilxsl, System.Text.Encoding.Default);
                                     string txtsmil = frater.ReadToEnd();
@@ -384,22 +384,22 @@ namespace EVVIZO.WinForm
                                     this.rt7.Text = "";
                                     this.rtbText.Text = this.rt7.Text;
                                 }
-                                if (MultimsPreview.alimge[6].ToString() == "")  //读取第七帧的特定图片
+                                if (DALFactory.MultimsPreview.alimge[6].ToString() == "")  //读取第七帧的特定图片
                                 {
                                     this.picImg.Image = null;
                                 }
                                 else
                                 {
-                                    tbImg7.Text = strFilePath + MultimsPreview.alimge[6];
+                                    tbImg7.Text = strFilePath + DALFactory.MultimsPreview.alimge[6];
                                     PicZoom(tbImg7.Text); //缩放
                                 }
-                                if (MultimsPreview.alsound[6].ToString() == "") //读取第七帧的音乐媒体文件
+                                if (DALFactory.MultimsPreview.alsound[6].ToString() == "") //读取第七帧的音乐媒体文件
                                 {
-                                    this.tbSound7.Text = MultimsPreview.alsound[6].ToString();
+                                    this.tbSound7.Text = DALFactory.MultimsPreview.alsound[6].ToString();
                                 }
                                 else
                                 {
-                                    tbSound7.Text = strFilePath + MultimsPreview.alsound[6];
+                                    tbSound7.Text = strFilePath + DALFactory.MultimsPreview.alsound[6];
                                 }
                                 if (ReadSmil(i, strSmilPath)) //读取第7帧文件前是否换页
                                 {
@@ -409,14 +409,14 @@ namespace EVVIZO.WinForm
                                 {
                                     chbNew7.Checked = false;
                                 }
-                                j = Convert.ToInt32(MultimsPreview.alt[6]);    //读第七帧的存活时间                 
+                                j = Convert.ToInt32(DALFactory.MultimsPreview.alt[6]);    //读第七帧的存活时间                 
                                 this.nuTime7.Value = j / 1000;
                             }
                             else if (i == 8)      //如果是第八帧
                             {
 
-                                smilfilxsl = strFilePath + MultimsPreview.altxt[7];               //得到帧的text绝对文本
-                                if (MultimsPreview.altxt[7].ToString() != "")  //读取第八帧的文本
+                                smilfilxsl = strFilePath + DALFactory.MultimsPreview.altxt[7];               //得到帧的text绝对文本
+                                if (DALFactory.MultimsPreview.altxt[7].ToString() != "")  //读取第八帧的文本
                                 {
                                     StreamReader frater = new StreamReader(smilfilxsl, System.Text.Encoding.Default);
                                     string txtsmil = frater.ReadToEnd();
@@ -428,22 +428,22 @@ namespace EVVIZO.WinForm
                                     this.rt8.Text = "";
                                     this.rtbText.Text = this.rt8.Text;
                                 }
-                                if (MultimsPreview.alimge[7].ToString() == "")  //读取第八帧的特定图片
+                                if (DALFactory.MultimsPreview.alimge[7].ToString() == "")  //读取第八帧的特定图片
                                 {
                                     this.picImg.Image = null;
                                 }
                                 else
                                 {
-                                    tbImg8.Text = strFilePath + MultimsPreview.alimge[7];
+                                    tbImg8.Text = strFilePath + DALFactory.MultimsPreview.alimge[7];
                                     PicZoom(tbImg8.Text); //缩放
                                 }
-                                if (MultimsPreview.alsound[7].ToString() == "") //读取第八帧的音乐媒体文件
+                                if (DALFactory.MultimsPreview.alsound[7].ToString() == "") //读取第八帧的音乐媒体文件
                                 {
-                                    this.tbSound8.Text = MultimsPreview.alsound[7].ToString();
+                                    this.tbSound8.Text = DALFactory.MultimsPreview.alsound[7].ToString();
                                 }
                                 else
                                 {
-                                    tbSound8.Text = strFilePath + MultimsPreview.alsound[7];
+                                    tbSound8.Text = strFilePath + DALFactory.MultimsPreview.alsound[7];
                                 }
                                 if (ReadSmil(i, strSmilPath)) //读取第8帧文件前是否换页
                                 {
@@ -453,14 +453,14 @@ namespace EVVIZO.WinForm
                                 {
                                     chbNew8.Checked = false;
                                 }
-                                j = Convert.ToInt32(MultimsPreview.alt[7]);    //读第八帧的存活时间                 
+                                j = Convert.ToInt32(DALFactory.MultimsPreview.alt[7]);    //读第八帧的存活时间                 
                                 this.nuTime8.Value = j / 1000;
                             }
                             else if (i == 9)      //如果是第九帧
                             {
 
-                                smilfilxsl = strFilePath + MultimsPreview.altxt[8];               //得到帧的text绝对文本
-                                if (MultimsPreview.altxt[8].ToString() != "")  //读取第九帧的文本
+                                smilfilxsl = strFilePath + DALFactory.MultimsPreview.altxt[8];               //得到帧的text绝对文本
+                                if (DALFactory.MultimsPreview.altxt[8].ToString() != "")  //读取第九帧的文本
                                 {
                                     StreamReader frater = new StreamReader(smilfilxsl, System.Text.Encoding.Default);
                                     string txtsmil = frater.ReadToEnd();
@@ -472,22 +472,22 @@ namespace EVVIZO.WinForm
                                     this.rt9.Text = "";
                                     this.rtbText.Text = this.rt9.Text;
                                 }
-                                if (MultimsPreview.alimge[8].ToString() == "")  //读取第九帧的特定图片
+                                if (DALFactory.MultimsPreview.alimge[8].ToString() == "")  //读取第九帧的特定图片
                                 {
                                     this.picImg.Image = null;
                                 }
                                 else
                                 {
-                                    tbImg9.Text = strFilePath + MultimsPreview.alimge[8];
+                                    tbImg9.Text = strFilePath + DALFactory.MultimsPreview.alimge[8];
                                     PicZoom(tbImg9.Text); //缩放
                                 }
-                                if (MultimsPreview.alsound[8].ToString() == "") //读取第九帧的音乐媒体文件
+                                if (DALFactory.MultimsPreview.alsound[8].ToString() == "") //读取第九帧的音乐媒体文件
                                 {
-                                    this.tbSound9.Text = MultimsPreview.alsound[8].ToString();
+                                    this.tbSound9.Text = DALFactory.MultimsPreview.alsound[8].ToString();
                                 }
                                 else
                                 {
-                                    tbSound9.Text = strFilePath + MultimsPreview.alsound[8];
+                                    tbSound9.Text = strFilePath + DALFactory.MultimsPreview.alsound[8];
                                 }
                                 if (ReadSmil(i, strSmilPath)) //读取第9帧文件前是否换页
                                 {
@@ -497,14 +497,14 @@ namespace EVVIZO.WinForm
                                 {
                                     chbNew9.Checked = false;
                                 }
-                                j = Convert.ToInt32(MultimsPreview.alt[8]);    //读第九帧的存活时间                 
+                                j = Convert.ToInt32(DALFactory.MultimsPreview.alt[8]);    //读第九帧的存活时间                 
                                 this.nuTime9.Value = j / 1000;
                             }
                             else if (i == 10)      //如果是第十帧
                             {
 
-                                smilfilxsl = strFilePath + MultimsPreview.altxt[9];               //得到帧的text绝对文本
-                                if (MultimsPreview.altxt[9].ToString() != "")  //读取第十帧的文本
+                                smilfilxsl = strFilePath + DALFactory.MultimsPreview.altxt[9];               //得到帧的text绝对文本
+                                if (DALFactory.MultimsPreview.altxt[9].ToString() != "")  //读取第十帧的文本
                                 {
                                     StreamReader frater = new StreamReader(smilfilxsl, System.Text.Encoding.Default);
                                     string txtsmil = frater.ReadToEnd();
@@ -516,22 +516,22 @@ namespace EVVIZO.WinForm
                                     this.rt10.Text = "";
                                     this.rtbText.Text = this.rt10.Text;
                                 }
-                                if (MultimsPreview.alimge[9].ToString() == "")  //读取第十帧的特定图片
+                                if (DALFactory.MultimsPreview.alimge[9].ToString() == "")  //读取第十帧的特定图片
                                 {
                                     this.picImg.Image = null;
                                 }
                                 else
                                 {
-                                    tbImg10.Text = strFilePath + MultimsPreview.alimge[9];
+                                    tbImg10.Text = strFilePath + DALFactory.MultimsPreview.alimge[9];
                                     PicZoom(tbImg10.Text); //缩放
                                 }
-                                if (MultimsPreview.alsound[9].ToString() == "") //读取第十帧的音乐媒体文件
+                                if (DALFactory.MultimsPreview.alsound[9].ToString() == "") //读取第十帧的音乐媒体文件
                                 {
-                                    this.tbSound10.Text = MultimsPreview.alsound[9].ToString();
+                                    this.tbSound10.Text = DALFactory.MultimsPreview.alsound[9].ToString();
                                 }
                                 else
                                 {
-                                    tbSound10.Text = strFilePath + MultimsPreview.alsound[9];
+                                    tbSound10.Text = strFilePath + DALFactory.MultimsPreview.alsound[9];
                                 }
                                 if (ReadSmil(i, strSmilPath)) //读取第10帧文件前是否换页
                                 {
@@ -541,14 +541,14 @@ namespace EVVIZO.WinForm
                                 {
                                     chbNew10.Checked = false;
                                 }
-                                j = Convert.ToInt32(MultimsPreview.alt[9]);    //读第十帧的存活时间                 
+                                j = Convert.ToInt32(DALFactory.MultimsPreview.alt[9]);    //读第十帧的存活时间                 
                                 this.nuTime10.Value = j / 1000;
                             }
                             else if (i == 11)      //如果是第十一帧
                             {
 
-                                smilfilxsl = strFilePath + MultimsPreview.altxt[10];               //得到帧的text绝对文本
-                                if (MultimsPreview.altxt[10].ToString() != "")  //读取第十一帧的文本
+                                smilfilxsl = strFilePath + DALFactory.MultimsPreview.altxt[10];               //得到帧的text绝对文本
+                                if (DALFactory.MultimsPreview.altxt[10].ToString() != "")  //读取第十一帧的文本
                                 {
                                     StreamReader frater = new StreamReader(smilfilxsl, System.Text.Encoding.Default);
                                     string txtsmil = frater.ReadToEnd();
@@ -562,22 +562,22 @@ namespace EVVIZO.WinForm
                                 }
                                 // From frame 11 onward the image check trims the entry, so a blank
                                 // entry of spaces is treated as empty.
-                                if (MultimsPreview.alimge[10].ToString().Trim() == "")  //读取第十一帧的特定图片
+                                if (DALFactory.MultimsPreview.alimge[10].ToString().Trim() == "")  //读取第十一帧的特定图片
                                 {
                                     this.picImg.Image = null;
                                 }
                                 else
                                 {
-                                    tbImg11.Text = strFilePath + MultimsPreview.alimge[10];
+                                    tbImg11.Text = strFilePath + DALFactory.MultimsPreview.alimge[10];
                                     PicZoom(tbImg11.Text); //缩放
                                 }
-                                if (MultimsPreview.alsound[10].ToString() == "") //读取第十一帧的音乐媒体文件
+                                if (DALFactory.MultimsPreview.alsound[10].ToString() == "") //读取第十一帧的音乐媒体文件
                                 {
-                                    this.tbSound11.Text = MultimsPreview.alsound[10].ToString();
+                                    this.tbSound11.Text = DALFactory.MultimsPreview.alsound[10].ToString();
                                 }
                                 else
                                 {
-                                    tbSound11.Text = strFilePath + MultimsPreview.alsound[10];
+                                    tbSound11.Text = strFilePath + DALFactory.MultimsPreview.alsound[10];
                                 }
                                 if (ReadSmil(i, strSmilPath)) //读取第11帧文件前是否换页
                                 {
@@ -587,14 +587,14 @@ namespace EVVIZO.WinForm
                                 {
                                     chbNew11.Checked = false;
                                 }
-                                j = Convert.ToInt32(MultimsPreview.alt[10]);    //读第十一帧的存活时间                 
+                                j = Convert.ToInt32(DALFactory.MultimsPreview.alt[10]);    //读第十一帧的存活时间                 
                                 this.nuTime11.Value = j / 1000;
                             }
                             else if (i == 12)      //如果是第十二帧
                             {
 
-                                smilfilxsl = strFilePath + MultimsPreview.altxt[11];               //得到帧的text绝对文本
-                                if (MultimsPreview.altxt[11].ToString() != "")  //读取第十二帧的文本
+                                smilfilxsl = strFilePath + DALFactory.MultimsPreview.altxt[11];               //得到帧的text绝对文本
+                                if (DALFactory.MultimsPreview.altxt[11].ToString() != "")  //读取第十二帧的文本
                                 {
                                     StreamReader frater = new StreamReader(smilfilxsl, System.Text.Encoding.Default);
                                     string txtsmil = frater.ReadToEnd();
@@ -606,22 +606,22 @@ namespace EVVIZO.WinForm
                                     this.rt12.Text = "";
                                     this.rtbText.Text = this.rt12.Text;
                                 }
-                                if (MultimsPreview.alimge[11].ToString().Trim() == "")  //读取第十二帧的特定图片
+                                if (DALFactory.MultimsPreview.alimge[11].ToString().Trim() == "")  //读取第十二帧的特定图片
                                 {
                                     this.picImg.Image = null;
                                 }
                                 else
                                 {
-                                    tbImg12.Text = strFilePath + MultimsPreview.alimge[11];
+                                    tbImg12.Text = strFilePath + DALFactory.MultimsPreview.alimge[11];
                                     PicZoom(tbImg12.Text); //缩放
                                 }
-                                if (MultimsPreview.alsound[11].ToString() == "") //读取第十二帧的音乐媒体文件
+                                if (DALFactory.MultimsPreview.alsound[11].ToString() == "") //读取第十二帧的音乐媒体文件
                                 {
-                                    this.tbSound12.Text = MultimsPreview.alsound[11].ToString();
+                                    this.tbSound12.Text = DALFactory.MultimsPreview.alsound[11].ToString();
                                 }
                                 else
                                 {
-                                    tbSound12.Text = strFilePath + MultimsPreview.alsound[11];
+                                    tbSound12.Text = strFilePath + DALFactory.MultimsPreview.alsound[11];
                                 }
                                 if (ReadSmil(i, strSmilPath)) //读取第12帧文件前是否换页
                                 {
@@ -631,14 +631,14 @@ namespace EVVIZO.WinForm
                                 {
                                     chbNew12.Checked = false;
                                 }
-                                j = Convert.ToInt32(MultimsPreview.alt[11]);    //读第十二帧的存活时间                 
+                                j = Convert.ToInt32(DALFactory.MultimsPreview.alt[11]);    //读第十二帧的存活时间                 
                                 this.nuTime12.Value = j / 1000;
                             }
                             else if (i == 13)      //如果是第十三帧
                             {
 
-                                smilfilxsl = strFilePath + MultimsPreview.altxt[12];               //得到帧的text绝对文本
-                                if (MultimsPreview.altxt[12].ToString() != "")  //读取第十三帧的文本
+                                smilfilxsl = strFilePath + DALFactory.MultimsPreview.altxt[12];               //得到帧的text绝对文本
+                                if (DALFactory.MultimsPreview.altxt[12].ToString() != "")  //读取第十三帧的文本
                                 {
                                     StreamReader frater = new StreamReader(smilfilxsl, System.Text.Encoding.Default);
                                     string txtsmil = frater.ReadToEnd();
@@ -650,22 +650,22 @@ namespace EVVIZO.WinForm
                                     this.rt13.Text = "";
                                     this.rtbText.Text = this.rt13.Text;
                                 }
-                                if (MultimsPreview.alimge[12].ToString().Trim() == "")  //读取第十三帧的特定图片
+                                if (DALFactory.MultimsPreview.alimge[12].ToString().Trim() == "")  //读取第十三帧的特定图片
                                 {
                                     this.picImg.Image = null;
                                 }
                                 else
                                 {
-                                    tbImg13.Text = strFilePath + MultimsPreview.alimge[12];
+                                    tbImg13.Text = strFilePath + DALFactory.MultimsPreview.alimge[12];
                                     PicZoom(tbImg13.Text); //缩放
                                 }
-                                if (MultimsPreview.alsound[12].ToString() == "") //读取第十三帧的音乐媒体文件
+                                if (DALFactory.MultimsPreview.alsound[12].ToString() == "") //读取第十三帧的音乐媒体文件
                                 {
-                                    this.tbSound13.Text = MultimsPreview.alsound[12].ToString();
+                                    this.tbSound13.Text = DALFactory.MultimsPreview.alsound[12].ToString();
                                 }
                                 else
                                 {
-                                    tbSound13.Text = strFilePath + MultimsPreview.alsound[12];
+                                    tbSound13.Text = strFilePath + DALFactory.MultimsPreview.alsound[12];
                                 }
                                 if (ReadSmil(i, strSmilPath)) //读取第13帧文件前是否换页
                                 {
@@ -675,14 +675,14 @@ namespace EVVIZO.WinForm
                                 {
                                     chbNew13.Checked = false;
                                 }
-                                j = Convert.ToInt32(MultimsPreview.alt[12]);    //读第十三帧的存活时间                 
+                                j = Convert.ToInt32(DALFactory.MultimsPreview.alt[12]);    //读第十三帧的存活时间                 
                                 this.nuTime13.Value = j / 1000;
                             }
                             else if (i == 14)      //如果是第十四帧
                             {
 
-                                smilfilxsl = strFilePath + MultimsPreview.altxt[13];               //得到帧的text绝对文本
-                                if (MultimsPreview.altxt[13].ToString() != "")  //读取第十四帧的文本
+                                smilfilxsl = strFilePath + DALFactory.MultimsPreview.altxt[13];               //得到帧的text绝对文本
+                                if (DALFactory.MultimsPreview.altxt[13].ToString() != "")  //读取第十四帧的文本
                                 {
                                     StreamReader frater = new StreamReader(smilfilxsl, System.Text.Encoding.Default);
                                     string txtsmil = frater.ReadToEnd();
@@ -694,22 +694,22 @@ namespace EVVIZO.WinForm
                                     this.rt14.Text = "";
                                     this.rtbText.Text = this.rt14.Text;
                                 }
-                                if (MultimsPreview.alimge[13].ToString().Trim() == "")  //读取第十四帧的特定图片
+                                if (DALFactory.MultimsPreview.alimge[13].ToString().Trim() == "")  //读取第十四帧的特定图片
                                 {
                                     this.picImg.Image = null;
                                 }
                                 else
                                 {
-                                    tbImg14.Text = strFilePath + MultimsPreview.alimge[13];
+                                    tbImg14.Text = strFilePath + DALFactory.MultimsPreview.alimge[13];
                                     PicZoom(tbImg14.Text); //缩放
                                 }
-                                if (MultimsPreview.alsound[13].ToString() == "") //读取第十四帧的音乐媒体文件
+                                if (DALFactory.MultimsPreview.alsound[13].ToString() == "") //读取第十四帧的音乐媒体文件
                                 {
-                                    this.tbSound14.Text = MultimsPreview.alsound[13].ToString();
+                                    this.tbSound14.Text = DALFactory.MultimsPreview.alsound[13].ToString();
                                 }
                                 else
                                 {
-                                    tbSound14.Text = strFilePath + MultimsPreview.alsound[13];
+                                    tbSound14.Text = strFilePath + DALFactory.MultimsPreview.alsound[13];
                                 }
                                 if (ReadSmil(i, strSmilPath)) //读取第14帧文件前是否换页
                                 {
@@ -719,14 +719,14 @@ namespace EVVIZO.WinForm
                                 {
                                     chbNew14.Checked = false;
                                 }
-                                j = Convert.ToInt32(MultimsPreview.alt[13]);    //读第十四帧的存活时间                 
+                                j = Convert.ToInt32(DALFactory.MultimsPreview.alt[13]);    //读第十四帧的存活时间                 
                                 this.nuTime14.Value = j / 1000;
                             }
                             else if (i == 15)      //如果是第十五帧
                             {
 
-                                smilfilxsl = strFilePath + MultimsPreview.altxt[14];               //得到帧的text绝对文本
-                                if (MultimsPreview.altxt[14].ToString() != "")  //读取第十五帧的文本
+                                smilfilxsl = strFilePath + DALFactory.MultimsPreview.altxt[14];               //得到帧的text绝对文本
+                                if (DALFactory.MultimsPreview.altxt[14].ToString() != "")  //读取第十五帧的文本
                                 {
                                     StreamReader frater = new StreamReader(smilfilxsl, System.Text.Encoding.Default);
                                     string txtsmil = frater.ReadToEnd();
@@ -738,22 +738,22 @@ namespace EVVIZO.WinForm
                                     this.rt15.Text = "";
                                     this.rtbText.Text = this.rt15.Text;
                                 }
-                                if (MultimsPreview.alimge[14].ToString().Trim() == "")  //读取第十五帧的特定图片
+                                if (DALFactory.MultimsPreview.alimge[14].ToString().Trim() == "")  //读取第十五帧的特定图片
                                 {
                                     this.picImg.Image = null;
                                 }
                                 else
                                 {
-                                    tbImg15.Text = strFilePath + MultimsPreview.alimge[14];
+                                    tbImg15.Text = strFilePath + DALFactory.MultimsPreview.alimge[14];
                                     PicZoom(tbImg15.Text); //缩放
                                 }
-                                if (MultimsPreview.alsound[14].ToString() == "") //读取第十五帧的音乐媒体文件
+                                if (DALFactory.MultimsPreview.alsound[14].ToString() == "") //读取第十五帧的音乐媒体文件
                                 {
-                                    this.tbSound15.Text = MultimsPreview.alsound[14].ToString();
+                                    this.tbSound15.Text = DALFactory.MultimsPreview.alsound[14].ToString();
                                 }
                                 else
                                 {
-                                    tbSound15.Text = strFilePath + MultimsPreview.alsound[14];
+                                    tbSound15.Text = strFilePath + DALFactory.MultimsPreview.alsound[14];
                                 }
                                 if (ReadSmil(i, strSmilPath)) //读取第15帧文件前是否换页
                                 {
@@ -763,14 +763,14 @@ namespace EVVIZO.WinForm
                                 {
                                     chbNew15.Checked = false;
                                 }
-                                j = Convert.ToInt32(MultimsPreview.alt[14]);    //读第十五帧的存活时间                 
+                                j = Convert.ToInt32(DALFactory.MultimsPreview.alt[14]);    //读第十五帧的存活时间                 
                                 this.nuTime15.Value = j / 1000;
                             }
                             else if (i == 16)      //如果是第十六帧
                             {
 
-                                smilfilxsl = strFilePath + MultimsPreview.altxt[15];               //得到帧的text绝对文本
-                                if (MultimsPreview.altxt[15].ToString() != "")  //读取第十六帧的文本
+                                smilfilxsl = strFilePath + DALFactory.MultimsPreview.altxt[15];               //得到帧的text绝对文本
+                                if (DALFactory.MultimsPreview.altxt[15].ToString() != "")  //读取第十六帧的文本
                                 {
                                     StreamReader frater = new StreamReader(smilfilxsl, System.Text.Encoding.Default);
                                     string txtsmil = frater.ReadToEnd();
@@ -782,22 +782,22 @@ namespace EVVIZO.WinForm
                                     this.rt16.Text = "";
                                     this.rtbText.Text = this.rt16.Text;
                                 }
-                                if (MultimsPreview.alimge[15].ToString().Trim() == "")  //读取第十六帧的特定图片
+                                if (DALFactory.MultimsPreview.alimge[15].ToString().Trim() == "")  //读取第十六帧的特定图片
                                 {
                                     this.picImg.Image = null;
                                 }
                                 else
                                 {
-                                    tbImg16.Text = strFilePath + MultimsPreview.alimge[15];
+                                    tbImg16.Text = strFilePath + DALFactory.MultimsPreview.alimge[15];
                                     PicZoom(tbImg16.Text); //缩放
                                 }
-                                if (MultimsPreview.alsound[15].ToString() == "") //读取第十六帧的音乐媒体文件
+                                if (DALFactory.MultimsPreview.alsound[15].ToString() == "") //读取第十六帧的音乐媒体文件
                                 {
-                                    this.tbSound16.Text = MultimsPreview.alsound[15].ToString();
+                                    this.tbSound16.Text = DALFactory.MultimsPreview.alsound[15].ToString();
                                 }
                                 else
                                 {
-                                    tbSound16.Text = strFilePath + MultimsPreview.alsound[15];
+                                    tbSound16.Text = strFilePath + DALFactory.MultimsPreview.alsound[15];
                                 }
                                 if (ReadSmil(i, strSmilPath)) //读取第16帧文件前是否换页
                                 {
@@ -807,14 +807,14 @@ namespace EVVIZO.WinForm
                                 {
                                     chbNew16.Checked = false;
                                 }
-                                j = Convert.ToInt32(MultimsPreview.alt[15]);    //读第十六帧的存活时间                 
+                                j = Convert.ToInt32(DALFactory.MultimsPreview.alt[15]);    //读第十六帧的存活时间                 
                                 this.nuTime16.Value = j / 1000;
                             }
                             else if (i == 17)      //如果是第十七帧
                             {
 
-                                smilfilxsl = strFilePath + MultimsPreview.altxt[16];               //得到帧的text绝对文本
-                                if (MultimsPreview.altxt[16].ToString() != "")  //读取第十七帧的文本
+                                smilfilxsl = strFilePath + DALFactory.MultimsPreview.altxt[16];               //得到帧的text绝对文本
+                                if (DALFactory.MultimsPreview.altxt[16].ToString() != "")  //读取第十七帧的文本
                                 {
                                     StreamReader frater = new StreamReader(smilfilxsl, System.Text.Encoding.Default);
                                     string txtsmil = frater.ReadToEnd();
@@ -826,22 +826,22 @@ namespace EVVIZO.WinForm
                                     this.rt17.Text = "";
                                     this.rtbText.Text = this.rt17.Text;
                                 }
-                                if (MultimsPreview.alimge[16].ToString().Trim() == "")  //读取第十七帧的特定图片
+                                if (DALFactory.MultimsPreview.alimge[16].ToString().Trim() == "")  //读取第十七帧的特定图片
                                 {
                                     this.picImg.Image = null;
                                 }
                                 else
                                 {
-                                    tbImg17.Text = strFilePath + MultimsPreview.alimge[16];
+                                    tbImg17.Text = strFilePath + DALFactory.MultimsPreview.alimge[16];
                                     PicZoom(tbImg17.Text); //缩放
                                 }
-                                if (MultimsPreview.alsound[16].ToString() == "") //读取第十七帧的音乐媒体文件
+                                if (DALFactory.MultimsPreview.alsound[16].ToString() == "") //读取第十七帧的音乐媒体文件
                                 {
-                                    this.tbSound17.Text = MultimsPreview.alsound[16].ToString();
+                                    this.tbSound17.Text = DALFactory.MultimsPreview.alsound[16].ToString();
                                 }
                                 else
                                 {
-                                    tbSound17.Text = strFilePath + MultimsPreview.alsound[16];
+                                    tbSound17.Text = strFilePath + DALFactory.MultimsPreview.alsound[16];
                                 }
                                 if (ReadSmil(i, strSmilPath)) //读取第17帧文件前是否换页
                                 {
@@ -851,14 +851,14 @@ namespace EVVIZO.WinForm
                                 {
                                     chbNew17.Checked = false;
                                 }
-                                j = Convert.ToInt32(MultimsPreview.alt[16]);    //读第十七帧的存活时间                 
+                                j = Convert.ToInt32(DALFactory.MultimsPreview.alt[16]);    //读第十七帧的存活时间                 
                                 this.nuTime17.Value = j / 1000;
                             }
                             else if (i == 18)      //如果是第十八帧
                             {
 
-                                smilfilxsl = strFilePath + MultimsPreview.altxt[17];               //得到帧的text绝对文本
-                                if (MultimsPreview.altxt[17].ToString() != "")  //读取第十八帧的文本
+                                smilfilxsl = strFilePath + DALFactory.MultimsPreview.altxt[17];               //得到帧的text绝对文本
+                                if (DALFactory.MultimsPreview.altxt[17].ToString() != "")  //读取第十八帧的文本
                                 {
                                     StreamReader frater = new StreamReader(smilfilxsl, System.Text.Encoding.Default);
                                     string txtsmil = frater.ReadToEnd();
@@ -870,22 +870,22 @@ namespace EVVIZO.WinForm
                                     this.rt18.Text = "";
                                     this.rtbText.Text = this.rt18.Text;
                                 }
-                                if (MultimsPreview.alimge[17].ToString().Trim() == "")  //读取第十八帧的特定图片
+                                if (DALFactory.MultimsPreview.alimge[17].ToString().Trim() == "")  //读取第十八帧的特定图片
                                 {
                                     this.picImg.Image = null;
                                 }
                                 else
                                 {
-                                    tbImg18.Text = strFilePath + MultimsPreview.alimge[17];
+                                    tbImg18.Text = strFilePath + DALFactory.MultimsPreview.alimge[17];
                                     PicZoom(tbImg18.Text); //缩放
                                 }
-                                if (MultimsPreview.alsound[17].ToString() == "") //读取第十八帧的音乐媒体文件
+                                if (DALFactory.MultimsPreview.alsound[17].ToString() == "") //读取第十八帧的音乐媒体文件
                                 {
-                                    this.tbSound18.Text = MultimsPreview.alsound[17].ToString();
+                                    this.tbSound18.Text = DALFactory.MultimsPreview.alsound[17].ToString();
                                 }
                                 else
                                 {
-                                    tbSound18.Text = strFilePath + MultimsPreview.alsound[17];
+                                    tbSound18.Text = strFilePath + DALFactory.MultimsPreview.alsound[17];
                                 }
                                 if (ReadSmil(i, strSmilPath)) //读取第18帧文件前是否换页
                                 {
@@ -895,14 +895,14 @@ namespace EVVIZO.WinForm
                                 {
                                     chbNew18.Checked = false;
                                 }
-                                j = Convert.ToInt32(MultimsPreview.alt[17]);    //读第十八帧的存活时间                 
+                                j = Convert.ToInt32(DALFactory.MultimsPreview.alt[17]);    //读第十八帧的存活时间                 
                                 this.nuTime18.Value = j / 1000;
                             }
                             else if (i == 19)      //如果是第十九帧
                             {
 
-                                smilfilxsl = strFilePath + MultimsPreview.altxt[18];               //得到帧的text绝对文本
-                                if (MultimsPreview.altxt[18].ToString() != "")  //读取第十九帧的文本
+                                smilfilxsl = strFilePath + DALFactory.MultimsPreview.altxt[18];               //得到帧的text绝对文本
+                                if (DALFactory.MultimsPreview.altxt[18].ToString() != "")  //读取第十九帧的文本
                                 {
                                     StreamReader frater = new StreamReader(smilfilxsl, System.Text.Encoding.Default);
                                     string txtsmil = frater.ReadToEnd();
@@ -914,22 +914,22 @@ namespace EVVIZO.WinForm
                                     this.rt19.Text = "";
                                     this.rtbText.Text = this.rt19.Text;
                                 }
-                                if (MultimsPreview.alimge[18].ToString().Trim() == "")  //读取第十九帧的特定图片
+                                if (DALFactory.MultimsPreview.alimge[18].ToString().Trim() == "")  //读取第十九帧的特定图片
                                 {
                                     this.picImg.Image = null;
                                 }
                                 else
                                 { 
-                                    tbImg19.Text = strFilePath + MultimsPreview.alimge[18];
+                                    tbImg19.Text = strFilePath + DALFactory.MultimsPreview.alimge[18];
                                     PicZoom(tbImg19.Text); //缩放
                                 }
-                                if (MultimsPreview.alsound[18].ToString() == "") //读取第十九帧的音乐媒体文件
+                                if (DALFactory.MultimsPreview.alsound[18].ToString() == "") //读取第十九帧的音乐媒体文件
                                 {
-                                    this.tbSound19.Text = MultimsPreview.alsound[18].ToString();
+                                    this.tbSound19.Text = DALFactory.MultimsPreview.alsound[18].ToString();
                                 }
                                 else
                                 {
-                                    tbSound19.Text = strFilePath + MultimsPreview.alsound[18];
+                                    tbSound19.Text = strFilePath + DALFactory.MultimsPreview.alsound[18];
                                 }
                                 if (ReadSmil(i, strSmilPath)) //读取第19帧文件前是否换页
                                 {
@@ -939,14 +939,14 @@ namespace EVVIZO.WinForm
                                 {
                                     chbNew19.Checked = false;
                                 }
-                                j = Convert.ToInt32(MultimsPreview.alt[18]);    //读第十九帧的存活时间                 
+                                j = Convert.ToInt32(DALFactory.MultimsPreview.alt[18]);    //读第十九帧的存活时间                 
                                 this.nuTime19.Value = j / 1000;
                             }
                             else if (i == 20)      //如果是第二十帧
                             {
 
-                                smilfilxsl = strFilePath + MultimsPreview.altxt[19];               //得到帧的text绝对文本
-                                if (MultimsPreview.altxt[19].ToString() != "")  //读取第二十帧的文本
+                                smilfilxsl = strFilePath + DALFactory.MultimsPreview.altxt[19];               //得到帧的text绝对文本
+                                if (DALFactory.MultimsPreview.altxt[19].ToString() != "")  //读取第二十帧的文本
                                 {
                                     StreamReader frater = new StreamReader(smilfilxsl, System.Text.Encoding.Default);
                                     string txtsmil = frater.ReadToEnd();
@@ -958,22 +958,22 @@ namespace EVVIZO.WinForm
                                     this.rt20.Text = "";
                                     this.rtbText.Text = this.rt20.Text;
                                 }
-                                if (MultimsPreview.alimge[19].ToString().Trim() == "")  //读取第二十帧的特定图片
+                                if (DALFactory.MultimsPreview.alimge[19].ToString().Trim() == "")  //读取第二十帧的特定图片
                                 {
                                     this.picImg.Image = null;
                                 }
                                 else
                                 {
-                                    tbImg20.Text = strFilePath + MultimsPreview.alimge[19];
+                                    tbImg20.Text = strFilePath + DALFactory.MultimsPreview.alimge[19];
                                     PicZoom(tbImg20.Text); //缩放
                                 }
-                                if (MultimsPreview.alsound[19].ToString() == "") //读取第二十帧的音乐媒体文件
+                                if (DALFactory.MultimsPreview.alsound[19].ToString() == "") //读取第二十帧的音乐媒体文件
                                 {
-                                    this.tbSound20.Text = MultimsPreview.alsound[19].ToString();
+                                    this.tbSound20.Text = DALFactory.MultimsPreview.alsound[19].ToString();
                                 }
                                 else
                                 {
-                                    tbSound20.Text = strFilePath + MultimsPreview.alsound[19];
+                                    tbSound20.Text = strFilePath + DALFactory.MultimsPreview.alsound[19];
                                 }
                                 if (ReadSmil(i, strSmilPath)) //读取第20帧文件前是否换页
                                 {
@@ -983,7 +983,7 @@ namespace EVVIZO.WinForm
                                 {
                                     chbNew20.Checked = false;
                                 }
-                                j = Convert.ToInt32(MultimsPreview.alt[19]);    //读第二十帧的存活时间                 
+                                j = Convert.ToInt32(DALFactory.MultimsPreview.alt[19]);    //读第二十帧的存活时间                 
                                 this.nuTime20.Value = j / 1000;
                             }
                         }

@@ -1,11 +1,7 @@
 using System;
-using System.Data;
-using System.Collections.Generic;
 using System.Drawing;
-using System.Drawing.Imaging;
 using System.Threading;
 using System.Windows.Forms;
-using System.ComponentModel;
 using System.Xml;
 using EVVIZO.Business;
 using EVVIZO.DALFactory;

@@ -12,11 +12,6 @@ namespace EVVIZO.WinForm
     /// </summary>
     public class MultimsPreview : Form
     {
-        // MultiMs.FrameSwitch.cs reads the frame lists through this name; they live on DALFactory.MultimsPreview.
-        public static System.Collections.ArrayList alt => DALFactory.MultimsPreview.alt;
-        public static System.Collections.ArrayList alimge => DALFactory.MultimsPreview.alimge;
-        public static System.Collections.ArrayList altxt => DALFactory.MultimsPreview.altxt;
-        public static System.Collections.ArrayList alsound => DALFactory.MultimsPreview.alsound;
         #region 属性
         private PictureBox picPhone;
         private IContainer components = null;
