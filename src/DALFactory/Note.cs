@@ -87,11 +87,6 @@ namespace EVVIZO.DALFactory
             }
             return head;
         }
-        //全部列：ImportNote读姓名列、号码列和其他对应好的列
-        public static DataTable getExcelSheetDataNT(string path, string hdr, string sheet, string nameCol, string telCol)
-        {
-            return getExcelSheetData(path, hdr, sheet);
-        }
         public static void dgvNoSelect(DataGridView dgv)
         {
             dgv.ClearSelection();

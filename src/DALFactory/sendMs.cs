@@ -18,11 +18,6 @@ namespace EVVIZO.DALFactory
             cmb.ValueMember = "TABLE_NAME";
             cmb.DataSource = Note.getExcelSheet(path, hdr);
         }
-        //工作表的列填入对应表格，返回工作表数据
-        public static DataTable getExcelCol(string path, string hdr, string sheet, DataGridView dgv)
-        {
-            return ExcelColSelect.getDistinctExcelCol(path, hdr, sheet, dgv);
-        }
         //号码列表：全部号码（“号码   姓名”）和勾选状态；列表框只显示其中一页
         private class PhoneList
         {

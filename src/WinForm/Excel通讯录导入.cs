@@ -311,7 +311,7 @@ namespace EVVIZO.WinForm
                 {
                     hdr = "No";
                 }
-                myNoteDt = EVVIZO.DALFactory.sendMs.getExcelCol(filePath, hdr, sheetNameID, dataGridView1);
+                myNoteDt = EVVIZO.DALFactory.ExcelColSelect.getDistinctExcelCol(filePath, hdr, sheetNameID, dataGridView1);
                 EVVIZO.DALFactory.Dgv.dgvMapField2(dataGridView1, cmbField);
             }
         }
@@ -453,7 +453,7 @@ namespace EVVIZO.WinForm
             // The import stops with no message when neither the name nor the number field is
             // mapped.
             if (col[0] == "" && col[1] == "") return;
-            myNoteDt = EVVIZO.DALFactory.Note.getExcelSheetDataNT(filePath, hdr, sheetNameID, col[0], col[1]);
+            myNoteDt = EVVIZO.DALFactory.Note.getExcelSheetData(filePath, hdr, sheetNameID);
             EVVIZO.DALFactory.ExcelImport.ImportNote(dataGridView1, myNoteDt, groupID, hdr);
             this.Close();
         }
