@@ -143,22 +143,22 @@ namespace EVVIZO.Business
         {
             // Reverses UnsignedInt4ToByte: 00 00 04 32 reads back as 1074. The long result keeps
             // values above int.MaxValue positive. Needs at least 4 bytes.
-            long l = 0L;
+            long result = 0L;
 
-            int i1 = bytes[0] & 0xFF;
-            l = i1;
-            i1 = bytes[1] & 0xFF;
-            l <<= 8;
-            l |= i1;
-            i1 = bytes[2] & 0xFF;
-            l <<= 8;
-            l |= i1;
-            i1 = bytes[3] & 0xFF;
-            l <<= 8;
-            l |= i1;
+            int b = bytes[0] & 0xFF;
+            result = b;
+            b = bytes[1] & 0xFF;
+            result <<= 8;
+            result |= b;
+            b = bytes[2] & 0xFF;
+            result <<= 8;
+            result |= b;
+            b = bytes[3] & 0xFF;
+            result <<= 8;
+            result |= b;
 
 
-            return l;
+            return result;
         }
 
         #region 短信
